@@ -1006,10 +1006,7 @@ namespace DraveLin {
             }
         }
         
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class DTCulvertSummaryRow : global::System.Data.DataRow {
-            
-            private DTCulvertSummaryDataTable tableDTCulvertSummary;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetVolumeNull() {

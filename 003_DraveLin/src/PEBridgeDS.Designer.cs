@@ -497,13 +497,13 @@ namespace DraveLin {
             
             private global::System.Data.DataColumn columnTotVolumeOfConcrete;
             
-            private DTWingWallDefaultsRowChangeEventHandler DTWingWallDefaultsRowChanging;
+            private DTWingWallDefaultsRowChangeEventHandler a;
             
-            private DTWingWallDefaultsRowChangeEventHandler DTWingWallDefaultsRowChanged;
+            private DTWingWallDefaultsRowChangeEventHandler b;
             
-            private DTWingWallDefaultsRowChangeEventHandler DTWingWallDefaultsRowDeleting;
+            private DTWingWallDefaultsRowChangeEventHandler c;
             
-            private DTWingWallDefaultsRowChangeEventHandler DTWingWallDefaultsRowDeleted;
+            private DTWingWallDefaultsRowChangeEventHandler d;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace DraveLin {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    public partial class SyveVio : global::System.Data.DataSet {
+    public partial class PEBridge : global::System.Data.DataSet {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
