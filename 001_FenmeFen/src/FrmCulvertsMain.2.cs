@@ -796,7 +796,6 @@ namespace FenmeFen
       // 
       this.bndSourceSlabAbutment.DataMember = "DTSlabAbutDefaults";
       this.bndSourceSlabAbutment.DataSource = typeof(DraveLin.PEBridge);
-      this.bndSourceSlabAbutment.Sort = "Span_Height ASC";
       // 
       // label119
       // 
@@ -1172,7 +1171,6 @@ namespace FenmeFen
       // 
       this.bndSourceSlabWingWall.DataMember = "DTSlabWingWallDefaults";
       this.bndSourceSlabWingWall.DataSource = typeof(DraveLin.PEBridge);
-      this.bndSourceSlabWingWall.Sort = "Span_Height ASC";
       // 
       // label120
       // 

@@ -3,15 +3,13 @@ using System.Windows.Forms;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.VisualBasic;
-using GARDENIA.DelaunayTriangulator;
-using GARDENIA;
+using AEC.DelaunayTriangulator;
 using Autodesk.AutoCAD.Interop.Common;
 using Autodesk.AutoCAD.Interop;
 using DraveLin;
 using TerrainLib;
 using FenmeFen;
 using FenmeFen.BelsaToClasses;
-using ValraRenAcad;
 
 namespace FenmeFen
 {
@@ -40,8 +38,6 @@ namespace FenmeFen
         #endregion
         #region Variable Declaration
 
-        static FrmOptions objOptions = null;
-
         public static int CulvertID = 1;
 
         public static DraveLin.PEBridge dsStructures = new DraveLin.PEBridge();
@@ -59,13 +55,6 @@ namespace FenmeFen
         public static string strApplicationPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\") + 1);
 
         public static bool radioBW = true, radioCC = false;
-
-        public static ReportDocument objVolumeSummary = null;
-        public static ReportDocument objCulRep = null;
-        public static ReportDocument objPipeCulRep = null;
-
-        public static ReportDocument objSlabCulvertAreaRep = null;
-        public static ReportDocument objPipeCulvertAreaRep = null;
 
         #endregion
 

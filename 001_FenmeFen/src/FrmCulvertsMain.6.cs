@@ -17,13 +17,9 @@ using System.Reflection;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using TerrainLib;
-using ProfileDrawer;
 using System.Data.OleDb;
 using DraveLin;
 using FenmeFen.BelsaToClasses;
-using Controls;
-using AECLogicAcad;
-using FenmeFen.Technical_Specifications;
 
 namespace FenmeFen
 {
@@ -38,16 +34,18 @@ namespace FenmeFen
         /// </summary>
         private void BindingData()
         {
+            // The sources are rebound together and each is reset once, at EndInit: Mono drops a
+            // DataMember that the old DataSource lacks and would show the grids the bare data set
+            // in between. The sorts follow, once the sources hold their tables.
+            BindingSource[] objSources = { bndSourceVentSpecification, bndSourceWingWallSpecification, bndSourceBoxCulvert, bndSourceSlabAbutment, bndSourceSlabWingWall, bndSourceSlabCulvert, bndSourcePipeCulvert, dTWingWallDefaultsBindingSource, bndSourceSlabDPRAbutSpec, bndSourceSlabDPRWingWall, bndSourceSlabCulvertDPR };
+            foreach (ISupportInitialize objSource in objSources)
+                objSource.BeginInit();
+
             bndSourceVentSpecification.DataSource = dsStructures;
             bndSourceVentSpecification.DataMember = dsStructures.DTBCWithEarthCushion.TableName;
-            // Sorting by Nc_ab_Ec keeps the vent specification grid in ascending order of that
-            // column, whatever order the rows were added in.
-            bndSourceVentSpecification.Sort = "Nc_ab_Ec ASC";
 
             bndSourceWingWallSpecification.DataSource = dsStructures;
             bndSourceWingWallSpecification.DataMember = dsStructures.DTWingWallDefaults.TableName;
-            // Wing wall defaults are listed by ascending BoxDesgnCapacity.
-            bndSourceWingWallSpecification.Sort = "BoxDesgnCapacity ASC";
 
             bndSourceBoxCulvert.DataSource = dsStructures;
             bndSourceBoxCulvert.DataMember = dsStructures.DTBoxCulvert.TableName;
@@ -74,18 +72,29 @@ namespace FenmeFen
             //Abutment Specification
             bndSourceSlabDPRAbutSpec.DataSource = dsStructures;
             bndSourceSlabDPRAbutSpec.DataMember = dsStructures.DTSlabAbutDPRDefaults.TableName;
-            // DPR abutment rows are listed in ascending Span_Height order. The DPR wing wall
-            // source below uses the same sort.
-            bndSourceSlabDPRAbutSpec.Sort = "Span_Height ASC";
 
             //Wing Wall Specification
             bndSourceSlabDPRWingWall.DataSource = dsStructures;
             bndSourceSlabDPRWingWall.DataMember = dsStructures.DTSlabWingWallDPRDefaults.TableName;
-            bndSourceSlabDPRWingWall.Sort = "Span_Height ASC";
 
             bndSourceSlabCulvertDPR.DataSource = dsStructures;
             bndSourceSlabCulvertDPR.DataMember = dsStructures.DTSlabCulvertDPR.TableName;
             #endregion DPR Slab Culvert
+
+            foreach (ISupportInitialize objSource in objSources)
+                objSource.EndInit();
+            // Sorting by Nc_ab_Ec keeps the vent specification grid in ascending order of that
+            // column, whatever order the rows were added in.
+            bndSourceVentSpecification.Sort = "Nc_ab_Ec ASC";
+            // Wing wall defaults are listed by ascending BoxDesgnCapacity.
+            bndSourceWingWallSpecification.Sort = "BoxDesgnCapacity ASC";
+            // The slab abutment and wing wall specifications are listed by ascending Span_Height.
+            bndSourceSlabAbutment.Sort = "Span_Height ASC";
+            bndSourceSlabWingWall.Sort = "Span_Height ASC";
+            // DPR abutment rows are listed in ascending Span_Height order. The DPR wing wall
+            // source below uses the same sort.
+            bndSourceSlabDPRAbutSpec.Sort = "Span_Height ASC";
+            bndSourceSlabDPRWingWall.Sort = "Span_Height ASC";
 
             // The flag is set only after every source is bound, so anything that reads it sees
             // true only once all the grids have data behind them.
@@ -134,7 +143,7 @@ namespace FenmeFen
                 // or pipe tables has rows. A project that has a save path gets no prompt here.
                 if (SavePath == string.Empty )
                 {
-                    if (this.dsStructures.DTPipeCulvert.Rows.Count != 0 || this.dsStructures.DTBoxCulvert.Rows.Count != 0 || this.dsStructures.DTSlabCulvert.Rows.Count !=0)
+                    if (dsStructures.DTPipeCulvert.Rows.Count != 0 || dsStructures.DTBoxCulvert.Rows.Count != 0 || dsStructures.DTSlabCulvert.Rows.Count !=0)
                     {
                         if (DraveLin.XMessageBox.Show("Do you want to save this project", BL.App_Name, DraveLin.XMessageBoxButtons.YesNo, DraveLin.XMessageBoxIcon.Question) == DialogResult.Yes)
                             SaveData();
@@ -163,7 +172,7 @@ namespace FenmeFen
         {
             openToolStripMenuItem1.Enabled = false;
             saveToolStripMenuItem1.Enabled = true;
-            if (this.dsStructures.DTBoxCulvert.Rows.Count != 0 || this.dsStructures.DTSlabCulvert.Rows.Count != 0 || this.dsStructures.DTPipeCulvert.Rows.Count != 0)
+            if (dsStructures.DTBoxCulvert.Rows.Count != 0 || dsStructures.DTSlabCulvert.Rows.Count != 0 || dsStructures.DTPipeCulvert.Rows.Count != 0)
             {
                 if (DraveLin.XMessageBox.Show("Do you want to save this project", BL.App_Name, DraveLin.XMessageBoxButtons.YesNo, DraveLin.XMessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -254,6 +263,19 @@ namespace FenmeFen
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveData();
+        }
+
+        /// <summary>
+        /// Saves under a new name: SaveData asks for one while SavePath is empty. If that dialog is
+        /// cancelled, the project keeps its former path.
+        /// </summary>
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string strOldPath = SavePath;
+            SavePath = string.Empty;
+            SaveData();
+            if (SavePath == string.Empty)
+                SavePath = strOldPath;
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

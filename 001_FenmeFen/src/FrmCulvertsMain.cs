@@ -3,10 +3,9 @@
  * the culvert kinds, data grids tied to binding sources and navigators, and many text boxes,
  * labels, picture boxes, check boxes and radio buttons for dimensions, plus several background
  * workers. Next to these instance controls sit public static fields that any code can reach
- * through the class name without a form instance: two PEBridge datasets, a TerrainData set, an
- * options form, report forms, a culvert ID, and several strings and flags. Apart from strReport,
- * FileName, result, radioBW and radioCC, every field starts at its default value: null for objects
- * and 0 for CulvertID.
+ * through the class name without a form instance: an options form, report forms and the report
+ * mode string. The shared datasets, the culvert ID and the other static strings and flags are
+ * declared with their initial values in FrmCulvertsMain.5.cs.
  */
 using AcadApplication = Autodesk.AutoCAD.Interop.AcadApplication;
 using System;
@@ -621,31 +620,9 @@ namespace FenmeFen
 		private PictureBox imgBoulderPitching;
 
 		#region Properties_General
-		/// <summary>
-		/// This static int is 0 until assigned. Being static, it holds one culvert ID for the whole
-		/// program rather than one per form instance.
-		/// </summary>
-		public static int CulvertID;
 		#endregion
 		#region General_Definitions_Declarations
 
-		/// <summary>
-		/// These datasets are static and shared program-wide. Any code reading dsStructures or
-		/// dsMaster sees the same object another form changed, and replacing either field changes
-		/// it for every reader at once.
-		/// </summary>
-		public static DraveLin.PEBridge dsStructures;
-		public static DraveLin.PEBridge dsMaster;
-		/// <summary>
-		/// The TerrainData type comes from TerrainLib. The field is null until it is assigned.
-		/// </summary>
-		public static TerrainData dsTerrain;
-
-		/// <summary>
-		/// This static path string is null until set, so any use of it before then passes null
-		/// onward.
-		/// </summary>
-		public static string strApplicationPath;
 		/// <summary>
 		/// String Variable which hold all Report details if any unsaved changes
 		/// 1 =  Project Details
@@ -661,28 +638,11 @@ namespace FenmeFen
 		public static string strReport = ":";
 
 		/// <summary>
-		/// This static string is null until assigned and is shared by all code that reads it
-		/// through the class name.
-		/// </summary>
-		public static string strDataBase;
-
-		/// <summary>
-		/// String Variable which hold " UnCheck" or " Check" if Terrian Opened
-		/// </summary>
-		public static string strChkTerrian;
-		/// <summary>
 		/// FileName and result start as string.Empty rather than null, so calling string members
 		/// such as Length on them before assignment does not throw.
 		/// </summary>
 		private string FileName = string.Empty;
 		private string result = string.Empty;
-
-		/// <summary>
-		/// These public static flags both start false. Nothing here ties them to radioBrickWall or
-		/// radioCCWall, so they change only when code assigns them.
-		/// </summary>
-		public static bool radioBW = false;
-		public static bool radioCC = false;
 		#endregion
 
 		#region Labels_Reports

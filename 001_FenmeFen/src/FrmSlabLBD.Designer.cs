@@ -74,6 +74,7 @@ namespace FenmeFen
             this.Name = "FrmSlabLBD";
             this.Text = "AEC Slab Culvert 2009 Report";
             this.TopMost = true;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmSlabLBD_FormClosing);
             this.Load += new System.EventHandler(this.FrmSlabLBD_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dTCulvertLBDBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dTRebarsBindingSource)).EndInit();

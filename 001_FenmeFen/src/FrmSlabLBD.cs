@@ -439,6 +439,8 @@ namespace FenmeFen
 
         private void FrmSlabLBD_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (FrmCulvertsMain.objSlabCulvertAreaRep == this)
+                FrmCulvertsMain.objSlabCulvertAreaRep = null;
         }
 
     }

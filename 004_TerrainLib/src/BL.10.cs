@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Web.Services;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using MessageBox;
 using PolygonCuttingEar;
 using System.Collections.Generic;
 using GeometryUtility;
@@ -117,7 +116,7 @@ namespace TerrainLib
 									{
 										double[] p11=new double[]{XYZVertices[j], XYZVertices[j + 1], XYZVertices[j + 2]};
 										double[] p21=new double[]{XYZVertices[j + 3], XYZVertices[j + 4],XYZVertices[j + 5]};
-										CSInterectVertices=MathFunctions.GetIntersectPointTwoLines2D(p11, p21, new double[]{LeftPointX,LeftPointY,0},new double[]{RightPointX,RightPointY,0});
+										CSInterectVertices=MathFunctions.GetIntersectPointTwoLines2D(p11, p21, new double[]{LeftPointX,LeftPointY,0},new double[]{RightPointX,RightPointY,0},false);
 										if(CSInterectVertices!=null)
 										{
 											CSInterectVertices=MathFunctions.GetInterSected3DPoint(new double[]{XYZVertices[j], XYZVertices[j + 1], XYZVertices[j + 2]},new double[]{XYZVertices[j + 3],XYZVertices[j + 4],XYZVertices[j + 5]},CSInterectVertices);
@@ -186,7 +185,7 @@ namespace TerrainLib
 										{
 											double[] p11=new double[]{XYZVertices[j], XYZVertices[j + 1], XYZVertices[j + 2]};
 											double[] p21=new double[]{XYZVertices[j + 3], XYZVertices[j + 4],XYZVertices[j + 5]};
-											CSInterectVertices=MathFunctions.GetIntersectPointTwoLines2D(p11, p21, new double[]{LeftPointX,LeftPointY,0},new double[]{RightPointX,RightPointY,0});
+											CSInterectVertices=MathFunctions.GetIntersectPointTwoLines2D(p11, p21, new double[]{LeftPointX,LeftPointY,0},new double[]{RightPointX,RightPointY,0},false);
 											if(CSInterectVertices!=null)
 											{
 												CSInterectVertices=MathFunctions.GetInterSected3DPoint(new double[]{XYZVertices[j], XYZVertices[j + 1], XYZVertices[j + 2]},new double[]{XYZVertices[j + 3],XYZVertices[j + 4],XYZVertices[j + 5]},CSInterectVertices);
@@ -283,17 +282,17 @@ namespace TerrainLib
 			}
 			
 			double[] Cl3dLinePointsLocations=null, ClPointsLocations =null;
-			PolylineCoordinates2D =MathFunctions.RemovingDuplicatePoints(PolylineCoordinates2D,will3D:true);
+			PolylineCoordinates2D =MathFunctions.RemovingDuplicatePoints(PolylineCoordinates2D,true,4);
 			List<object> Chainags=new List<object>();
 			// This list uses the requested PMode and only filters which chainages get a section.
 			// The full list below supplies neighbours for direction.
 			List<object> Chainags2 = LWPolylineSegmentation(PolylineCoordinates2D,new double[PolylineCoordinates2D.Length/2],SectionInterval,PMode) ;
 			ClPointsLocations=((List<double>)Chainags2[0]).ToArray();
 			Cl3dLinePointsLocations=((List<double>)Chainags2[1]).ToArray();
-			ClPointsLocations=MathFunctions.RemovingDuplicatePoints(ClPointsLocations,will3D:false,Precision:6);
+			ClPointsLocations=MathFunctions.RemovingDuplicatePoints(ClPointsLocations,false,6);
 			// Both lists are cleaned at 6 decimals, so the exact Contains test below compares
 			// values rounded the same way.
-			Cl3dLinePointsLocations=MathFunctions.RemovingDuplicateValues(Cl3dLinePointsLocations,Precision:6);
+			Cl3dLinePointsLocations=MathFunctions.RemovingDuplicateValues(Cl3dLinePointsLocations,6);
 			((List<double>)Chainags2[0]).Clear();((List<double>)Chainags2[1]).Clear();
 			((List<double>)Chainags2[0]).AddRange(ClPointsLocations);((List<double>)Chainags2[1]).AddRange(Cl3dLinePointsLocations);
 			if(PMode==MathFunctions.PointsMode.Nodes)
@@ -302,8 +301,8 @@ namespace TerrainLib
 				Chainags=LWPolylineSegmentation(PolylineCoordinates2D,new double[PolylineCoordinates2D.Length/2],SectionInterval,MathFunctions.PointsMode.NodesInterval);
 			ClPointsLocations=((List<double>)Chainags[0]).ToArray();
 			Cl3dLinePointsLocations=((List<double>)Chainags[1]).ToArray();
-			ClPointsLocations=MathFunctions.RemovingDuplicatePoints(ClPointsLocations,will3D:false,Precision:6);
-			Cl3dLinePointsLocations=MathFunctions.RemovingDuplicateValues(Cl3dLinePointsLocations,Precision:6);
+			ClPointsLocations=MathFunctions.RemovingDuplicatePoints(ClPointsLocations,false,6);
+			Cl3dLinePointsLocations=MathFunctions.RemovingDuplicateValues(Cl3dLinePointsLocations,6);
 			((List<double>)Chainags[0]).Clear();((List<double>)Chainags[1]).Clear();
 			((List<double>)Chainags[0]).AddRange(ClPointsLocations);((List<double>)Chainags[1]).AddRange(Cl3dLinePointsLocations);
 			AcadText txt =null;
@@ -379,7 +378,7 @@ namespace TerrainLib
 					{
 						EdgelinePoints=MathFunctions.GetIntersectPointTwoLines2D(new double[]{Edgelinecoords[j], Edgelinecoords[j + 1], Edgelinecoords[j + 2]}, 
 						                                           new double[]{Edgelinecoords[j + 3], Edgelinecoords[j + 4],Edgelinecoords[j + 5]}, 
-						                                           LeftSectionPoint,RightSectionPoint);
+						                                           LeftSectionPoint,RightSectionPoint,false);
 						if(EdgelinePoints!=null)
 						{
 							EdgelinePoints=MathFunctions.GetInterSected3DPoint(new double[]{Edgelinecoords[j], Edgelinecoords[j + 1], Edgelinecoords[j + 2]},

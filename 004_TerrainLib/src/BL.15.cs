@@ -550,7 +550,7 @@ namespace TerrainLib
                             {
                                 tempVarP = new double[3];
 
-                                string str5 = ("Grid_" + (int)(CummMaxZLev / (VerticalMagnification * ScaleFactor * RowSpan)).ToString());
+                                string str5 = ("Grid_" + ((int)(CummMaxZLev / (VerticalMagnification * ScaleFactor * RowSpan))).ToString());
 
                                 int n1 = (int)(CummMaxZLev / (VerticalMagnification * ScaleFactor * RowSpan));
                                 // computing maximum cols to fit for graph from maximum width 

@@ -111,7 +111,7 @@ namespace TerrainLib
                     stPointsArray = (double[])((IAcadLWPolyline)Obj0_WVPoly).Coordinates;
                     // Coordinates are a flat x,y array, and vertices equal to 4 decimals are
                     // merged.
-                    stPointsArray = GeometryUtility.MathFunctions.RemovingDuplicatePoints(stPointsArray, false, 4);
+                    stPointsArray = MathFunctions.RemovingDuplicatePoints(stPointsArray, false, 4);
                     // A closing vertex that repeats the first one is dropped so each corner is
                     // visited once. Without this, the closing point would produce a zero-length
                     // edge.
@@ -136,7 +136,7 @@ namespace TerrainLib
 
                         // This drapes the vertex onto the current terrain so it takes the ground
                         // level as z.
-                        GeometryUtility.MathFunctions.GetPlaneInnerPoint(ref TempInitial3DArray, TriangleList, ScanRadius);
+                        MathFunctions.GetPlaneInnerPoint(ref TempInitial3DArray, TriangleList, ScanRadius);
 
                         AfterExcavated3DCoords[ppoint++] = TempInitial3DArray[0];
                         AfterExcavated3DCoords[ppoint++] = TempInitial3DArray[1];
@@ -196,13 +196,13 @@ namespace TerrainLib
                             pt4[1] = stPointsArray[1];
                         }
 
-                        angL1 = GeometryUtility.MathFunctions.GetSlopeOfLine2D(pt1, pt2);//previouse
-                        angL2 = GeometryUtility.MathFunctions.GetSlopeOfLine2D(pt3, pt4);//Next
+                        angL1 = MathFunctions.GetSlopeOfLine2D(pt1, pt2);//previouse
+                        angL2 = MathFunctions.GetSlopeOfLine2D(pt3, pt4);//Next
 
 
                         // The slopes come back in degrees and are converted to radians. ang is the
                         // corner bisector along which the slope is pushed out.
-                        ang = GeometryUtility.MathFunctions.GetBisectionAngleofTwoLines(angL1 * Math.PI / 180, angL2 * Math.PI / 180);
+                        ang = MathFunctions.GetBisectionAngleofTwoLines(angL1 * Math.PI / 180, angL2 * Math.PI / 180);
 
 
 
@@ -230,8 +230,8 @@ namespace TerrainLib
 
                         // Both probes take the ground level, so ip1 no longer carries the
                         // pit-bottom z.
-                        GeometryUtility.MathFunctions.GetPlaneInnerPoint(ref ip1, TriangleList, ScanRadius);
-                        GeometryUtility.MathFunctions.GetPlaneInnerPoint(ref ip2, TriangleList, ScanRadius);
+                        MathFunctions.GetPlaneInnerPoint(ref ip1, TriangleList, ScanRadius);
+                        MathFunctions.GetPlaneInnerPoint(ref ip2, TriangleList, ScanRadius);
 
 
                         // distAB is the horizontal run per unit rise along the bisector,
@@ -245,10 +245,10 @@ namespace TerrainLib
                         // bottom, one unit up per distAB out, and is stretched ×1000 so the two
                         // lines cross.
                         double[] pA = new double[3]; pA[1] = ip1[2];
-                        double[] pE = new double[3]; pE[0] = GeometryUtility.MathFunctions.GetDistTwoPts2D(ip1, ip2); pE[1] = ip2[2];
+                        double[] pE = new double[3]; pE[0] = MathFunctions.GetDistTwoPts2D(ip1, ip2); pE[1] = ip2[2];
                         double[] pB = new double[3]; pB[1] = AfterExcavated3DCoords[ppoint - 1];
                         double[] pC = new double[3]; pC[0] = pB[0] + distAB * 1000.0; pC[1] = pB[1] + slopeEF * 1000.0;
-                        var InterSectPtOfTwoLines = GeometryUtility.MathFunctions.GetIntersectPointTwoLines2D(pA, pE, pB, pC, false);
+                        var InterSectPtOfTwoLines = MathFunctions.GetIntersectPointTwoLines2D(pA, pE, pB, pC, false);
                         // If the lines do not cross, this vertex gets no slope line or outline
                         // point, and its entries in TempOffset3DArray stay zero.
                         if (InterSectPtOfTwoLines != null)
@@ -265,7 +265,7 @@ namespace TerrainLib
                             vector2[1] = PrjPt[1] + h1Arrow * Math.Sin(ang);
                             vector2[2] = AfterExcavated3DCoords[ppoint - 1];
 
-                            GeometryUtility.MathFunctions.GetPlaneInnerPoint(ref vector2, TriangleList, ScanRadius);
+                            MathFunctions.GetPlaneInnerPoint(ref vector2, TriangleList, ScanRadius);
 
                             // Each stored line runs from the bottom vertex to its slope-top point
                             // and is drawn later as a break line.
@@ -301,7 +301,7 @@ namespace TerrainLib
 
                     triangles2 = PV.Triangulate(poly2, "202019042007");
                     triangles1 = PV.Triangulate(poly1, "202019042007");
-                    GeometryUtility.MathFunctions.GetVolumebetweenTwoTerrains(ref triangles2, ref triangles1, ScanRadius, out AExcVol, out ABackFillVol);
+                    MathFunctions.GetVolumebetweenTwoTerrains(ref triangles2, ref triangles1, ScanRadius, out AExcVol, out ABackFillVol);
                     // The label sits at the midpoint of the first bottom edge, at the level of the
                     // first slope-top point.
                     TextPosition[0] = (AfterExcavated3DCoords[0] + AfterExcavated3DCoords[3]) / 2.0;
@@ -338,17 +338,17 @@ namespace TerrainLib
                         if (!PointsList.Contains(oev))
                             PointsList.Add(oev);
 
-                        MidPointOfSlopeLine = GeometryUtility.MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.25);
+                        MidPointOfSlopeLine = MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.25);
 
                         oev = new AEC.DelaunayTriangulator.Point(MidPointOfSlopeLine[0], MidPointOfSlopeLine[1], MidPointOfSlopeLine[2], drExcavB.Boundary);
                         if (!PointsList.Contains(oev))
                             PointsList.Add(oev);
-                        MidPointOfSlopeLine = GeometryUtility.MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.5);
+                        MidPointOfSlopeLine = MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.5);
 
                         oev = new AEC.DelaunayTriangulator.Point(MidPointOfSlopeLine[0], MidPointOfSlopeLine[1], MidPointOfSlopeLine[2], drExcavB.Boundary);
                         if (!PointsList.Contains(oev))
                             PointsList.Add(oev);
-                        MidPointOfSlopeLine = GeometryUtility.MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.75);
+                        MidPointOfSlopeLine = MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.75);
 
                         oev = new AEC.DelaunayTriangulator.Point(MidPointOfSlopeLine[0], MidPointOfSlopeLine[1], MidPointOfSlopeLine[2], drExcavB.Boundary);
                         if (!PointsList.Contains(oev))
@@ -370,17 +370,17 @@ namespace TerrainLib
                         Plane2Pt[1] = TempOffset3DArray[l + 1];
                         Plane2Pt[2] = TempOffset3DArray[l + 2];
 
-                        MidPointOfSlopeLine = GeometryUtility.MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.25);
+                        MidPointOfSlopeLine = MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.25);
 
                         oev = new AEC.DelaunayTriangulator.Point(MidPointOfSlopeLine[0], MidPointOfSlopeLine[1], MidPointOfSlopeLine[2], drExcavB.Boundary);
                         if (!PointsList.Contains(oev))
                             PointsList.Add(oev);
-                        MidPointOfSlopeLine = GeometryUtility.MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.5);
+                        MidPointOfSlopeLine = MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.5);
 
                         oev = new AEC.DelaunayTriangulator.Point(MidPointOfSlopeLine[0], MidPointOfSlopeLine[1], MidPointOfSlopeLine[2], drExcavB.Boundary);
                         if (!PointsList.Contains(oev))
                             PointsList.Add(oev);
-                        MidPointOfSlopeLine = GeometryUtility.MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.75);
+                        MidPointOfSlopeLine = MathFunctions.GetPointDividing_TwoPoints_in_MN_Ratio3D(Plane1Pt, Plane2Pt, 0.75);
 
                         oev = new AEC.DelaunayTriangulator.Point(MidPointOfSlopeLine[0], MidPointOfSlopeLine[1], MidPointOfSlopeLine[2], drExcavB.Boundary);
                         if (!PointsList.Contains(oev))

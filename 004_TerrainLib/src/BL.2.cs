@@ -89,17 +89,15 @@ namespace TerrainLib
                     //Contour line generator
                     if (Contours)
                     {
-                        // Levels start at MinLevel truncated to a whole number and step upward.
-                        // Example: MinLevel 12.7 with interval 0.5 gives 12, 12.5, 13 and so on.
-                        for (double i = System.Convert.ToInt32((int)MinLevel); i <= MaxLevel; i += ContourIntervel)
+                        // Levels start at MaxLevel truncated to a whole number and step down,
+                        // the same way the drawing loop does, so the formatted keys line up.
+                        for (double i = System.Convert.ToInt32((int)MaxLevel); i >= MinLevel; i -= ContourIntervel)
                         {
                             tempEESTIOLineData = getConturLine(v1, v2, v3, i, ScanRadius);
                             if (tempEESTIOLineData != null)
                             {
-                                // Segments are grouped under the level formatted as "#.00". The
-                                // drawing loop looks them up by the same key while stepping down
-                                // from MaxLevel, so a level is only drawn if both walks produce
-                                // the same formatted value.
+                                // Segments are grouped under the level formatted as "#.00", the
+                                // key the drawing loop looks them up by.
                                 if (!htLevelLinesArray.Contains(i.ToString("#.00")))
                                 {
                                     objContourLineList = new List<PELine>();

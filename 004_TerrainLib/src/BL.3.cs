@@ -154,7 +154,6 @@ namespace TerrainLib
             short[] acFilterType_Pad = new short[2];
             object[] acDataValue_Pad = new object[2];
             
-            InputBoxResult boxResult = null;
 
             double minElev = Double.MaxValue;
             double maxElev = Double.MinValue;

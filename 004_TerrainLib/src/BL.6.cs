@@ -7,7 +7,6 @@ using Autodesk.AutoCAD.Interop.Common;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using MessageBox;
 using AEC.DelaunayTriangulator;
 
 namespace TerrainLib

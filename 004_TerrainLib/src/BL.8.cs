@@ -236,7 +236,6 @@ namespace TerrainLib
                 // selected.
                 short[] FilterType = new short[1] { 0 };
                 object[] FilterValue = new object[1] { "LWPolyline" };
-                InputBoxResult objinput = null;
                 double MinCentrelineStation = Double.MaxValue;
                 double MaxCentrelineStation = Double.MinValue;
                 double temp_Centreline_Start_chainage = 0;

@@ -1592,7 +1592,7 @@ namespace TerrainLib
 
                             WeightedAVG = v1 * (H1 + H2 + H3) / 4;
                             if (WeightedAVG.ToString() != "NaN")
-                                FillVolume = FillVolume + Math.Round(WeightedAVG);
+                                FillVolume = FillVolume + Math.Round(WeightedAVG, 3);
                         }
                     }
                     // When the crossings lie on edges 2-3 and 3-1, vertex 3 is isolated, and the

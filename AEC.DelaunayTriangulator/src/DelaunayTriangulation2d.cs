@@ -7,7 +7,8 @@ namespace AEC.DelaunayTriangulator
     /// <summary>
     /// Delaunay triangulation of the points' X and Y. The triangulation itself is made by
     /// NetTopologySuite; each triangle is handed back with the caller's own Point objects, so the
-    /// vertices keep their Z and Desc. Of points sharing X and Y, the first one given is used.
+    /// vertices keep their Z and Desc. Of points sharing X and Y, the first one given is used; a point
+    /// within 1e-6 in plan of one already placed is left out (NetTopologySuite fails on such sites).
     /// </summary>
     public class DelaunayTriangulation2d
     {
@@ -22,6 +23,7 @@ namespace AEC.DelaunayTriangulator
                     byXY.Add(c, p);
             }
             DelaunayTriangulationBuilder builder = new DelaunayTriangulationBuilder();
+            builder.Tolerance = 1e-6;
             builder.SetSites(new List<Coordinate>(byXY.Keys));
             Geometry result = builder.GetTriangles(new GeometryFactory());
             for (int i = 0; i < result.NumGeometries; i++)

@@ -4,34 +4,8 @@ using Autodesk.AutoCAD.Interop.Common;
 
 namespace FenmeFen.BelsaToClasses
 {
-	internal class BoxCulvert : BoxWingWall
+	internal partial class BoxCulvert : BoxWingWall
 	{
-		private Autodesk.AutoCAD.Interop.Common.Acad3DPolyline[] PLines4Table;
-
-		private Autodesk.AutoCAD.Interop.Common.Acad3DPolyline polyHaunch;
-
-		private Autodesk.AutoCAD.Interop.Common.AcadRegion[] RegionOBJ;
-
-		private Autodesk.AutoCAD.Interop.Common.Acad3DSolid[] solidHaunch;
-
-		private Autodesk.AutoCAD.Interop.Common.Acad3DSolid[] solidSideWall;
-
-		private double[] SideWallPts;
-
-		private double[] HaunchPts;
-
-		private double UpStreamLevel;
-
-		private double DownStreamLevel;
-
-		private double douVolume;
-
-		private double[] Points3D;
-
-		private int int3DNumbering;
-
-		private static int intRegionCount;
-
 		private void DrawHaunch()
 		{
 			this.solidHaunch = new Autodesk.AutoCAD.Interop.Common.Acad3DSolid[4];
@@ -55,7 +29,7 @@ namespace FenmeFen.BelsaToClasses
 			this.GetTaskName_ElementName(ref this.strTask, ref this.strElement, 1, 3, 2);
 			FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.strTask, this.strElement, "Trapezium", "Cum", 4.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", 4.0 * (this.CulLen * this.HaunchSize * (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0)));
 			FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, this.strElement, string.Format("{0:0.0000}", 4.0 * (this.CulLen * this.HaunchSize * (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0)), string.Format("{0:0.0000}", 60), "");
-			this.douVolume += 4.0 * (this.CulLen * this.HaunchSize * ((this.SideWallThick + this.HaunchSize) / 2.0));
+			this.douVolume += 4.0 * (this.CulLen * this.HaunchSize * (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0);
 			this.Points3D[0] = this.HaunchPts[0];
 			this.Points3D[1] = this.HaunchPts[1];
 			this.Points3D[2] = this.UpStreamLevel;
@@ -236,9 +210,9 @@ namespace FenmeFen.BelsaToClasses
 					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
                     newY = this.MovePt2[1] - this.VentWidth;
 					double douWidth = (this.CenterWallThick + (this.CenterWallThick + 2 * this.HaunchSize)) / 2;
-					FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.drTask[1].ToString(), "Center Haunch" + i.ToString() + 1.ToString(), "Trapezium", "Cum", 1.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", douWidth), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth));
-					FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, "Center Haunch" + i.ToString() + 1.ToString(), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth), string.Format("{0:0.0000}", 60), "");
-					this.douVolume += this.CulLen * this.HaunchSize * ((this.CenterWallThick + 2 * this.HaunchSize) / 2);
+					FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.drTask[1].ToString(), "Center Haunch" + (i + 1).ToString(), "Trapezium", "Cum", 1.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", douWidth), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth));
+					FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, "Center Haunch" + (i + 1).ToString(), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth), string.Format("{0:0.0000}", 60), "");
+					this.douVolume += this.CulLen * this.HaunchSize * douWidth;
 				}
 				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Delete();
 				this.Points3D[0] = this.HaunchPts[0];
@@ -321,9 +295,9 @@ namespace FenmeFen.BelsaToClasses
 					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
 					 newY = this.MovePt2[1] - this.VentWidth;
 					double douWidth = (this.CenterWallThick + (this.CenterWallThick + 2 * this.HaunchSize)) / 2;
-					FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.drTask[1].ToString(), "Center Haunch" + i.ToString() + 1.ToString(), "Trapezium", "Cum", 1.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", douWidth), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth));
-					FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, "Center Haunch" + i.ToString() + 1.ToString(), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth), string.Format("{0:0.0000}", 60), "");
-					this.douVolume += this.CulLen * this.HaunchSize * ((this.CenterWallThick + 2 * this.HaunchSize) / 2);
+					FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.drTask[1].ToString(), "Center Haunch" + (i + 1).ToString(), "Trapezium", "Cum", 1.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", douWidth), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth));
+					FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, "Center Haunch" + (i + 1).ToString(), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth), string.Format("{0:0.0000}", 60), "");
+					this.douVolume += this.CulLen * this.HaunchSize * douWidth;
 				}
 				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Delete();
 				this.Points3D[0] = this.HaunchPts[0];

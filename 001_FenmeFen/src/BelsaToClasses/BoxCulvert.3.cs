@@ -1,5 +1,5 @@
 using System;
-using PEBridge;
+using static DraveLin.PEBridge;
 
 namespace FenmeFen.BelsaToClasses
 {
@@ -92,9 +92,9 @@ namespace FenmeFen.BelsaToClasses
                 polyColumn.Closed = true;
 
                 GetTaskName_ElementName(ref strTask, ref strElement, 1, 5, 2);
-                FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, "Rectangle", "Cum", 1, string.Format("{0:0.0000}", CulLen), string.Format("{0:0.0000}", CenterWallThick), string.Format("{0:0.0000}", VentHeight - 2 * HaunchSize), string.Format("{0:0.0000}", (CulLen * CenterWallThick * (VentHeight - 2 * HaunchSize))));
-                FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, string.Format("{0:0.0000}", (CulLen * CenterWallThick * (VentHeight - 2 * HaunchSize))), string.Format("{0:0.0000}", 60), "");
-                douVolume += (CulLen * CenterWallThick * (VentHeight - 2 * HaunchSize));
+                FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, "Rectangle", "Cum", CommonClass.numOfVents - 1, string.Format("{0:0.0000}", CulLen), string.Format("{0:0.0000}", CenterWallThick), string.Format("{0:0.0000}", VentHeight - 2 * HaunchSize), string.Format("{0:0.0000}", ((CommonClass.numOfVents - 1) * (CulLen * CenterWallThick * (VentHeight - 2 * HaunchSize)))));
+                FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, string.Format("{0:0.0000}", ((CommonClass.numOfVents - 1) * (CulLen * CenterWallThick * (VentHeight - 2 * HaunchSize)))), string.Format("{0:0.0000}", 60), "");
+                douVolume += ((CommonClass.numOfVents - 1) * (CulLen * CenterWallThick * (VentHeight - 2 * HaunchSize)));
 
                 Autodesk.AutoCAD.Interop.Common.Acad3DPolyline copyColummPoly = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)polyColumn.Copy();
                 Autodesk.AutoCAD.Interop.Common.AcadRegion acadCopyRegion = AddRegionFrmClosedPolyLine(polyColumn);

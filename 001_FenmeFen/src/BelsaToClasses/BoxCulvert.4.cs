@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using FenmeFen.MyClasses;
 #endregion
 
 namespace FenmeFen.BelsaToClasses
@@ -295,7 +294,7 @@ namespace FenmeFen.BelsaToClasses
                 SolidSubtractionLUpper(ref solidDownCurtain[i]);
                 douVolume = douVolume + solidDownCurtain[i].Volume;
 
-                if (i == 0)
+                if (i == 4)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 14, 9);
 
@@ -307,7 +306,7 @@ namespace FenmeFen.BelsaToClasses
 
                 }
 
-                if (i == 1)
+                if (i == 3)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 15, 5);
 
@@ -331,7 +330,7 @@ namespace FenmeFen.BelsaToClasses
 
                 }
 
-                if (i == 3)
+                if (i == 1)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 17, 5);
 
@@ -342,7 +341,7 @@ namespace FenmeFen.BelsaToClasses
                         solidDownCurtain[i].Volume), string.Format("{0:0.0000}", 60), "");
                 }
                 
-                if(i == 4)
+                if(i == 0)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 18, 5);
 

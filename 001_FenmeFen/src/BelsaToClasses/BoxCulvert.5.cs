@@ -1,6 +1,5 @@
 using System;
 using TerrainLib;
-using PEBridgeLib;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 namespace FenmeFen.BelsaToClasses
@@ -243,7 +242,7 @@ namespace FenmeFen.BelsaToClasses
                 SolidSubtractionRUpper(ref solidUpCurtain[i]);
                 douVolume = douVolume + solidUpCurtain[i].Volume;
 
-                if (i == 0)
+                if (i == 3)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 19, 9);
                     FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, "Rectangle", "Cum", 1,
@@ -251,7 +250,7 @@ namespace FenmeFen.BelsaToClasses
 
                     FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, string.Format("{0:0.0000}", solidUpCurtain[i].Volume), string.Format("{0:0.0000}", 60), "");
                 }
-                if (i == 1)
+                if (i == 2)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 20, 5);
                     FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, "Rectangle", "Cum", 1,
@@ -259,7 +258,7 @@ namespace FenmeFen.BelsaToClasses
 
                     FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, string.Format("{0:0.0000}", solidUpCurtain[i].Volume), string.Format("{0:0.0000}", 60), "");
                 }
-                if (i == 2)
+                if (i == 1)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 21, 5);
                     FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, "Rectangle", "Cum", 1,
@@ -267,7 +266,7 @@ namespace FenmeFen.BelsaToClasses
 
                     FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, string.Format("{0:0.0000}", solidUpCurtain[i].Volume), string.Format("{0:0.0000}", 60), "");
                 }
-                if (i == 3)
+                if (i == 0)
                 {
                     GetTaskName_ElementName(ref strTask, ref strElement, 1, 22, 5);
                     FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, "Rectangle", "Cum", 1,

@@ -191,7 +191,7 @@ namespace FenmeFen.BelsaToClasses
 
             SolidSubtractionLUpper(ref columnSolid);
 
-            GetTaskName_ElementName(ref strTask, ref strElement, 1, 24, 7);
+            GetTaskName_ElementName(ref strTask, ref strElement, 1, 28, 7);
             FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask,
                                             strElement, "Rectangle", "Cum", 1.0,
                                            string.Format("{0:0.0000}", lineCurtain.Length),

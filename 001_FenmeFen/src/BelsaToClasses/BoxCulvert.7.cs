@@ -12,7 +12,7 @@ namespace FenmeFen.BelsaToClasses
         {
             Acad3DPolyline poly;
             Acad3DSolid solid;
-            double[] pts = new double[(9 + 3) + 1];
+            double[] pts = new double[9 + 3];
             pts[0] = ApronPts2[0];
             pts[1] = ApronPts2[1];
             pts[2] = ApronPts2[2] - 0.3;
@@ -28,7 +28,7 @@ namespace FenmeFen.BelsaToClasses
             poly = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(pts);
             poly.Closed = true;
 
-            double[] PLpts = new double[(7 + 1) + 1];
+            double[] PLpts = new double[7 + 1];
             PLpts[0] = pts[0];
             PLpts[1] = pts[1];
             PLpts[2] = pts[3];
@@ -111,7 +111,7 @@ namespace FenmeFen.BelsaToClasses
             MirrorPt1[1] = pt1[1];
             MirrorPt1[2] = baseZ;
             MirrorPt2[0] = MirrorPt1[0];
-            MirrorPt2[1] = MirrorPt1[0] - 1;
+            MirrorPt2[1] = MirrorPt1[1] - 1;
             MirrorPt2[2] = MirrorPt1[2];
             Acad3DSolid solidtemp;
             solidtemp = (Acad3DSolid)solidCrash.Mirror(MirrorPt1, MirrorPt2);
@@ -135,7 +135,7 @@ namespace FenmeFen.BelsaToClasses
 
         private void DrawKeyPath()
         {
-            keyPts = new double[(9 + 3) + 1];
+            keyPts = new double[9 + 3];
             keyPts[0] = BottomWallPts[6];
             keyPts[1] = BottomWallPts[7];
             keyPts[2] = baseZ - BottomWallThick;
@@ -154,7 +154,7 @@ namespace FenmeFen.BelsaToClasses
             AcadRegion region;
 
             //Adding PolyLine to 2d Terrian
-            double[] PLpts = new double[(7 + 1) + 1];
+            double[] PLpts = new double[7 + 1];
             PLpts[0] = keyPts[0];
             PLpts[1] = keyPts[1];
             PLpts[2] = PLpts[0] - 0.8;
@@ -210,7 +210,7 @@ namespace FenmeFen.BelsaToClasses
             double spacingDistance = lengthOfHandRail / 2;
             solidRailPost = new Acad3DSolid[2 + 1];
             solidMrRailPost = new Acad3DSolid[2 + 1];
-            double[] pts = new double[(9 + 3) + 1];
+            double[] pts = new double[9 + 3];
             Acad3DPolyline poly;
 
             pts[0] = SlabPts[6] - 0.05;
@@ -294,7 +294,7 @@ namespace FenmeFen.BelsaToClasses
             soldRailing = new Acad3DSolid[1 + 1];
             solidMrRailing = new Acad3DSolid[1 + 1];
             Acad3DPolyline poly;
-            double[] pts = new double[(9 + 3) + 1];
+            double[] pts = new double[9 + 3];
 
             pts[0] = pt1[0] - 0.1;
             pts[1] = pt1[1] + CenterWallThick / 2 + CommonClass.numOfVents * (VentWidth / 2) + SideWallThick;
@@ -339,7 +339,7 @@ namespace FenmeFen.BelsaToClasses
             MirrorPt1[1] = pt1[1];
             MirrorPt1[2] = baseZ;
             MirrorPt2[0] = MirrorPt1[0];
-            MirrorPt2[1] = MirrorPt1[0] - 1;
+            MirrorPt2[1] = MirrorPt1[1] - 1;
             MirrorPt2[2] = MirrorPt1[2];
             Acad3DSolid solidtemp;
             for (int i = 0; i <= 1; i++)

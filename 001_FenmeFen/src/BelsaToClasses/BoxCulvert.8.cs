@@ -1,34 +1,10 @@
 using System;
 using Microsoft.VisualBasic;
+using TerrainLib;
 namespace FenmeFen.BelsaToClasses
 {
-	internal class BoxCulvert : BoxWingWall
+	internal partial class BoxCulvert : BoxWingWall
 	{
-		static int intRegionCount = 0;
-		private Autodesk.AutoCAD.Interop.Common.AcadText textObj = null;
-		private Autodesk.AutoCAD.Interop.Common.AcadTable tableObj = null;
-		private Autodesk.AutoCAD.Interop.Common.IAcadModelSpace2 newModalSpace;
-		private Autodesk.AutoCAD.Interop.Common.Acad3DPolyline[] PLines4Table = null;
-		private Autodesk.AutoCAD.Interop.Common.Acad3DSolid solidCrash = null;
-		private double kerbWidth = 0.3;
-		private double kerbHeight = 0.3;
-		private double kerbOffset = 1.0;
-		private double UpStreamLevel = 0.0;
-		private double DownStreamLevel = 0.0;
-		private Autodesk.AutoCAD.Interop.Common.AcadLine lineCrash = null;
-		private bool HaveKerb;
-		private double Cut;
-		private double Fill;
-		private double BermConst;
-		private double CSInterval;
-		private double douVolume = 0;
-		private int intNumbering = 0;
-  
-		private double[] InsertPt;
-  
-		private double[] Points3D;
-		private int int3DNumbering = 0;
-		private double[] CrashPts = new double[12];
 		private void DrawKerb()
 		{
 			Autodesk.AutoCAD.Interop.Common.Acad3DPolyline RegionPts;
@@ -122,7 +98,7 @@ namespace FenmeFen.BelsaToClasses
 			MirrorPt1[1] = pt1[1];
 			MirrorPt1[2] = baseZ;
 			MirrorPt2[0] = MirrorPt1[0];
-			MirrorPt2[1] = MirrorPt1[0] - 1;
+			MirrorPt2[1] = MirrorPt1[1] - 1;
 			MirrorPt2[2] = MirrorPt1[2];
 			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash).Mirror(MirrorPt1, MirrorPt2);
 			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d).Move(PLStPoint, PLEndPoint);
@@ -160,7 +136,7 @@ namespace FenmeFen.BelsaToClasses
 			MirrorPt1[1] = pt1[1];
 			MirrorPt1[2] = baseZ;
 			MirrorPt2[0] = MirrorPt1[0];
-			MirrorPt2[1] = MirrorPt1[0] - 1;
+			MirrorPt2[1] = MirrorPt1[1] - 1;
 			MirrorPt2[2] = MirrorPt1[2];
 			
 			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d2 = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash).Mirror(MirrorPt1, MirrorPt2);
@@ -245,7 +221,7 @@ namespace FenmeFen.BelsaToClasses
 				{
 					try
 					{
-						Points3D = ((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) PLines4Table[i]).Coordinates;
+						Points3D = (double[])((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) PLines4Table[i]).Coordinates;
 						for (int j = 0; j <= Points3D.Length - 1; j = j + 3)
 						{
 							InsertPt[0] = Points3D[j];

@@ -1,6 +1,6 @@
 using FenmeFen.BelsaToClasses;
 using System;
-using DraveLin.PEBridge;
+using static DraveLin.PEBridge;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using DraveLin;
@@ -11,6 +11,7 @@ namespace FenmeFen.BelsaToClasses
     {
         # region "Private Variables"
 
+        private static int intRegionCount;
         private int intNumbering = 0;
         private int int3DNumbering = 0;
         double[] DimensionPt1 = new double[3];
@@ -51,6 +52,8 @@ namespace FenmeFen.BelsaToClasses
         double[] USStep2 = new double[12];
         double[] USStep3 = new double[12];
         double[] USStep4 = new double[12];
+        double[] DSPCC = new double[12];
+        double[] lineCurPoints = new double[6];
         double[] SideWallPts; double[] HaunchPts; double[] CrashPts = new double[12]; double[] ApronPts = new double[12];
         double[] ColPts;
         int intCnt = 0;

@@ -754,7 +754,7 @@ namespace FenmeFen.BelsaToClasses
 
                 FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulName, "Box Culvert", drTask[1].ToString(), drElement[1].ToString(), "Polygon", "Cum", 4, "From", "Mass", "Property", String.Format("{0:0.0000}", totVol));
                 FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulName, "Box Culvert", drTask[1].ToString(), drElement[1].ToString(), String.Format("{0:0.0000}", totVol), String.Format("{0:0.0000}", 60), "");
-                douVolume += 4 * totVol;
+                douVolume += totVol;
                 // Quantities Table ends
                 tmpVal++;
 

@@ -5,7 +5,7 @@ using FenmeFen;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using TerrainLib;
-using PEBridge;
+using static DraveLin.PEBridge;
 
 
 namespace FenmeFen.BelsaToClasses

@@ -1,7 +1,8 @@
 #region Using Directives
 
 using System;
-using DraveLin.PEBridge;
+using static DraveLin.PEBridge;
+using TerrainLib;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using System.Windows.Forms;

@@ -2,7 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using DraveLin;
-using DraveLin.PEBridge;
+using static DraveLin.PEBridge;
+using TerrainLib;
 using System.Reflection;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
@@ -2269,7 +2270,7 @@ namespace FenmeFen.BelsaToClasses
                         tableObj.SetText(0, 0, "Slab Culvert");
                         string[] strName = new string[2];
                         strName[0] = "Excavation Abutment1";
-                        strName[1] = "Excavation Abutment1";
+                        strName[1] = "Excavation Abutment2";
                         int Row = 1;
                         i = 0;
                         // Print values too
@@ -2284,7 +2285,7 @@ namespace FenmeFen.BelsaToClasses
                         {
                             tableObj.SetCellAlignment(Row, 0, AcCellAlignment.acMiddleCenter);
                             tableObj.MergeCells(Row, Row, 0, 3);
-                            tableObj.SetText(Row, 0, strName[0]);
+                            tableObj.SetText(Row, 0, strName[1]);
                             WriteData2Table(ref tableObj, ref lwPolyAbut2, ref Row, ref i, lwPolyAbut1.Elevation);
                         }
                     }
@@ -2296,6 +2297,13 @@ namespace FenmeFen.BelsaToClasses
 
                 if (FrmCulvertsMain.strChkTerrian == "Terrian")
                 {
+                    // As in SlabCulvert: the foundation across both abutments (back face to back face) and the two excavation outlines.
+                    double[] AbutPts1 = (double[])lwPolyAbut1.Coordinates, AbutPts2 = (double[])lwPolyAbut2.Coordinates;
+                    PLinesTerrian[0] = Program.AcadApp.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { AbutPts1[6], AbutPts1[7], AbutPts1[8], AbutPts1[9], AbutPts2[8], AbutPts2[9], AbutPts2[6], AbutPts2[7] });
+                    PLinesTerrian[0].Closed = true;
+                    PLinesTerrian[0].Elevation = lwPolyAbut1.Elevation;
+                    PLinesTerrian[1] = lwPolyAbut1;
+                    PLinesTerrian[2] = lwPolyAbut2;
                     bool blnFlag = false;
                     while (blnFlag == false)
                     {

@@ -1,0 +1,13 @@
+using System;
+
+namespace TerrainLib
+{
+    public static partial class BL
+    {
+        // Degrees to radians, for the Rotate calls of DrawProfile_Mod (BL.15.cs).
+        public static double DegreeToRadian(double angle)
+        {
+            return Math.PI * angle / 180.0;
+        }
+    }
+}
