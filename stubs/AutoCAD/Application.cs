@@ -25,7 +25,7 @@
  *   normal the same way. Boolean union adds the other's volume and samples; subtraction
  *   takes away the other's volume times the share of its samples inside this solid's bounding box. Both
  *   delete the other solid. SliceSolid splits the volume by the share of samples on each side of the plane:
- *   this solid keeps the side that (P2-P1)×(P3-P1) points to, the other side is returned (Negative) or
+ *   this solid keeps the side opposite to (P2-P1)×(P3-P1), the other side is returned (Negative) or
  *   dropped. SectionSolid gives a region of the solid's own profile (the region it was extruded from, moved
  *   with it), shifted along the plane's normal until its centroid lies on the plane, whatever the plane's
  *   direction; its area is the profile's.

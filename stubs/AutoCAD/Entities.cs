@@ -487,7 +487,7 @@ namespace Autodesk.AutoCAD.Interop.Common
         internal Acad3DSolid Slice(object Point1, object Point2, object point3, bool Negative)
         {
             double[] p1 = G.P3(Point1), n = G.Cross(G.Sub(G.P3(Point2), p1), G.Sub(G.P3(point3), p1));
-            List<double[]> keep = P.FindAll(p => G.Dot(G.Sub(p, p1), n) >= 0), rest = P.FindAll(p => G.Dot(G.Sub(p, p1), n) < 0);
+            List<double[]> keep = P.FindAll(p => G.Dot(G.Sub(p, p1), n) <= 0), rest = P.FindAll(p => G.Dot(G.Sub(p, p1), n) > 0);
             double share = P.Count == 0 ? 1 : (double)keep.Count / P.Count;
             SolidEnt r = (SolidEnt)Dup();
             r.P = rest; r.V = V * (1 - share);

@@ -5,7 +5,7 @@
 // client surfaces as a System.Web.Services.Protocols.SoapException carrying the fault text. No key,
 // argument or setting makes a check pass. The address is the one in VeltaRio.Properties.Settings
 // (VeltaRio_Security_GARDENIASecurity): http://127.0.0.1:8731/GARDENIASecurity.asmx.
-// Start: mono LicenceServer.exe (it runs until it is stopped).
+// Start: mono LicenceServer.exe [seconds] (it runs until it is stopped, or for the given seconds).
 using System;
 using System.IO;
 using System.Net;
@@ -24,6 +24,9 @@ namespace LicenceServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(Prefix);
             listener.Start();
+            System.Threading.Timer stop = null;
+            if (args.Length > 0)
+                stop = new System.Threading.Timer(delegate { Environment.Exit(0); }, null, int.Parse(args[0]) * 1000, System.Threading.Timeout.Infinite);
             Console.WriteLine("Stand-in licence service at " + Prefix.TrimEnd('/') + Path + ": every check is refused.");
             while (true)
             {

@@ -140,8 +140,9 @@ namespace Culverts.Tests.Reports
     [Collection("Reports")]
     public class ReportMenuTests
     {
-        // Clicks the window's menu item through its handler; each window that opens meanwhile (the
-        // handler waits on the modal ones) is passed to answer, which closes it.
+        // Clicks the window's menu item through its handler; each dialog, report or message box that
+        // this thread opens meanwhile (the handler waits on the modal ones) is passed to answer,
+        // which closes it.
         private static List<Form> Click(FrmCulvertsMain window, string handler, Action<Form> answer)
         {
             List<Form> opened = new List<Form>();
@@ -151,7 +152,7 @@ namespace Culverts.Tests.Reports
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (form is FrmSelectDataBase || form is FrmBoxReport || form.GetType().Name == "MessageBoxForm")
+                    if (!form.InvokeRequired && (form is FrmSelectDataBase || form is FrmBoxReport || form.GetType().Name == "MessageBoxForm"))
                     {
                         if (opened.Contains(form))
                             continue;

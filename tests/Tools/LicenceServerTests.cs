@@ -21,7 +21,8 @@ namespace Culverts.Tests.Tools
             if (Listening()) return;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenceServer.exe");
             bool mono = Type.GetType("Mono.Runtime") != null;
-            server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\"" : "")
+            // It stops by itself after two minutes, should this test run end without disposing it.
+            server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + "120")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

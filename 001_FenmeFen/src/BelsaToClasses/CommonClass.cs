@@ -201,6 +201,10 @@ namespace FenmeFen.BelsaToClasses
 
         #region "Weep Holes"
 
+        /// <summary>
+        /// Turns the weep-hole circle about its centre by the angle, about the Z axis (the only
+        /// rotation the entity interface offers).
+        /// </summary>
         protected void RotCircle(ref AcadApplication acadApp, double[] center, ref AcadCircle circle, double angle)
         {
             circle.Rotate(center, angle);

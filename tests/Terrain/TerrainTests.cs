@@ -1,0 +1,316 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using AEC.DelaunayTriangulator;
+using Autodesk.AutoCAD.Interop;
+using Autodesk.AutoCAD.Interop.Common;
+using TerrainLib;
+using Xunit;
+
+namespace Culverts.Tests.Terrain
+{
+    // BL keeps its state in static fields, so these tests run one after another.
+    [CollectionDefinition("TerrainLib BL", DisableParallelization = true)]
+    public class TerrainCollection { }
+
+    [Collection("TerrainLib BL")]
+    public class TerrainTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "terrain-tests-" + Guid.NewGuid().ToString("N"));
+
+        public TerrainTests()
+        {
+            Directory.CreateDirectory(dir);
+            // The program hands BL its AutoCAD application the same way (BL.objACAD = Program.AcadApp).
+            BL.objACAD = new AcadApplicationClass();
+            BL.dsTerrainData = new TerrainData();
+            BL.ScanRadius = 100;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        private static string F(double v)
+        {
+            return v.ToString(CultureInfo.InvariantCulture);
+        }
+
+        // A PNEZD points file (number, northing, easting, level, description) on a square grid.
+        private string GridFile(string name, double size, double step, Func<double, double, double> level)
+        {
+            List<string> lines = new List<string>();
+            int n = 1;
+            for (double y = 0; y <= size; y += step)
+                for (double x = 0; x <= size; x += step)
+                    lines.Add(n++ + "," + F(y) + "," + F(x) + "," + F(level(x, y)) + ",GROUND");
+            return PointsFile(name, lines.ToArray());
+        }
+
+        private string PointsFile(string name, params string[] lines)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        private static ArrayList Import(string format, params string[] files)
+        {
+            ArrayList groups = null;
+            BL.ImportPoints(ref groups, format, ',', files, new BackgroundWorker { WorkerReportsProgress = true });
+            return groups;
+        }
+
+        // The drawing as the stand-in saves it: one record a line, fields split by '|'.
+        private List<string[]> Drawing()
+        {
+            string path = Path.Combine(dir, "drawing.dwg");
+            BL.objACAD.ActiveDocument.SaveAs(path, Type.Missing, Type.Missing);
+            return File.ReadAllLines(path).Where(l => !l.StartsWith("#")).Select(l => l.Split('|')).ToList();
+        }
+
+        private static List<string[]> Records(List<string[]> drawing, string type, string layer)
+        {
+            return drawing.Where(r => r[0] == type && (layer == null || r[2] == layer)).ToList();
+        }
+
+        private static double[][] Vertices(string[] record)
+        {
+            return record[3].Split(';').Select(p => p.Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToArray();
+        }
+
+        private static double GroundAt(List<Triangle> surface, double x, double y)
+        {
+            double[] p = { x, y, 0 };
+            Assert.True(TerrainLib.MathFunctions.GetPlaneInnerPoint(ref p, surface, 100));
+            return p[2];
+        }
+
+        [Fact]
+        public void ImportPoints_ReadsThePointsFileIntoPointsListAndTheDrawing()
+        {
+            BL.objACAD.ActiveDocument.ModelSpace.AddLine(new double[] { 0, 0, 0 }, new double[] { 5, 5, 0 });
+            string file = PointsFile("survey.csv",
+                "1,100,200,10.5,GROUND",
+                "2,100,210,11,GROUND",
+                "3,110,200,12,GROUND",
+                "4,110,210,13.5,TREE",
+                "5,not,a,point,GROUND",
+                "6,105,205,12.25,GROUND");
+
+            ArrayList groups = Import("PNEZD", file);
+
+            Assert.Equal(new[] { "GROUND", "TREE" }, groups.Cast<string>().ToArray());
+            Assert.Equal(5, BL.PointsList.Count);
+            Point first = BL.PointsList[0];
+            Assert.Equal(new object[] { 200.0, 100.0, 10.5, "GROUND" }, new object[] { first.X, first.Y, first.Z, first.Desc });
+            Assert.Equal(4, ((List<Point>)BL.htPointsGroup["GROUND"]).Count);
+            Assert.Equal(10.5, BL.MinLevel);
+            Assert.Equal(13.5, BL.MaxLevel);
+            Assert.Equal(4, BL.TriangleList.Count);
+
+            List<string[]> drawing = Drawing();
+            Assert.Empty(Records(drawing, "LINE", null));
+            List<string[]> points = Records(drawing, "POINT", null);
+            Assert.Equal(5, points.Count);
+            Assert.Equal("TREE", points.Single(r => Vertices(r)[0][2] == 13.5)[2]);
+            Assert.Equal(new[] { 200.0, 100.0, 10.5 }, Vertices(points[0])[0]);
+        }
+
+        [Fact]
+        public void ImportPoints_TakesTheColumnsInTheOrderTheFormatNames()
+        {
+            Import("ENZ", PointsFile("enz.csv", "200,100,10", "210,100,11", "200,110,12"));
+            Assert.Equal(new[] { 200.0, 100.0, 10.0 }, new[] { BL.PointsList[0].X, BL.PointsList[0].Y, BL.PointsList[0].Z });
+            Assert.Equal("Points", BL.PointsList[0].Desc);
+
+            Import("NEZ", PointsFile("nez.csv", "200,100,10", "210,100,11", "200,110,12"));
+            Assert.Equal(new[] { 100.0, 200.0, 10.0 }, new[] { BL.PointsList[0].X, BL.PointsList[0].Y, BL.PointsList[0].Z });
+
+            // A new import replaces the points of the last one, both in PointsList and the drawing.
+            Assert.Equal(3, BL.PointsList.Count);
+            Assert.Equal(3, Records(Drawing(), "POINT", null).Count);
+        }
+
+        [Fact]
+        public void TerrainModal_DrawsTheImportedPointsAs3DFaces()
+        {
+            // The plane z = 10 + 0.1x on a 40 x 40 grid of 10: 16 squares, 32 triangles.
+            Import("PNEZD", GridFile("ground.csv", 40, 10, (x, y) => 10 + 0.1 * x));
+
+            BL.TerrainModal(BL.PointsList, BL.ScanRadius, false, BL.GetAcadAcCmColor(250, 200, 12), "NewTerrain", 2);
+
+            List<string[]> drawing = Drawing();
+            List<string[]> faces = Records(drawing, "3DFACE", "NewTerrain");
+            Assert.Equal(32, faces.Count);
+            Assert.All(faces, f => Assert.Contains("truecolor=250,200,12", f));
+            double area = 0;
+            foreach (string[] f in faces)
+            {
+                double[][] v = Vertices(f);
+                Assert.Equal(v[2], v[3]);
+                foreach (double[] p in v)
+                    Assert.Equal(10 + 0.1 * p[0], p[2], 9);
+                area += Math.Abs((v[1][0] - v[0][0]) * (v[2][1] - v[0][1]) - (v[2][0] - v[0][0]) * (v[1][1] - v[0][1])) / 2;
+            }
+            Assert.Equal(1600, area, 6);
+            Assert.Empty(Records(drawing, "POLYLINE", null));
+        }
+
+        [Fact]
+        public void TerrainModal_KeepsOnlyTrianglesWithinTheScanRadiusAndRedrawsItsLayer()
+        {
+            // Two clusters 100 apart: the triangles bridging them have edges over 30.
+            List<string> lines = new List<string>();
+            int n = 1;
+            foreach (double x0 in new double[] { 0, 100 })
+                for (double y = 0; y <= 20; y += 10)
+                    for (double x = x0; x <= x0 + 20; x += 10)
+                        lines.Add(n++ + "," + F(y) + "," + F(x) + ",10,GROUND");
+            Import("PNEZD", PointsFile("clusters.csv", lines.ToArray()));
+
+            BL.TerrainModal(BL.PointsList, 30, false, BL.GetAcadAcCmColor(1, 2, 3), "NewTerrain", 1);
+            BL.TerrainModal(BL.PointsList, 30, false, BL.GetAcadAcCmColor(1, 2, 3), "NewTerrain", 1);
+
+            List<string[]> faces = Records(Drawing(), "3DFACE", "NewTerrain");
+            // 8 triangles in each cluster, drawn once although TerrainModal ran twice.
+            Assert.Equal(16, faces.Count);
+            Assert.True(BL.TriangleList.Count > 16);
+        }
+
+        [Fact]
+        public void TerrainModal_DrawsOneContourPolylinePerLevelWhenAsked()
+        {
+            // Levels 10.5 to 14.5 rise along x: the contour of level L runs along x = (L - 10.5) * 10.
+            Import("PNEZD", GridFile("ground.csv", 40, 10, (x, y) => 10.5 + 0.1 * x));
+
+            BL.TerrainModal(BL.PointsList, BL.ScanRadius, true, BL.GetAcadAcCmColor(250, 200, 12), "NewTerrain", 1);
+
+            List<string[]> drawing = Drawing();
+            foreach (int level in new[] { 11, 12, 13, 14 })
+            {
+                string[] contour = Records(drawing, "POLYLINE", "Contours " + level).Single();
+                double[][] v = Vertices(contour);
+                Assert.All(v, p => Assert.Equal((level - 10.5) * 10, p[0], 2));
+                Assert.All(v, p => Assert.Equal(level, p[2], 3));
+                Assert.Equal(0, v.Min(p => p[1]), 6);
+                Assert.Equal(40, v.Max(p => p[1]), 6);
+            }
+            Assert.Equal(4, drawing.Count(r => r[0] == "POLYLINE"));
+        }
+
+        [Fact]
+        public void TerrainModal_DrawsContoursAtEveryIntervalStep()
+        {
+            // Levels 10.5 to 13.5 with an interval of 2: contours at 13 and 11.
+            Import("PNEZD", GridFile("ground.csv", 30, 10, (x, y) => 10.5 + 0.1 * x));
+
+            BL.TerrainModal(BL.PointsList, BL.ScanRadius, true, BL.GetAcadAcCmColor(250, 200, 12), "NewTerrain", 2);
+
+            List<string[]> drawing = Drawing();
+            Assert.Equal(new[] { "Contours 11", "Contours 13" }, drawing.Where(r => r[0] == "POLYLINE").Select(r => r[2]).OrderBy(s => s).ToArray());
+        }
+
+        // The ground model of the level pad tests: the plane z = 10 + 0.1x on a 60 x 60 grid of 5, and a
+        // 10 x 10 boundary (25,25)-(35,35) whose ground lies between 12.5 and 13.5.
+        private TerrainData.BoundaryRow GroundAndBoundary(double level, out AcadLWPolyline boundary)
+        {
+            Import("PNEZD", GridFile("ground.csv", 60, 5, (x, y) => 10 + 0.1 * x));
+            BL.TerrainModal(BL.PointsList, BL.ScanRadius, false, BL.GetAcadAcCmColor(180, 210, 0), "Terrain", 1);
+            boundary = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 25, 25, 35, 25, 35, 35, 25, 35 });
+            boundary.Closed = true;
+            BL.ManagerLayer("CrossSections", BL.GetAcadAcCmColor(150, 190, 0));
+            return BL.dsTerrainData.Boundary.AddBoundaryRow("B1", boundary.Handle, 12.5, 13.5, level, 2, 2, boundary.Area);
+        }
+
+        [Fact]
+        public void LevelPad_CutsThePadIntoTheGroundAndLogsItsCrossSections()
+        {
+            AcadLWPolyline boundary;
+            TerrainData.BoundaryRow row = GroundAndBoundary(9, out boundary);
+            List<Triangle> oldGround = BL.TriangleList;
+
+            BL.LevelPad(ref BL.TriangleList, ref BL.PointsList, row, ref boundary, row.Level, row.Cut, row.Fill, 6, 5, false);
+
+            // Inside the boundary the ground is the pad, outside the slope it is the old ground.
+            Assert.Equal(9, GroundAt(BL.TriangleList, 30, 30), 6);
+            Assert.Equal(9, GroundAt(BL.TriangleList, 26, 34), 6);
+            Assert.Equal(10.5, GroundAt(BL.TriangleList, 5, 5), 6);
+            // West of the pad, at x = 24, the cut slope lies between the pad and the old ground (12.4).
+            Assert.InRange(GroundAt(BL.TriangleList, 24, 30), 9.1, 12.3);
+            Assert.Equal(15.5, GroundAt(BL.TriangleList, 55, 50), 6);
+            Assert.Equal(13, GroundAt(oldGround, 30, 30), 6);
+            Assert.DoesNotContain(BL.PointsList, p => p.X == 30 && p.Y == 30 && p.Z == 13);
+
+            // One section every 5 across the boundary (y = 25, 30, 35), each logged under the boundary.
+            TerrainData.CrossSectionRow[] sections = row.GetCrossSectionRows();
+            Assert.Equal(new[] { "CS 0", "CS 1", "CS 2" }, sections.Where(s => s.CS.StartsWith("CS ")).Select(s => s.CS).ToArray());
+            // The middle section: 10 wide, ground 12.5 to 13.5 over a pad at 9, cut area 40.
+            TerrainData.CrossSectionRow middle = sections.Single(s => s.CS == "CS 1");
+            Assert.Equal(new[] { "40.000", "0.000" }, new[] { middle.Cut, middle.Fill });
+            // The slope sections, one per vertex of the densified boundary, each count wholly as cut.
+            Assert.NotEmpty(sections.Where(s => s.CS.StartsWith("CS_Slope ")));
+            Assert.All(sections.Where(s => s.CS.StartsWith("CS_Slope ")), s => Assert.Equal("0.000", s.Fill));
+        }
+
+        [Fact]
+        public void LevelPad_BuildsAFillSlopeAndFillSectionsWhenThePadLiesAboveTheGround()
+        {
+            AcadLWPolyline boundary;
+            TerrainData.BoundaryRow row = GroundAndBoundary(16, out boundary);
+
+            BL.LevelPad(ref BL.TriangleList, ref BL.PointsList, row, ref boundary, row.Level, row.Cut, row.Fill, 6, 5, false);
+
+            Assert.Equal(16, GroundAt(BL.TriangleList, 30, 30), 6);
+            // West of the pad, at x = 24, the fill slope lies between the pad and the old ground.
+            Assert.InRange(GroundAt(BL.TriangleList, 24, 30), 12.5, 15.9);
+            Assert.Equal(10.5, GroundAt(BL.TriangleList, 5, 30), 6);
+            // The middle section: 10 wide, ground 12.5 to 13.5 under a pad at 16, fill area 30.
+            TerrainData.CrossSectionRow middle = row.GetCrossSectionRows().Single(s => s.CS == "CS 1");
+            Assert.Equal(new[] { "0.000", "30.000" }, new[] { middle.Cut, middle.Fill });
+            Assert.All(row.GetCrossSectionRows().Where(s => s.CS.StartsWith("CS_Slope ")), s => Assert.Equal("0.000", s.Cut));
+        }
+
+        [Fact]
+        public void GetVolumebetweenTwoTerrains_GivesTheCutBetweenTheGroundAndANewTerrain()
+        {
+            Import("PNEZD", GridFile("ground.csv", 40, 10, (x, y) => 10 + 0.1 * x));
+            List<Triangle> ground = BL.TriangleList;
+            Import("PNEZD", GridFile("design.csv", 40, 10, (x, y) => 8));
+            List<Triangle> design = BL.TriangleList;
+
+            double cut, fill;
+            TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref design, BL.ScanRadius, out cut, out fill);
+
+            // Depth 2 + 0.1x over 40 x 40: 40 * (2 * 40 + 0.05 * 40 * 40) = 6400.
+            Assert.Equal(6400, cut, 3);
+            Assert.Equal(0, fill, 3);
+        }
+
+        [Fact]
+        public void GetVolumebetweenTwoTerrains_SplitsATriangleThatCrossesTheGroundWhicheverVertexIsAlone()
+        {
+            List<Triangle> ground = new DelaunayTriangulation2d().Triangulate(new List<Point>
+            {
+                new Point(0, 0, 10, ""), new Point(20, 0, 12, ""), new Point(20, 20, 12, ""), new Point(0, 20, 10, "")
+            }, "202019042007");
+            // On the ground z = 10 + 0.1x, B lies 2 below it, A and C 0.5 above it: the surfaces cross at (3.2,2)
+            // and (3.2,6.8). B's corner, of area 11.52, is cut 11.52 * 2 / 3 = 7.68; the rest, of area 6.48, is
+            // fill 6.48 * (0.5 + 0.5) / 4 = 1.62.
+            Point a = new Point(2, 2, 10.7, ""), b = new Point(8, 2, 8.8, ""), c = new Point(2, 8, 10.7, "");
+            foreach (Triangle t in new[] { new Triangle(b, c, a), new Triangle(a, b, c), new Triangle(c, a, b) })
+            {
+                List<Triangle> design = new List<Triangle> { t };
+                double cut, fill;
+                TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref design, 100, out cut, out fill);
+                Assert.Equal(7.68, cut, 3);
+                Assert.Equal(1.62, fill, 3);
+            }
+        }
+    }
+}
