@@ -669,7 +669,7 @@ namespace FenmeFen
             this.radioLS.Name = "radioLS";
             this.radioLS.Size = new System.Drawing.Size(90, 17);
             this.radioLS.TabIndex = 74;
-            this.radioLS.Text = "Cross Section";
+            this.radioLS.Text = "L Section";
             this.radioLS.UseVisualStyleBackColor = true;
             this.radioLS.CheckedChanged += new System.EventHandler(this.radioLS_CheckedChanged);
             // 
@@ -682,7 +682,7 @@ namespace FenmeFen
             this.radioCS.Size = new System.Drawing.Size(70, 17);
             this.radioCS.TabIndex = 73;
             this.radioCS.TabStop = true;
-            this.radioCS.Text = "L Section";
+            this.radioCS.Text = "Cross Section";
             this.radioCS.UseVisualStyleBackColor = true;
             this.radioCS.CheckedChanged += new System.EventHandler(this.radioCS_CheckedChanged);
             // 
@@ -801,6 +801,7 @@ namespace FenmeFen
             this.radioCCWall.TabIndex = 1;
             this.radioCCWall.Text = "Concrete";
             this.radioCCWall.UseVisualStyleBackColor = true;
+            this.radioCCWall.CheckedChanged += new System.EventHandler(this.radioCCWall_CheckedChanged);
             // 
             // radioBrickWall
             // 
@@ -813,6 +814,7 @@ namespace FenmeFen
             this.radioBrickWall.TabStop = true;
             this.radioBrickWall.Text = "Brick";
             this.radioBrickWall.UseVisualStyleBackColor = true;
+            this.radioBrickWall.CheckedChanged += new System.EventHandler(this.radioBrickWall_CheckedChanged);
             // 
             // txtHWSoilWidth
             // 

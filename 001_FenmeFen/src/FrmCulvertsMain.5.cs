@@ -497,7 +497,7 @@ namespace FenmeFen
                         FileInfo f1 = new FileInfo(SavePath);
                         if (f1.Exists)
                         {
-                            if (XMessageBox.Show("File name already exists. Do you want to replace it?", TerrainLib.BL.App_Name, XMessageBoxButtons.OK, XMessageBoxIcon.Question) == DialogResult.No)
+                            if (XMessageBox.Show("File name already exists. Do you want to replace it?", TerrainLib.BL.App_Name, XMessageBoxButtons.YesNo, XMessageBoxIcon.Question) == DialogResult.No)
                             {
                                 SavePath = string.Empty;
                                 return;

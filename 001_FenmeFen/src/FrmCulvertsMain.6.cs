@@ -215,7 +215,7 @@ namespace FenmeFen
         }
 
         /// <summary>
-        /// Loads a .pec project file into the data set and rebinds the grids. Any exception from
+        /// Loads a .ppc project file into the data set and rebinds the grids. Any exception from
         /// the dialog, the load or the rebind is reported as a corrupted file.
         /// </summary>
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -227,7 +227,7 @@ namespace FenmeFen
                 DataSet objDataset = new DataSet();
                 // The dialog opens in the user's Recent folder.
                 objFileDlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Recent);
-                objFileDlg.Filter = "AEC Culvert Files (*.pec)|*.pec";
+                objFileDlg.Filter = "AEC Culvert Files (*.ppc)|*.ppc";
                 if (objFileDlg.ShowDialog(this) == DialogResult.OK)
                 {
                     newToolStripMenuItem2.Enabled = false;

@@ -780,12 +780,12 @@ namespace FenmeFen
 
         private void radioCCWall_CheckedChanged(object sender, EventArgs e)
         {
-
+            radioCC = radioCCWall.Checked;
         }
 
         private void radioBrickWall_CheckedChanged(object sender, EventArgs e)
         {
-
+            radioBW = radioBrickWall.Checked;
         }
 
         private void radioCS_CheckedChanged(object sender, EventArgs e)

@@ -139,7 +139,7 @@ namespace FenmeFen {
             label96.Size = new System.Drawing.Size(99, 13);
             label96.TabIndex = 42;
             label96.Text = "Slope Major Radius";
-            txtUSMajorRadius.DataBindings.Add(new Binding("Text", bndSourcePipeCulvert, "ApronUpMinorRadius", true, DataSourceUpdateMode.OnValidation, null, "N3"));
+            txtUSMajorRadius.DataBindings.Add(new Binding("Text", bndSourcePipeCulvert, "ApronUpMajorRadius", true, DataSourceUpdateMode.OnValidation, null, "N3"));
             txtUSMajorRadius.Enabled = false;
             txtUSMajorRadius.Location = new System.Drawing.Point(121, 87);
             txtUSMajorRadius.Name = "txtUSMajorRadius";
