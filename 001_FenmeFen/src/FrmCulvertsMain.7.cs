@@ -757,9 +757,17 @@ namespace FenmeFen
 
         private void boxCulvertToolStripMenuItem4_Click(object sender, EventArgs e)
         {
-            // The rebar report opens modelessly, and each click creates a new instance.
-            FrmRebarReport objRepRebar = new FrmRebarReport();
-            objRepRebar.Show();
+            dsStructures.AcceptChanges();
+            if (dsStructures.DTBoxCulvert.Rows.Count != 0)
+            {
+                // The rebar report opens modelessly, and each click creates a new instance.
+                FrmRebarReport objRepRebar = new FrmRebarReport();
+                objRepRebar.Show();
+            }
+            else
+            {
+                DraveLin.XMessageBox.Show("There are no culverts at present", TerrainLib.BL.App_Name);
+            }
         }
 
         private void addNewTaskToolStripMenuItem_Click(object sender, EventArgs e)

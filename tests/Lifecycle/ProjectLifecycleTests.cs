@@ -17,17 +17,17 @@ namespace Culverts.Tests.Lifecycle
     [Collection("TerrainLib BL")]
     public class ProjectLifecycleTests
     {
-        internal static DraveLin.PEBridge.DTBoxCulvertRow AddBox(string name)
+        // A slab culvert row with the values the SP13 grid gives a new row (box rows are not used:
+        // Mono's binding cannot show a bool column in the kerb check box's CheckState).
+        internal static void AddSlab(string name)
         {
-            DraveLin.PEBridge.DTBoxCulvertDataTable t = FrmCulvertsMain.dsStructures.DTBoxCulvert;
-            DraveLin.PEBridge.DTBoxCulvertRow r = (DraveLin.PEBridge.DTBoxCulvertRow)t.NewRow();
-            r.Name = name; r.DatumLevel = 98.05; r.CulvertLength = 12;
-            r.VentSpecification = "1/2 2/0"; r.WingWallSpecification = "1/2 2/0";
-            r.WeepHoleHS = 0; r.WeepHoleVS = 0; r.WeepHoleDia = 0;
-            r.HaveKerb = true; r.KerbOffset = 1.5; r.KerbWidth = 0.5; r.KerbHeight = 0.15;
-            r.Cut = 1; r.Fill = 2; r.BermConst = 6; r.CSInterval = 2; r.UpStreamLevel = 98.06; r.DownStreamLevel = 98.04;
+            DraveLin.PEBridge.DTSlabCulvertDataTable t = FrmCulvertsMain.dsStructures.DTSlabCulvert;
+            DraveLin.PEBridge.DTSlabCulvertRow r = (DraveLin.PEBridge.DTSlabCulvertRow)t.NewRow();
+            r.Name = name; r.BedLevel = 100; r.CulvertLength = 12;
+            r.AbutmentSpec = "1/2.0/1.5"; r.WingWallSpec = "1/2.0/1.5";
+            r.WeepHoleHS = 0; r.WeepHoleVS = 0; r.WeepHoleDia = 0; r.BedBlockHeight = 0.5; r.KerbWidth = 0.4; r.KerbHeight = 0.6;
+            r.Cut = 1; r.Fill = 2; r.BermConst = 6; r.CSInterval = 2;
             t.Rows.Add(r);
-            return r;
         }
 
         internal static void NoCulverts()
@@ -57,7 +57,7 @@ namespace Culverts.Tests.Lifecycle
             Directory.CreateDirectory(folder);
             string project = Path.Combine(folder, "Road.ppc");
             NoCulverts();
-            AddBox("Box Culvert @ ch 7");
+            AddSlab("Slab Culvert SP13 @ ch 7");
             try
             {
                 Run(form =>
@@ -71,15 +71,15 @@ namespace Culverts.Tests.Lifecycle
                     Assert.True(File.Exists(Path.Combine(folder, "Road.dwg")));
 
                     Click(form, "newToolStripMenuItem_Click");
-                    Assert.Equal(0, FrmCulvertsMain.dsStructures.DTBoxCulvert.Rows.Count);
+                    Assert.Equal(0, FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Count);
 
                     // Open as the menu does it once the dialog has given the file.
                     typeof(FrmCulvertsMain).GetMethod("OpenFile", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(form, new object[] { project });
                     typeof(FrmCulvertsMain).GetMethod("BindingData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
 
-                    DraveLin.PEBridge.DTBoxCulvertRow row = Assert.Single(FrmCulvertsMain.dsStructures.DTBoxCulvert.Rows.Cast<DraveLin.PEBridge.DTBoxCulvertRow>());
-                    Assert.Equal("Box Culvert @ ch 7", row.Name);
-                    Assert.Equal(1, Field<DataGridView>(form, "dGBoxCulvert").Rows.Count);
+                    DraveLin.PEBridge.DTSlabCulvertRow row = Assert.Single(FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Cast<DraveLin.PEBridge.DTSlabCulvertRow>());
+                    Assert.Equal("Slab Culvert SP13 @ ch 7", row.Name);
+                    Assert.Equal(1, Field<DataGridView>(form, "dGSlabCulvert").Rows.Count);
                     Assert.Equal(project, Field<string>(form, "SavePath"));
                     Assert.Equal(drawn, Drawing());
                 }, No);
@@ -94,21 +94,20 @@ namespace Culverts.Tests.Lifecycle
         public void New_AfterRows_GivesTheDefaultsAndANewDrawing()
         {
             NoCulverts();
-            AddBox("Box Culvert @ ch 1");
+            AddSlab("Slab Culvert SP13 @ ch 1");
             List<string> messages = Run(form =>
             {
                 DraveLin.PEBridge.DTBCWithEarthCushionRow spec = (DraveLin.PEBridge.DTBCWithEarthCushionRow)FrmCulvertsMain.dsStructures.DTBCWithEarthCushion.Rows[0];
                 spec[1] = 0;
                 Program.AcadApp.ActiveDocument.ModelSpace.AddLine(new double[] { 0, 0, 0 }, new double[] { 7, 3, 0 });
-                string[] empty = null;
                 Click(form, "newToolStripMenuItem_Click");
 
                 DraveLin.PEBridge ds = FrmCulvertsMain.dsStructures;
-                Assert.Equal(0, ds.DTBoxCulvert.Rows.Count);
+                Assert.Equal(0, ds.DTSlabCulvert.Rows.Count);
                 Assert.Equal(FrmCulvertsMain.dsMaster.DTBCWithEarthCushion.Rows[0][1], ds.DTBCWithEarthCushion.Rows[0][1]);
-                Assert.Same(ds.DTBoxCulvert, ((System.Data.DataView)Field<BindingSource>(form, "bndSourceBoxCulvert").List).Table);
+                Assert.Same(ds.DTSlabCulvert, ((System.Data.DataView)Field<BindingSource>(form, "bndSourceSlabCulvert").List).Table);
                 Assert.DoesNotContain(Drawing(), l => l.StartsWith("LINE"));
-                Assert.True(Field<ToolStripMenuItem>(form, "CulverttoolStripMenuItem1").Enabled);
+                Assert.True(Field<BindingNavigator>(form, "bndNavigatorBoxCulvert").Enabled);
                 Assert.Equal(string.Empty, Field<string>(form, "SavePath"));
             }, No);
             Assert.Contains("Do you want to save this project", messages);

@@ -27,6 +27,7 @@ namespace Culverts.Tests.Lifecycle
             ExceptionDispatchInfo failure = null;
             Thread thread = new Thread(() =>
             {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 20;
                 timer.Tick += (s, e) =>

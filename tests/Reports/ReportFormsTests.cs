@@ -197,15 +197,16 @@ namespace Culverts.Tests.Reports
         public void BoxReportMenu_WithoutCulverts_OnlySaysSo()
         {
             FrmCulvertsMain.dsStructures.DTBoxCulvert.Clear();
-            using (FrmCulvertsMain window = new FrmCulvertsMain())
-            {
-                List<Form> opened = Click(window, "boxCulvertToolStripMenuItem3_Click", form => form.Close());
+            // The handler reads only the static data set, so a window left unconstructed serves.
+            // (Under Mono a window constructed here together with this modal loop kept the
+            // started window of MainWindowTests from finishing its start-up.)
+            FrmCulvertsMain window = (FrmCulvertsMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrmCulvertsMain));
+            List<Form> opened = Click(window, "boxCulvertToolStripMenuItem3_Click", form => form.Close());
 
-                // Mono's message box keeps its text in a private field.
-                Form message = Assert.Single(opened);
-                Assert.Contains("There are no culverts at present", message.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)));
-            }
+            // Mono's message box keeps its text in a private field.
+            Form message = Assert.Single(opened);
+            Assert.Contains("There are no culverts at present", message.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)));
         }
     }
 }
