@@ -12,7 +12,7 @@ using static Culverts.Tests.Lifecycle.WindowRun;
 namespace Culverts.Tests.Lifecycle
 {
     // New, Save and Open of the main window (the project's life cycle), run through the window's own
-    // handlers on the shown window. They share the program's data set and AutoCAD with the other
+    // handlers. They share the program's data set and AutoCAD with the other
     // window tests, so they run in that collection.
     [Collection("TerrainLib BL")]
     public class ProjectLifecycleTests
@@ -79,7 +79,9 @@ namespace Culverts.Tests.Lifecycle
 
                     DraveLin.PEBridge.DTSlabCulvertRow row = Assert.Single(FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Cast<DraveLin.PEBridge.DTSlabCulvertRow>());
                     Assert.Equal("Slab Culvert SP13 @ ch 7", row.Name);
-                    Assert.Equal(1, Field<DataGridView>(form, "dGSlabCulvert").Rows.Count);
+                    BindingSource slabs = Field<BindingSource>(form, "bndSourceSlabCulvert");
+                    Assert.Same(slabs, Field<DataGridView>(form, "dGSlabCulvert").DataSource);
+                    Assert.Equal(row, ((System.Data.DataRowView)Assert.Single(slabs.List)).Row);
                     Assert.Equal(project, Field<string>(form, "SavePath"));
                     Assert.Equal(drawn, Drawing());
                 }, No);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.Interop;
@@ -11,23 +10,17 @@ using FenmeFen;
 
 namespace Culverts.Tests.Lifecycle
 {
-    // Runs a body on an STA thread with the main window shown and started (as tests/Window does it:
-    // the process's arguments are the program path alone, and the start-up is over once the menu
-    // strip is enabled), AutoCAD being the stand-in; each message box the window shows is answered
-    // (as tests/Drawing does: a timer reads the box's text and sets its result) and its text collected.
+    // Runs a body on an STA thread with a new main window bound to the program's data set, AutoCAD
+    // being the stand-in; each message box the window shows is answered (as tests/Drawing does: a
+    // timer reads the box's text and sets its result) and its text collected.
     internal static class WindowRun
     {
-        // Mono's own entry for the process's argument list (Environment.GetCommandLineArgs).
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
         public static List<string> Run(Action<FrmCulvertsMain> body, Func<string, DialogResult> answer)
         {
             List<string> messages = new List<string>();
             ExceptionDispatchInfo failure = null;
             Thread thread = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 20;
                 timer.Tick += (s, e) =>
@@ -46,14 +39,9 @@ namespace Culverts.Tests.Lifecycle
                     using (FrmCulvertsMain form = new FrmCulvertsMain())
                     {
                         timer.Start();
-                        form.Show();
-                        MenuStrip menu = Field<MenuStrip>(form, "menuStrip1");
-                        DateTime deadline = DateTime.Now.AddSeconds(30);
-                        while (!menu.Enabled && DateTime.Now < deadline)
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(10);
-                        }
+                        // The bindings the window's Load makes (its AutoCAD start-up is left out: Mono
+                        // hands a worker's completion only to the process's first window thread).
+                        typeof(FrmCulvertsMain).GetMethod("BindingData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                         body(form);
                         timer.Stop();
                     }
@@ -64,17 +52,8 @@ namespace Culverts.Tests.Lifecycle
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
-            string[] hostArgs = Environment.GetCommandLineArgs();
-            mono_runtime_set_main_args(1, new string[] { hostArgs[0] });
-            try
-            {
-                thread.Start();
-                thread.Join();
-            }
-            finally
-            {
-                mono_runtime_set_main_args(hostArgs.Length, hostArgs);
-            }
+            thread.Start();
+            thread.Join();
             if (failure != null)
                 failure.Throw();
             return messages;

@@ -49,7 +49,7 @@ namespace Culverts.Tests.PipeCulvert
                 timer.Interval = 20;
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
                     {
                         // A path that is not found makes the drawing ask again and again: stop it.
                         if (++boxes > 20)

@@ -32,6 +32,7 @@ namespace Culverts.Tests.Window
             Thread thread = new Thread(() =>
             {
                 Application.EnableVisualStyles();
+                Application.ThreadException += (s0, e0) => System.IO.File.AppendAllText("/tmp/dbg.txt", "THREADEX " + e0.Exception + "\n");
                 FrmCulvertsMain form = new FrmCulvertsMain();
                 MenuStrip menu = Field<MenuStrip>(form, "menuStrip1");
                 DateTime deadline = DateTime.Now.AddSeconds(30);
@@ -42,6 +43,7 @@ namespace Culverts.Tests.Window
                     if (!menu.Enabled && DateTime.Now < deadline)
                         return;
                     timer.Stop();
+                    System.IO.File.AppendAllText("/tmp/dbg.txt", "acad=" + Program.AcadApp + " busy=" + Field<System.ComponentModel.BackgroundWorker>(form, "bgwACADInit").IsBusy + " visible=" + form.Visible + "\n");
                     try
                     {
                         Check(form, menu);
@@ -56,6 +58,9 @@ namespace Culverts.Tests.Window
                 Application.Run(form);
             });
             thread.SetApartmentState(ApartmentState.STA);
+            // The shared state as a fresh start has it (other tests leave culvert rows and drawings).
+            FrmCulvertsMain.dsStructures = (DraveLin.PEBridge)FrmCulvertsMain.dsMaster.Copy();
+            Program.AcadApp = null;
             string[] hostArgs = Environment.GetCommandLineArgs();
             mono_runtime_set_main_args(1, new string[] { hostArgs[0] });
             try
