@@ -31,9 +31,15 @@ namespace Culverts.Tests.Window
             ExceptionDispatchInfo failure = null;
             Thread thread = new Thread(() =>
             {
+                // Mono's WinForms context posts to the thread that first used it, which in a test
+                // run is an earlier test's thread: the worker's completion is posted to this
+                // window's thread instead.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                FormContext context = new FormContext();
+                SynchronizationContext.SetSynchronizationContext(context);
                 Application.EnableVisualStyles();
-                Application.ThreadException += (s0, e0) => System.IO.File.AppendAllText("/tmp/dbg.txt", "THREADEX " + e0.Exception + "\n");
                 FrmCulvertsMain form = new FrmCulvertsMain();
+                context.Form = form;
                 MenuStrip menu = Field<MenuStrip>(form, "menuStrip1");
                 DateTime deadline = DateTime.Now.AddSeconds(30);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -43,7 +49,6 @@ namespace Culverts.Tests.Window
                     if (!menu.Enabled && DateTime.Now < deadline)
                         return;
                     timer.Stop();
-                    System.IO.File.AppendAllText("/tmp/dbg.txt", "acad=" + Program.AcadApp + " busy=" + Field<System.ComponentModel.BackgroundWorker>(form, "bgwACADInit").IsBusy + " visible=" + form.Visible + "\n");
                     try
                     {
                         Check(form, menu);
@@ -71,6 +76,7 @@ namespace Culverts.Tests.Window
             finally
             {
                 mono_runtime_set_main_args(hostArgs.Length, hostArgs);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
             if (failure != null)
                 failure.Throw();
@@ -94,6 +100,16 @@ namespace Culverts.Tests.Window
             Assert.Same(ds.DTBCWithEarthCushion, ventSpecs.Table);
             Assert.True(ventSpecs.Count > 0, "vent specifications offered");
             Assert.Equal(FrmCulvertsMain.dsMaster.DTBCWithEarthCushion.Rows.Count, ventSpecs.Count);
+        }
+
+        private sealed class FormContext : SynchronizationContext
+        {
+            public Form Form;
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                Form.BeginInvoke(d, state);
+            }
         }
 
         private static DataTable GridTable(FrmCulvertsMain form, string grid)
