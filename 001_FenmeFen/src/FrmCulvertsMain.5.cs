@@ -491,8 +491,8 @@ namespace FenmeFen
                         DirectoryInfo dir = new DirectoryInfo(SaveFolderPath);
                         if (!(dir.Exists))
                             dir.Create();
-                        FileName = SaveFolderPath.Substring(SaveFolderPath.LastIndexOf("\\") + 1, SaveFolderPath.Length - SaveFolderPath.LastIndexOf("\\") - 1);
-                        SaveFolderPath = SaveFolderPath + "\\";
+                        FileName = Path.GetFileName(SaveFolderPath);
+                        SaveFolderPath = SaveFolderPath + Path.DirectorySeparatorChar;
                         SavePath = SaveFolderPath + FileName + ".ppc";
                         FileInfo f1 = new FileInfo(SavePath);
                         if (f1.Exists)
