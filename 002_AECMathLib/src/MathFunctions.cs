@@ -772,12 +772,11 @@ namespace AECMathLib
                 // Each TP starts as a copy of its NP vertex and then takes the existing ground
                 // height, when one is found. When none is found, TP keeps the proposed height,
                 // which counts as a zero difference in the comparisons.
+                h1 = 0; h2 = 0; h3 = 0;
                 NP1[0] = t.Vertex1.X; NP1[1] = t.Vertex1.Y; NP1[2] = t.Vertex1.Z;
                 TP1[0] = NP1[0]; TP1[1] = NP1[1]; TP1[2] = NP1[2];
                 if (MathFunctions.GetPlaneInnerPoint(ref TP1, ExistingTriangles, ScanRadius) == true)
                 {
-                    // h1, h2 and h3 keep their values from the previous triangle when a vertex is
-                    // not found on the existing surface.
                     h1 = Math.Round((TP1[2] - NP1[2]), 3);
 
                 }

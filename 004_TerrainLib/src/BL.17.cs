@@ -531,7 +531,7 @@ namespace TerrainLib
         }
         public static void AddAECPoint(ref System.Collections.Generic.List<Point> SourcePointsList, double x, double y, double z)
         {
-
+            AddAECPoint(ref SourcePointsList, x, y, z, "Points");
         }
 
         #region Import Topo Points

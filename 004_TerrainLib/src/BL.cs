@@ -229,10 +229,6 @@ namespace TerrainLib
                                 // the whole import.
                                 if (d < 5)
                                     PointDefination = strArr[d].Trim();
-                                if (MinLevel > Convert.ToDouble(strArr[z]))
-                                    MinLevel = Convert.ToDouble(strArr[z]);
-                                if (MaxLevel < Convert.ToDouble(strArr[z]))
-                                    MaxLevel = Convert.ToDouble(strArr[z]);
 
                                 #region setting to hashtable
                                 try
@@ -268,6 +264,10 @@ namespace TerrainLib
                                 vertArray[0] = Convert.ToDouble(strArr[e]);
                                 vertArray[1] = Convert.ToDouble(strArr[n]);
                                 vertArray[2] = Convert.ToDouble(strArr[z]);
+                                if (MinLevel > Convert.ToDouble(strArr[z]))
+                                    MinLevel = Convert.ToDouble(strArr[z]);
+                                if (MaxLevel < Convert.ToDouble(strArr[z]))
+                                    MaxLevel = Convert.ToDouble(strArr[z]);
                                 // PointsList feeds triangulation. PointsListOrderRetained keeps
                                 // the same points in file order.
                                 PointsList.Add(new Point(Convert.ToDouble(strArr[e]), Convert.ToDouble(strArr[n]), Convert.ToDouble(strArr[z]), PointDefination));

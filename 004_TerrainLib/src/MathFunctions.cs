@@ -1478,10 +1478,9 @@ namespace TerrainLib
             double[] pVertex3 = new double[3];
             CutVolume = 0;
             FillVolume = 0;
-            // H1, H2 and H3 are not reset for each triangle. When a vertex finds no existing
-            // triangle, the previous triangle's value is reused.
             foreach (Triangle Dt in NewTriangles)
             {
+                H1 = 0; H2 = 0; H3 = 0;
                 Vertex1[0] = Dt.Vertex1.X;
                 Vertex1[1] = Dt.Vertex1.Y;
                 Vertex1[2] = Dt.Vertex1.Z;

@@ -37,6 +37,8 @@ namespace Culverts.Tests.Geometry
                 // the rest, (2,3),(4,3),(4,5),(2,7) of area 6, is cut at the mean depth of its
                 // four corners, 6 * (0 + 0 + 2 + 2) / 4 = 6.
                 Tri(2, 3, 8.2, 6, 3, 12.6, 2, 7, 8.2),
+                // Past the existing ground: no difference, whatever the triangle before it had.
+                Tri(12, 0, 11, 16, 0, 11, 12, 4, 11),
             };
 
             MathFunctions.GetVolumebetweenTwoTerrains(ref existing, ref proposed, 20, out double cut, out double fill);

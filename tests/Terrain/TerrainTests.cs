@@ -101,7 +101,8 @@ namespace Culverts.Tests.Terrain
                 "3,110,200,12,GROUND",
                 "4,110,210,13.5,TREE",
                 "5,not,a,point,GROUND",
-                "6,105,205,12.25,GROUND");
+                "6,105,205,12.25,GROUND",
+                "7,north,220,57.5,GROUND");
 
             ArrayList groups = Import("PNEZD", file);
 
@@ -283,6 +284,8 @@ namespace Culverts.Tests.Terrain
             List<Triangle> ground = BL.TriangleList;
             Import("PNEZD", GridFile("design.csv", 40, 10, (x, y) => 8));
             List<Triangle> design = BL.TriangleList;
+            // Past the ground: no difference, whatever the triangle before it had.
+            design.Add(new Triangle(new Point(50, 0, 8, ""), new Point(60, 0, 8, ""), new Point(50, 10, 8, "")));
 
             double cut, fill;
             TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref design, BL.ScanRadius, out cut, out fill);
@@ -290,6 +293,15 @@ namespace Culverts.Tests.Terrain
             // Depth 2 + 0.1x over 40 x 40: 40 * (2 * 40 + 0.05 * 40 * 40) = 6400.
             Assert.Equal(6400, cut, 3);
             Assert.Equal(0, fill, 3);
+        }
+
+        [Fact]
+        public void AddAECPoint_AddsAPointOnce()
+        {
+            List<Point> points = new List<Point>();
+            BL.AddAECPoint(ref points, 1, 2, 3);
+            BL.AddAECPoint(ref points, 1, 2, 3);
+            Assert.Equal(new Point(1, 2, 3, ""), Assert.Single(points));
         }
 
         [Fact]
