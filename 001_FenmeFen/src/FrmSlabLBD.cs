@@ -152,6 +152,8 @@ namespace FenmeFen
 
         public void VolumeBaseReport()
         {
+            foreach (DataRow drOld in FrmCulvertsMain.dsStructures.DTCulvertLBD.Select("Type = 'Slab Culvert' AND Task LIKE 'M - %'"))
+                FrmCulvertsMain.dsStructures.DTCulvertLBD.Rows.Remove(drOld);
             for (int RowNum = 0; RowNum < FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Count; RowNum++)
             {
                 ReadInputs(RowNum);

@@ -215,9 +215,6 @@ namespace Culverts.Tests.Drawing
             DraveLin.PEBridge.DTCulvertLBDRow[] rows = Rows("Slab SP13");
             Assert.Equal(23, rows.Length);
             Assert.True(Num(rows.Single(r => r.Element == "Deck Slab").Volume) > 0);
-            double[] wings = ds.DTSlabWingWall.Rows.Cast<DraveLin.PEBridge.DTSlabWingWallRow>().Where(r => r.CulvertID == sp20.ID).Select(r => r.Volume).ToArray();
-            Assert.Equal(4, wings.Length);
-            Assert.All(wings, v => Assert.True(v > 0));
 
             Assert.Equal(1, Solids(run, "DeckSlab"));
             Assert.Equal(2, Solids(run, "Slab_Parapet"));
@@ -243,6 +240,28 @@ namespace Culverts.Tests.Drawing
             Assert.Equal(2, Solids(run, "Slab_BedBlock"));
             Assert.Equal(1, Solids(run, "Slab_DeckSlab"));
             Assert.Equal(1, Solids(run, "Box_DeckSlab"));
+        }
+
+        // Reports > Volume Based > All after 3D Draw > Draw, opened twice: the SP13 slab culvert's
+        // rows are there once, its wing walls from its own wing-wall rows, not the SP20 culvert's.
+        [Fact]
+        public void AllReportShowsEachSlabCulvertsRowsOnceAtEachOpening()
+        {
+            DraveLin.PEBridge ds = NewProject();
+            AddSlab(ds, "Slab");
+            AddSlabDPR(ds, "Slab SP20");
+            RunWorker("bgAcadLoad_DoWork", false);
+            FrmCulvertsMain window = (FrmCulvertsMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrmCulvertsMain));
+
+            for (int opening = 0; opening < 2; opening++)
+            {
+                typeof(FrmCulvertsMain).GetMethod("allReportsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                FrmCulvertsMain.objCulRep.Close();
+
+                DraveLin.PEBridge.DTCulvertLBDRow[] rows = Rows("Slab");
+                Assert.Equal(11, rows.Length);
+                Assert.Equal(new[] { "Wing Wall", "Wing Wall Footing", "Wing Wall PCC" }, rows.Where(r => r.Task == "M - 15 Wing Wall").Select(r => r.Element).ToArray());
+            }
         }
 
         private static Dictionary<string, DraveLin.PEBridge.DTCulvertLBDRow> DrawOneBox(string spec, out Dictionary<string, double> summary)

@@ -835,11 +835,6 @@ namespace FenmeFen.BelsaToClasses
 
                     }
 
-                    //Estimation of Concrete Quantity Only for Wing
-                    double Volume1 = CulvertSolid[j].Volume;
-
-                    FrmCulvertsMain.dsStructures.DTSlabWingWall.AddDTSlabWingWallRow(drDTSlabCulvertRow.ID, Math.Round(4 * Volume1, 4));
-
                 }
 
                 //Boolean Operation With Abutment
