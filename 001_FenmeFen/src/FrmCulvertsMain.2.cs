@@ -67,7 +67,9 @@ namespace FenmeFen
       // bndSourceBoxCulvert
       // 
       this.bndSourceBoxCulvert.DataMember = "DTBoxCulvert";
-      this.bndSourceBoxCulvert.DataSource = typeof(DraveLin.PEBridge);
+      // The data set itself, not its type: Mono's grid maps its columns only when it binds, and the
+      // box grid, on the page shown first, binds before Load rebinds this source.
+      this.bndSourceBoxCulvert.DataSource = dsStructures;
       // 
       // txtBoxUpStreamLevel
       // 
@@ -225,7 +227,7 @@ namespace FenmeFen
       // chkBoxHaveKerb
       // 
       this.chkBoxHaveKerb.AutoSize = true;
-      this.chkBoxHaveKerb.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bndSourceBoxCulvert, "HaveKerb", true));
+      this.chkBoxHaveKerb.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bndSourceBoxCulvert, "HaveKerb", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, false));
       this.chkBoxHaveKerb.Enabled = false;
       this.chkBoxHaveKerb.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.chkBoxHaveKerb.Location = new System.Drawing.Point(155, 147);

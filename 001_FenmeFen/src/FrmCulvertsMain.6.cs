@@ -720,8 +720,7 @@ namespace FenmeFen
         //Scripts on Slab Culvert
         private void dGSlabCulvert_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
-            // Saves the edited text for the slab grid. Slab CellEndEdit reads only this value, so
-            // CellLeave must run before it.
+            // Saves the edited text for the slab grid into the shared result field.
             result = dGSlabCulvert[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString();
         }
         /// <summary>
@@ -803,10 +802,11 @@ namespace FenmeFen
         /// <summary>
         /// Checks slab grid edits by column with the same rules as the box grid: name length,
         /// positive length rounded to four decimals, no empty value, and the specification copy and
-        /// equality check. It uses result from CellLeave.
+        /// equality check. Like the box grid, it reads result from the committed cell value.
         /// </summary>
         private void dGSlabCulvert_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            result = dGSlabCulvert[e.ColumnIndex, e.RowIndex].Value.ToString();
             int Length;
             #region Name
             // A name longer than 100 characters is reverted. A valid name is left as the grid

@@ -192,16 +192,12 @@ namespace FenmeFen
         }
 
         /// <summary>
-        /// Saves the cell's text before editing starts. dGPipeCulvert_CellLeave restores this
+        /// Saves the cell's text before editing starts. dGPipeCulvert_CellEndEdit restores this
         /// PrevValue when the new entry is rejected.
         /// </summary>
         private void dGPipeCulvert_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             PrevValue = dGPipeCulvert[e.ColumnIndex, e.RowIndex].Value.ToString();
-        }
-        private void dGPipeCulvert_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            
         }
 
        
@@ -814,13 +810,11 @@ namespace FenmeFen
 
 
         /// <summary>
-        /// Copies the edited text into Value first, so the checks below see what was typed even
-        /// before the grid commits it. The shared result field holds that text.
+        /// Checks a finished pipe grid edit; the shared result field holds the committed value.
         /// </summary>
-        private void dGPipeCulvert_CellLeave(object sender, DataGridViewCellEventArgs e)
+        private void dGPipeCulvert_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
 
-            dGPipeCulvert[e.ColumnIndex, e.RowIndex].Value = dGPipeCulvert[e.ColumnIndex, e.RowIndex].EditedFormattedValue;
             result = dGPipeCulvert[e.ColumnIndex, e.RowIndex].Value.ToString();
             // Column 1 is the name. Text longer than 100 characters is rejected and the value from
             // CellBeginEdit is restored.

@@ -33,8 +33,7 @@ namespace FenmeFen
             this.bndSourceSlabCulvertDPR.DataMember = "DTSlabCulvertDPR";
             this.bndSourceSlabCulvertDPR.DataSource = typeof(DraveLin.PEBridge);
             this.chkDPSlabHaveKerb.AutoSize = true;
-            this.chkDPSlabHaveKerb.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bndSourceSlabCulvertDPR, "HaveKerb", true));
-            this.chkDPSlabHaveKerb.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bndSourceSlabCulvertDPR, "HaveKerb", true));
+            this.chkDPSlabHaveKerb.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bndSourceSlabCulvertDPR, "HaveKerb", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, false));
             this.chkDPSlabHaveKerb.Enabled = false;
             this.chkDPSlabHaveKerb.Location = new System.Drawing.Point(144, 22);
             this.chkDPSlabHaveKerb.Name = "chkDPSlabHaveKerb";

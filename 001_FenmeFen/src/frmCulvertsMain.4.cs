@@ -209,7 +209,6 @@ namespace FenmeFen {
             dGPipeCulvert.Size = new System.Drawing.Size(335, 106);
             dGPipeCulvert.TabIndex = 1;
             dGPipeCulvert.CellBeginEdit += new DataGridViewCellCancelEventHandler(dGPipeCulvert_CellBeginEdit);
-            dGPipeCulvert.CellLeave += new DataGridViewCellEventHandler(dGPipeCulvert_CellLeave);
             dGPipeCulvert.RowEnter += new DataGridViewCellEventHandler(dGPipeCulvert_RowEnter);
             dGPipeCulvert.CellEndEdit += new DataGridViewCellEventHandler(dGPipeCulvert_CellEndEdit);
             dGPipeCulvert.DataError += new DataGridViewDataErrorEventHandler(dGPipeCulvert_DataError);
