@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FenmeFen;
@@ -14,29 +15,23 @@ namespace Culverts.Tests.Entry
     [Collection("TerrainLib BL")]
     public class CulvertEntryTests
     {
-        // The navigator's Add button adds a row to the binding source; the grid then enters it (Mono's
-        // grid does not follow rows added through the source, so its RowEnter is called as it would be).
-        private static DataRowView NewRow(FrmCulvertsMain form, string addButton, string source, string grid)
-        {
-            Field<ToolStripButton>(form, addButton).PerformClick();
-            BindingSource bs = Field<BindingSource>(form, source);
-            typeof(FrmCulvertsMain).GetMethod(grid + "_RowEnter", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { null, new DataGridViewCellEventArgs(1, bs.Position) });
-            return (DataRowView)bs.Current;
-        }
-
+        // A row of each kind, added on its navigator and entered as the user does, gets its defaults
+        // within the data set's keys and keeps the name typed; box and SP20 rows (with their kerb
+        // check boxes) are added twice.
         [Fact]
         public void NewRowOfEachKind_GetsItsDefaultsWithinTheDataSetsKeys()
         {
             Culverts.Tests.Lifecycle.ProjectLifecycleTests.NoCulverts();
             Run(form =>
             {
-                DataRowView box = NewRow(form, "bindingNavigatorAddNewItem", "bndSourceBoxCulvert", "dGBoxCulvert");
-                DataRowView slab = NewRow(form, "bindingNavigatorAddNewItem1", "bndSourceSlabCulvert", "dGSlabCulvert");
-                DataRowView pipe = NewRow(form, "bindingNavigatorAddNewItem2", "bndSourcePipeCulvert", "dGPipeCulvert");
-                DataRowView sp20 = NewRow(form, "bindingNavigatorAddNewItem3", "bndSourceSlabCulvertDPR", "dgSP20");
+                DataRowView[] boxes = { AddRow(form, "bindingNavigatorAddNewItem", "bndSourceBoxCulvert", "dGBoxCulvert", "B1"),
+                    AddRow(form, "bindingNavigatorAddNewItem", "bndSourceBoxCulvert", "dGBoxCulvert", "B2") };
+                DataRowView slab = AddRow(form, "bindingNavigatorAddNewItem1", "bndSourceSlabCulvert", "dGSlabCulvert", "S13");
+                DataRowView pipe = AddRow(form, "bindingNavigatorAddNewItem2", "bndSourcePipeCulvert", "dGPipeCulvert", "P1");
+                DataRowView[] sp20s = { AddRow(form, "bindingNavigatorAddNewItem3", "bndSourceSlabCulvertDPR", "dgSP20", "S20a"),
+                    AddRow(form, "bindingNavigatorAddNewItem3", "bndSourceSlabCulvertDPR", "dgSP20", "S20b") };
 
-                foreach (DataRowView row in new[] { box, slab, pipe, sp20 })
+                foreach (DataRowView row in boxes.Concat(sp20s).Concat(new[] { slab, pipe }))
                 {
                     Assert.False(row.IsNew);
                     Assert.Equal(DataRowState.Added, row.Row.RowState);
@@ -44,33 +39,31 @@ namespace Culverts.Tests.Entry
                     foreach (DataRelation relation in row.Row.Table.ParentRelations)
                         Assert.NotNull(row.Row.GetParentRow(relation));
                 }
-                Assert.Equal("Box Culvert @ ch 0", box["Name"]);
-                Assert.Equal("1/2 2/0", box["VentSpecification"]);
-                Assert.Equal("Slab Culvert SP13 @ ch 0", slab["Name"]);
+                DataGridView boxGrid = Field<DataGridView>(form, "dGBoxCulvert");
+                Assert.Equal(new object[] { "B1", "B2" }, new[] { boxGrid[1, 0].Value, boxGrid[1, 1].Value });
+                Assert.Equal("1/2 2/0", boxes[1]["VentSpecification"]);
+                Assert.True(Field<CheckBox>(form, "chkBoxHaveKerb").Enabled && Field<CheckBox>(form, "chkBoxHaveKerb").Checked);
+                Assert.Equal(new object[] { "S20a", "S20b" }, new[] { sp20s[0]["Name"], sp20s[1]["Name"] });
+                Assert.Equal("1.5/3.13", sp20s[1]["AbutmentSpec"]);
+                Assert.True(Field<CheckBox>(form, "chkDPSlabHaveKerb").Enabled && Field<CheckBox>(form, "chkDPSlabHaveKerb").Checked);
+                Assert.Equal("S13", slab["Name"]);
                 Assert.Equal("1/2.0/1.5", slab["AbutmentSpec"]);
-                Assert.StartsWith("Slab Culvert SP20 @ ch", (string)sp20["Name"]);
-                Assert.Equal("1.5/3.13", sp20["AbutmentSpec"]);
-                Assert.Equal("Pipe Culvert @ ch 0", pipe["Name"]);
+                Assert.Equal("P1", pipe["Name"]);
                 Assert.Equal(0.7, pipe["ApronUpMajorRadius"]);
                 Assert.Equal(2.0, pipe["ApronUpMinorRadius"]);
             }, m => DialogResult.No);
         }
 
-        // One cell edit as the grid runs it: CellBeginEdit, the new value, CellLeave, CellEndEdit; gives
-        // the value kept.
-        private static object Edit(FrmCulvertsMain form, DataGridView grid, int column, object value)
+        // One cell edit as the user makes it: the cell clicked, the value typed and the edit ended;
+        // gives the value kept.
+        private static object Edit(DataGridView grid, int column, string value)
         {
-            typeof(FrmCulvertsMain).GetMethod("dGSlabCulvert_CellBeginEdit", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { grid, new DataGridViewCellCancelEventArgs(column, 0) });
-            grid[column, 0].Value = value;
-            foreach (string handler in new[] { "dGSlabCulvert_CellLeave", "dGSlabCulvert_CellEndEdit" })
-                typeof(FrmCulvertsMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(column, 0) });
+            grid.CurrentCell = grid[column, 0];
+            TypeText(grid, value);
             return grid[column, 0].Value;
         }
 
-        // The slab (SP13) grid's checks, which are the box grid's too (the box grid is not used: Mono's
-        // binding cannot show its bool kerb column in the check box's CheckState).
+        // The slab (SP13) grid's checks, which are the box grid's too.
         [Fact]
         public void GridEditChecks_RejectBadEntriesAndKeepTheSpecsEqual()
         {
@@ -83,28 +76,26 @@ namespace Culverts.Tests.Entry
                 values[specs.Columns["Span_Height"].Ordinal] = "2/3.0/2.0";
                 specs.Rows.Add(values);
             }
-            Culverts.Tests.Lifecycle.ProjectLifecycleTests.AddSlab("Slab Culvert SP13 @ ch 1");
-            DraveLin.PEBridge.DTSlabCulvertRow row = (DraveLin.PEBridge.DTSlabCulvertRow)ds.DTSlabCulvert.Rows[0];
             try
             {
                 List<string> messages = Run(form =>
                 {
+                    DataRowView row = AddRow(form, "bindingNavigatorAddNewItem1", "bndSourceSlabCulvert", "dGSlabCulvert", "Slab Culvert SP13 @ ch 1");
                     DataGridView grid = Field<DataGridView>(form, "dGSlabCulvert");
-                    IntPtr handle = grid.Handle;
 
                     // Rejected: a name over 100 characters, an empty cell, a length not above zero,
                     // a wing wall spec other than the abutment spec. Each keeps the former value.
-                    Assert.Equal("Slab Culvert SP13 @ ch 1", Edit(form, grid, 1, new string('n', 101)));
-                    Assert.Equal("Slab Culvert SP13 @ ch 1", Edit(form, grid, 1, ""));
-                    Assert.Equal(12.0, Convert.ToDouble(Edit(form, grid, 3, 0.0)));
-                    Assert.Equal("1/2.0/1.5", Edit(form, grid, 5, "2/3.0/2.0"));
+                    Assert.Equal("Slab Culvert SP13 @ ch 1", Edit(grid, 1, new string('n', 101)));
+                    Assert.Equal("Slab Culvert SP13 @ ch 1", Edit(grid, 1, ""));
+                    Assert.Equal(12.0, Convert.ToDouble(Edit(grid, 3, "0")));
+                    Assert.Equal("1/2.0/1.5", Edit(grid, 5, "2/3.0/2.0"));
 
                     // Taken: a name of 100 characters, a length (rounded to 4 decimals), an abutment
                     // spec (copied to the wing wall spec).
-                    Assert.Equal(new string('n', 100), Edit(form, grid, 1, new string('n', 100)));
-                    Assert.Equal(12.3457, Convert.ToDouble(Edit(form, grid, 3, 12.345678)));
-                    Assert.Equal("2/3.0/2.0", Edit(form, grid, 4, "2/3.0/2.0"));
-                    Assert.Equal("2/3.0/2.0", row.WingWallSpec);
+                    Assert.Equal(new string('n', 100), Edit(grid, 1, new string('n', 100)));
+                    Assert.Equal(12.3457, Convert.ToDouble(Edit(grid, 3, "12.345678")));
+                    Assert.Equal("2/3.0/2.0", Edit(grid, 4, "2/3.0/2.0"));
+                    Assert.Equal("2/3.0/2.0", row["WingWallSpec"]);
                 }, m => DialogResult.OK);
                 Assert.Equal(new[] { "It should not exceed 100 characters", "It should not be Empty", "Culvert Length should be greater than Zero",
                     "Abutment Specification and Wing Wall Specification should be equal" }, messages);
@@ -113,6 +104,22 @@ namespace Culverts.Tests.Entry
             {
                 FrmCulvertsMain.dsStructures = (DraveLin.PEBridge)FrmCulvertsMain.dsMaster.Copy();
             }
+        }
+
+        // The pipe grid's check: a length of 0 is refused once, the former length put back, and a
+        // good length is then taken.
+        [Fact]
+        public void PipeGridEdit_RefusesALengthOfZeroOnceAndTakesAGoodOne()
+        {
+            Culverts.Tests.Lifecycle.ProjectLifecycleTests.NoCulverts();
+            List<string> messages = Run(form =>
+            {
+                AddRow(form, "bindingNavigatorAddNewItem2", "bndSourcePipeCulvert", "dGPipeCulvert", "P1");
+                DataGridView grid = Field<DataGridView>(form, "dGPipeCulvert");
+                Assert.Equal(12.0, Convert.ToDouble(Edit(grid, 2, "0")));
+                Assert.Equal(15.5, Convert.ToDouble(Edit(grid, 2, "15.5")));
+            }, m => DialogResult.OK);
+            Assert.Equal(new[] { "The value should be greater than zero" }, messages);
         }
 
         // The detail boxes' own checks, as the window attaches them: keys other than digits and one

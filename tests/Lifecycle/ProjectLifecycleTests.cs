@@ -17,19 +17,6 @@ namespace Culverts.Tests.Lifecycle
     [Collection("TerrainLib BL")]
     public class ProjectLifecycleTests
     {
-        // A slab culvert row with the values the SP13 grid gives a new row (box rows are not used:
-        // Mono's binding cannot show a bool column in the kerb check box's CheckState).
-        internal static void AddSlab(string name)
-        {
-            DraveLin.PEBridge.DTSlabCulvertDataTable t = FrmCulvertsMain.dsStructures.DTSlabCulvert;
-            DraveLin.PEBridge.DTSlabCulvertRow r = (DraveLin.PEBridge.DTSlabCulvertRow)t.NewRow();
-            r.Name = name; r.BedLevel = 100; r.CulvertLength = 12;
-            r.AbutmentSpec = "1/2.0/1.5"; r.WingWallSpec = "1/2.0/1.5";
-            r.WeepHoleHS = 0; r.WeepHoleVS = 0; r.WeepHoleDia = 0; r.BedBlockHeight = 0.5; r.KerbWidth = 0.4; r.KerbHeight = 0.6;
-            r.Cut = 1; r.Fill = 2; r.BermConst = 6; r.CSInterval = 2;
-            t.Rows.Add(r);
-        }
-
         internal static void NoCulverts()
         {
             FrmCulvertsMain.dsStructures.DTBoxCulvert.Clear();
@@ -50,41 +37,45 @@ namespace Culverts.Tests.Lifecycle
         // Questions are answered No (do not save, no terrain, do not close).
         private static DialogResult No(string message) { return DialogResult.No; }
 
+        // A project of box, SP20 and pipe culverts, entered and saved in the window, starts again
+        // from the command line with its rows, its drawing and its menus, and without a message.
         [Fact]
-        public void SavedProject_OpensAgainWithItsRowsAndDrawing()
+        public void SavedProject_StartsAgainWithItsRowsAndDrawing()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             string project = Path.Combine(folder, "Road.ppc");
             NoCulverts();
-            AddSlab("Slab Culvert SP13 @ ch 7");
+            string[] drawn = null;
             try
             {
                 Run(form =>
                 {
+                    AddRow(form, "bindingNavigatorAddNewItem", "bndSourceBoxCulvert", "dGBoxCulvert", "B1");
+                    AddRow(form, "bindingNavigatorAddNewItem3", "bndSourceSlabCulvertDPR", "dgSP20", "S20");
+                    AddRow(form, "bindingNavigatorAddNewItem2", "bndSourcePipeCulvert", "dGPipeCulvert", "P1");
                     Program.AcadApp.ActiveDocument.ModelSpace.AddLine(new double[] { 0, 0, 0 }, new double[] { 7, 3, 0 });
-                    string[] drawn = Drawing();
+                    drawn = Drawing();
                     // The project as after an earlier Save (the dialog gave its name): Save writes it again.
                     SetField(form, "SavePath", project);
                     Click(form, "saveToolStripMenuItem_Click");
-                    Assert.True(File.Exists(project));
                     Assert.True(File.Exists(Path.Combine(folder, "Road.dwg")));
+                }, No);
 
-                    Click(form, "newToolStripMenuItem_Click");
-                    Assert.Equal(0, FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Count);
-
-                    // Open as the menu does it once the dialog has given the file.
-                    typeof(FrmCulvertsMain).GetMethod("OpenFile", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(form, new object[] { project });
-                    typeof(FrmCulvertsMain).GetMethod("BindingData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-
-                    DraveLin.PEBridge.DTSlabCulvertRow row = Assert.Single(FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Cast<DraveLin.PEBridge.DTSlabCulvertRow>());
-                    Assert.Equal("Slab Culvert SP13 @ ch 7", row.Name);
-                    BindingSource slabs = Field<BindingSource>(form, "bndSourceSlabCulvert");
-                    Assert.Same(slabs, Field<DataGridView>(form, "dGSlabCulvert").DataSource);
-                    Assert.Equal(row, ((System.Data.DataRowView)Assert.Single(slabs.List)).Row);
+                List<string> messages = Start(project, form =>
+                {
+                    Assert.True(Field<MenuStrip>(form, "menuStrip1").Enabled, "menu strip enabled");
+                    Assert.True(Field<ToolStripMenuItem>(form, "CulverttoolStripMenuItem1").Enabled, "culvert menu enabled");
+                    foreach (string[] grid in new[] { new[] { "dGBoxCulvert", "B1" }, new[] { "dgSP20", "S20" }, new[] { "dGPipeCulvert", "P1" } })
+                    {
+                        DataGridView rows = Field<DataGridView>(form, grid[0]);
+                        IntPtr handle = rows.Handle;
+                        Assert.Equal(grid[1], rows[1, 0].Value);
+                    }
                     Assert.Equal(project, Field<string>(form, "SavePath"));
                     Assert.Equal(drawn, Drawing());
                 }, No);
+                Assert.Empty(messages);
             }
             finally
             {
@@ -96,18 +87,18 @@ namespace Culverts.Tests.Lifecycle
         public void New_AfterRows_GivesTheDefaultsAndANewDrawing()
         {
             NoCulverts();
-            AddSlab("Slab Culvert SP13 @ ch 1");
             List<string> messages = Run(form =>
             {
+                AddRow(form, "bindingNavigatorAddNewItem", "bndSourceBoxCulvert", "dGBoxCulvert", "B1");
                 DraveLin.PEBridge.DTBCWithEarthCushionRow spec = (DraveLin.PEBridge.DTBCWithEarthCushionRow)FrmCulvertsMain.dsStructures.DTBCWithEarthCushion.Rows[0];
                 spec[1] = 0;
                 Program.AcadApp.ActiveDocument.ModelSpace.AddLine(new double[] { 0, 0, 0 }, new double[] { 7, 3, 0 });
                 Click(form, "newToolStripMenuItem_Click");
 
                 DraveLin.PEBridge ds = FrmCulvertsMain.dsStructures;
-                Assert.Equal(0, ds.DTSlabCulvert.Rows.Count);
+                Assert.Equal(0, ds.DTBoxCulvert.Rows.Count);
                 Assert.Equal(FrmCulvertsMain.dsMaster.DTBCWithEarthCushion.Rows[0][1], ds.DTBCWithEarthCushion.Rows[0][1]);
-                Assert.Same(ds.DTSlabCulvert, ((System.Data.DataView)Field<BindingSource>(form, "bndSourceSlabCulvert").List).Table);
+                Assert.Same(ds.DTBoxCulvert, ((System.Data.DataView)Field<BindingSource>(form, "bndSourceBoxCulvert").List).Table);
                 Assert.DoesNotContain(Drawing(), l => l.StartsWith("LINE"));
                 Assert.True(Field<BindingNavigator>(form, "bndNavigatorBoxCulvert").Enabled);
                 Assert.Equal(string.Empty, Field<string>(form, "SavePath"));
