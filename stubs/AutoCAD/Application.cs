@@ -36,8 +36,10 @@
  *   e.g. LWPOLYLINE, POLYLINE for 3D polylines, LINE; comma lists allowed), 2 (block name), 8 (layer) and
  *   -4 "<Or"/"Or>"/"<And"/"And>"; other codes pass everything. Names are compared ignoring case.
  * - The user's picks come from the drawing file: Utility.GetEntity hands out, one per call and each once,
- *   the model-space LW polylines that the opened drawing or template held, in file order (erased ones are
- *   skipped); when none is left it throws the COMException that AutoCAD throws when the user cancels.
+ *   the model-space LW polylines that the opened drawing or template held, in file order; one that was
+ *   erased since (e.g. by an erase of the whole drawing) is put back into model space as it is handed out,
+ *   as the user drawing it again. When none is left it throws the COMException that AutoCAD throws when
+ *   the user cancels.
  *   Utility.GetPoint returns the base point it is given, else the origin.
  * - Documents.Add(template) starts a drawing, filled from the template file when it exists; Open reads a
  *   drawing file (missing file: COMException); SaveAs/Save write it (format: DrawingFile.cs; Save of a
@@ -248,10 +250,10 @@ namespace Autodesk.AutoCAD.Interop
 
         public void GetEntity(out object PickedObject, out object PickedPoint, object Prompt = null)
         {
-            while (d.Picks.Count > 0)
+            if (d.Picks.Count > 0)
             {
                 Ent e = d.Picks.Dequeue();
-                if (e.Owner == null) continue;
+                if (e.Owner == null) d.MS.Add(e);
                 PickedObject = e.Face;
                 PickedPoint = G.Copy(e.P[0]);
                 return;
