@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using AEC.DelaunayTriangulator;
 using Xunit;
 
@@ -41,6 +42,30 @@ namespace Culverts.Tests.Geometry
             }
             // The triangles cover the rectangle once.
             Assert.Equal(12, area, 9);
+        }
+
+        // Sites of the level pads that the drawing cuts into the ground (BL.LevelPad): points computed
+        // twice, 1e-15 apart, and close, nearly collinear ones. The points 0.1 mm apart or closer are one
+        // site; all the sites are triangulated.
+        [Fact]
+        public void Triangulate_TakesTheCloseNearlyCollinearSitesOfLevelPads()
+        {
+            List<Point> points = new List<Point>
+            {
+                new Point(43.55, 12.799999999999997, 98.275, "Downstream WingWall"), new Point(40.18249999999987, 16.2, 101.81, "Downstream WingWall Toe"),
+                new Point(42.035699999999991, 14.349999999999998, 98.275, "Abutment Foundation"), new Point(41.949999999999996, 25.65, 98.275, "Abutment Foundation"),
+                new Point(41.95, 25.65, 98.275, "Abutment Foundation"), new Point(41.199999999999996, 26.45, 98.275, "Downstream WingWall"),
+                new Point(41.2, 26.45, 98.275, "Downstream WingWall"), new Point(60, 40, 103, "G"),
+                new Point(41.95, 25.6501, 98.275, "Abutment Foundation"), new Point(41.949999999999996, 26.4499, 98.275, "Abutment Foundation")
+            };
+
+            List<Triangle> triangles = new DelaunayTriangulation2d().Triangulate(points, "202019042007");
+
+            Point[] v = triangles.SelectMany(t => new[] { t.Vertex1, t.Vertex2, t.Vertex3 }).ToArray();
+            Assert.Equal(8, v.Select(p => Math.Round(p.X, 4) + "," + Math.Round(p.Y, 4)).Distinct().Count());
+            // The triangles cover the hull (40.1825, 16.2), (43.55, 12.8), (60, 40), (41.2, 26.45) once.
+            double area = triangles.Sum(t => Math.Abs((t.Vertex2.X - t.Vertex1.X) * (t.Vertex3.Y - t.Vertex1.Y) - (t.Vertex3.X - t.Vertex1.X) * (t.Vertex2.Y - t.Vertex1.Y)) / 2);
+            Assert.Equal(163.2194375, area, 6);
         }
     }
 }
