@@ -11,8 +11,8 @@ namespace TerrainLib
 {
     /// <summary>
     /// The terrain window: reads a points file into BL.PointsList, draws the ground model on the
-    /// "ExistingTerrain" layer and keeps it as the existing ground (BL.ListOLDTriangles) that the
-    /// level pads of the drawing classes are measured against.
+    /// "ExistingTerrain" layer and keeps it as the existing ground (BL.ListOLDTriangles); the drawing
+    /// classes measure each level pad against the ground just before it, kept there in turn.
     /// </summary>
     public partial class frmTerrain : Form
     {

@@ -304,6 +304,7 @@ namespace FenmeFen.BelsaToClasses
 					foreach (TerrainLib.TerrainData.BoundaryRow BndryRw in FrmCulvertsMain.dsTerrain.Boundary)
 					{
 						BoundaryPline = (Autodesk.AutoCAD.Interop.Common.AcadLWPolyline)((Autodesk.AutoCAD.Interop.IAcadDocument) TerrainLib.BL.objACAD.ActiveDocument).HandleToObject(BndryRw.H);
+						TerrainLib.BL.ListOLDTriangles = TerrainLib.BL.TriangleList;
 						TerrainLib.BL.LevelPad(ref TerrainLib.BL.TriangleList, ref TerrainLib.BL.PointsList, BndryRw, ref BoundaryPline, BndryRw.Level, Cut, Fill, BermConst, CSInterval, false);
 						TerrainLib.BL.LevelPadSurface = TerrainLib.BL.GetAcadAcCmColor(250, 200, 12);
 						CutVolume = 0;

@@ -442,6 +442,7 @@ namespace FenmeFen.BelsaToClasses
             foreach (TerrainData.BoundaryRow BndryRw in FrmCulvertsMain.dsTerrain.Boundary)
             {
                 BoundaryPline = (AcadLWPolyline)BL.objACAD.ActiveDocument.HandleToObject(BndryRw.H);
+                BL.ListOLDTriangles = BL.TriangleList;
                 BL.LevelPad(ref BL.TriangleList, ref BL.PointsList, BndryRw, ref BoundaryPline, BndryRw.Level, 0.5, 1.0, 6.0, 0.5, false);
                 BL.LevelPadSurface = BL.GetAcadAcCmColor(250, 200, 12);
                 TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref BL.ListOLDTriangles, ref BL.TriangleList, BL.ScanRadius, out CutVolume, out FillVolume);

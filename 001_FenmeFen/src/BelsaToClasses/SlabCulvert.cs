@@ -710,6 +710,7 @@ namespace FenmeFen.BelsaToClasses
                      foreach (TerrainLib.TerrainData.BoundaryRow drBndry in FrmCulvertsMain.dsTerrain.Boundary.Rows)
                      {
                          objAcadPoly = (Autodesk.AutoCAD.Interop.Common.AcadLWPolyline)TerrainLib.BL.objACAD.ActiveDocument.HandleToObject(drBndry.H);
+                         TerrainLib.BL.ListOLDTriangles = TerrainLib.BL.TriangleList;
                          TerrainLib.BL.LevelPad(ref TerrainLib.BL.TriangleList, ref TerrainLib.BL.PointsList, drBndry, ref objAcadPoly, drBndry.Level, 0.50, Fill, BermConst, 0.50, false);
                          //Calculate Volume
                          pVolume1 = 0; iVolume1 = 0;

@@ -1041,6 +1041,7 @@ namespace FenmeFen.BelsaToClasses
                     foreach (TerrainLib.TerrainData.BoundaryRow boundaryRow in FrmCulvertsMain.dsTerrain.Boundary.Rows)
                     {
                         objLWPolyline = (AcadLWPolyline)TerrainLib.BL.objACAD.ActiveDocument.HandleToObject(boundaryRow.H);
+                        TerrainLib.BL.ListOLDTriangles = TerrainLib.BL.TriangleList;
                         TerrainLib.BL.LevelPad(ref TerrainLib.BL.TriangleList, ref TerrainLib.BL.PointsList, boundaryRow, ref objLWPolyline, boundaryRow.Level, 0.5, 1.0, 6.0, 0.5, false);
                         TerrainLib.BL.LevelPadSurface = TerrainLib.BL.GetAcadAcCmColor(250, 200, 12);
 

@@ -2344,6 +2344,7 @@ namespace FenmeFen.BelsaToClasses
                     foreach (TerrainLib.TerrainData.BoundaryRow drBoundRow in FrmCulvertsMain.dsTerrain.Boundary.Rows)
                     {
                         objBoundary = (AcadLWPolyline)TerrainLib.BL.objACAD.ActiveDocument.HandleToObject(drBoundRow.H);
+                        TerrainLib.BL.ListOLDTriangles = TerrainLib.BL.TriangleList;
                         TerrainLib.BL.LevelPad(ref TerrainLib.BL.TriangleList, ref TerrainLib.BL.PointsList, drBoundRow, ref objBoundary, drBoundRow.Level, 0.5, Fill, BermConst, 0.5, false);
                         VolCut = 0; VolFill = 0;
                         MathFunctions.GetVolumebetweenTwoTerrains(ref TerrainLib.BL.ListOLDTriangles, ref TerrainLib.BL.TriangleList, TerrainLib.BL.ScanRadius, out VolCut, out VolFill);
