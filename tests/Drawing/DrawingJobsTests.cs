@@ -255,7 +255,7 @@ namespace Culverts.Tests.Drawing
 
             for (int opening = 0; opening < 2; opening++)
             {
-                typeof(FrmCulvertsMain).GetMethod("allReportsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                Culverts.Tests.Lifecycle.WindowRun.Click(window, "allReportsToolStripMenuItem_Click");
                 FrmCulvertsMain.objCulRep.Close();
 
                 DraveLin.PEBridge.DTCulvertLBDRow[] rows = Rows("Slab");
