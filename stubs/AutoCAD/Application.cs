@@ -17,7 +17,8 @@
  *   count as their edges; points, texts, solids and block references have none); the Z of each point is the
  *   calling entity's there. Collinear overlaps are not found. The extend option is not used.
  * - AddRegion makes one region of each closed polyline or circle and of each chain of lines, arcs and open
- *   polylines that meet end to end in a loop (chained in the order given; what does not close is dropped;
+ *   polylines that meet end to end in a loop (pieces with an end that no other piece touches are left out
+ *   first, again after each removal; the rest is chained in the order given; what does not close is dropped;
  *   nothing closed throws).
  * - Solids carry a volume and a set of sample points. AddExtrudedSolidAlongPath: volume = region area × path
  *   length; samples = the region's vertices and centroid carried to the middles of 20 equal stretches of
@@ -501,6 +502,11 @@ namespace Autodesk.AutoCAD.Interop.Common
                 bool closed = e is CircleEnt || e is RegionEnt || (e is LwPoly && ((LwPoly)e).Cl) || (e is Poly3 && ((Poly3)e).Cl);
                 (closed ? loops : open).Add(e.Path());
             }
+            // A piece with an end that no other piece touches lies on no loop; drop such pieces until none is left.
+            Func<List<double[]>, double[], bool> loose = (c, p) => G.Dist(c[0], c[c.Count - 1]) > tol
+                && !open.Exists(d => d != c && (G.Dist(d[0], p) <= tol || G.Dist(d[d.Count - 1], p) <= tol));
+            int k;
+            while ((k = open.FindIndex(c => loose(c, c[0]) || loose(c, c[c.Count - 1]))) >= 0) open.RemoveAt(k);
             while (open.Count > 0)
             {
                 List<double[]> cur = open[0];

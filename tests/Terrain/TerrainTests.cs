@@ -296,6 +296,24 @@ namespace Culverts.Tests.Terrain
         }
 
         [Fact]
+        public void GetCutFillArea_GivesTheAreaBetweenTheCrossingsAsCutBelowTheGroundAndFillAbove()
+        {
+            foreach (double[] c in new[] { new double[] { 11, 8, 26.667, 0 }, new double[] { 9, 12, 0, 26.667 } })
+            {
+                BL.objACAD = new AcadApplicationClass();
+                AcadModelSpace ms = BL.objACAD.ActiveDocument.ModelSpace;
+                AcadLWPolyline ground = ms.AddLightWeightPolyline(new double[] { 0, 10, 20, 10 });
+                AcadLWPolyline formation = ms.AddLightWeightPolyline(new double[] { 0, c[0], 5, c[1], 15, c[1], 20, c[0] });
+                int cnt = 0;
+                double cut = -1, fill = -1;
+                BL.GetCutFillArea(ref cnt, ground, formation, ref cut, ref fill);
+                // The piece between the crossings at x = 1.667 and 18.333: (16.667 + 10) / 2 * 2.
+                Assert.Equal(c[2], cut, 3);
+                Assert.Equal(c[3], fill, 3);
+            }
+        }
+
+        [Fact]
         public void AddAECPoint_AddsAPointOnce()
         {
             List<Point> points = new List<Point>();
