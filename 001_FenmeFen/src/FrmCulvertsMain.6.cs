@@ -496,6 +496,19 @@ namespace FenmeFen
             }
             else objOptions.ShowDialog();
         }
+        /// <summary>
+        /// Runs after the navigator's own Add new. Under Mono the new row does not become current
+        /// and the grid shows a blank row for each committed new row: the grid is rebuilt from its
+        /// source and moved to the new row, whose RowEnter fills the defaults, then rebuilt again.
+        /// </summary>
+        private void bindingNavigatorAddNewItem_Click(object sender, EventArgs e)
+        {
+            BindingSource objSource = ((BindingNavigator)((ToolStripItem)sender).Owner).BindingSource;
+            objSource.ResetBindings(false);
+            objSource.MoveLast();
+            objSource.ResetBindings(false);
+        }
+
         //Scripts on Box Culvert
         private void dGBoxCulvert_RowEnter(object sender, DataGridViewCellEventArgs e)
         {

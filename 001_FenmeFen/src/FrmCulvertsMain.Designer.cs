@@ -392,6 +392,7 @@ namespace FenmeFen
             this.bindingNavigatorAddNewItem3.RightToLeftAutoMirrorImage = true;
             this.bindingNavigatorAddNewItem3.Size = new System.Drawing.Size(23, 22);
             this.bindingNavigatorAddNewItem3.Text = "Add new";
+            this.bindingNavigatorAddNewItem3.Click += new System.EventHandler(this.bindingNavigatorAddNewItem_Click);
             this.bindingNavigatorCountItem3.Name = "bindingNavigatorCountItem3";
             this.bindingNavigatorCountItem3.Size = new System.Drawing.Size(36, 22);
             this.bindingNavigatorCountItem3.Text = "of {0}";

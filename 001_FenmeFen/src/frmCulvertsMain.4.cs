@@ -253,6 +253,7 @@ namespace FenmeFen {
             bindingNavigatorAddNewItem2.RightToLeftAutoMirrorImage = true;
             bindingNavigatorAddNewItem2.Size = new System.Drawing.Size(23, 22);
             bindingNavigatorAddNewItem2.Text = "Add new";
+            bindingNavigatorAddNewItem2.Click += new System.EventHandler(bindingNavigatorAddNewItem_Click);
             bindingNavigatorCountItem2.Name = "bindingNavigatorCountItem2";
             bindingNavigatorCountItem2.Size = new System.Drawing.Size(36, 22);
             bindingNavigatorCountItem2.Text = "of {0}";

@@ -15,9 +15,9 @@ namespace Culverts.Tests.Entry
     [Collection("TerrainLib BL")]
     public class CulvertEntryTests
     {
-        // A row of each kind, added on its navigator and entered as the user does, gets its defaults
-        // within the data set's keys and keeps the name typed; box and SP20 rows (with their kerb
-        // check boxes) are added twice.
+        // A row of each kind, added on its navigator as the user does, gets its defaults within the
+        // data set's keys and keeps the name typed; box and SP20 rows (with their kerb check boxes)
+        // are added twice.
         [Fact]
         public void NewRowOfEachKind_GetsItsDefaultsWithinTheDataSetsKeys()
         {
@@ -39,8 +39,17 @@ namespace Culverts.Tests.Entry
                     foreach (DataRelation relation in row.Row.Table.ParentRelations)
                         Assert.NotNull(row.Row.GetParentRow(relation));
                 }
-                DataGridView boxGrid = Field<DataGridView>(form, "dGBoxCulvert");
-                Assert.Equal(new object[] { "B1", "B2" }, new[] { boxGrid[1, 0].Value, boxGrid[1, 1].Value });
+                // Each grid shows its table's rows, with the names typed, the last one added current.
+                foreach (string[] pair in new[] { new[] { "dGBoxCulvert", "bndSourceBoxCulvert" }, new[] { "dGSlabCulvert", "bndSourceSlabCulvert" },
+                    new[] { "dGPipeCulvert", "bndSourcePipeCulvert" }, new[] { "dgSP20", "bndSourceSlabCulvertDPR" } })
+                {
+                    DataGridView grid = Field<DataGridView>(form, pair[0]);
+                    BindingSource source = Field<BindingSource>(form, pair[1]);
+                    Assert.Equal(((DataView)source.List).Table.Rows.Cast<DataRow>().Select(r => r["Name"]), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                    Assert.Equal(source.Count - 1, grid.CurrentCell.RowIndex);
+                }
+                Assert.Equal(new[] { "B1", "B2" }, boxes.Select(r => r["Name"]));
+                Assert.Equal("2", Field<ToolStripTextBox>(form, "bindingNavigatorPositionItem").Text);
                 Assert.Equal("1/2 2/0", boxes[1]["VentSpecification"]);
                 Assert.True(Field<CheckBox>(form, "chkBoxHaveKerb").Enabled && Field<CheckBox>(form, "chkBoxHaveKerb").Checked);
                 Assert.Equal(new object[] { "S20a", "S20b" }, new[] { sp20s[0]["Name"], sp20s[1]["Name"] });

@@ -157,17 +157,16 @@ namespace Culverts.Tests.Lifecycle
             typeof(FrmCulvertsMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
         }
 
-        // The navigator's Add, then the user's click into the new row's name cell, which enters the
-        // row, and the name typed there; gives the row.
+        // The navigator's Add new, as the user clicks it, then the name typed into the name cell of
+        // the row it made current; gives that row.
         public static DataRowView AddRow(FrmCulvertsMain form, string addButton, string source, string grid, string name)
         {
             DataGridView cells = Field<DataGridView>(form, grid);
             IntPtr handle = cells.Handle;
             Field<ToolStripButton>(form, addButton).PerformClick();
-            BindingSource rows = Field<BindingSource>(form, source);
-            cells.CurrentCell = cells[1, rows.Count - 1];
+            cells.CurrentCell = cells[1, cells.CurrentCell.RowIndex];
             TypeText(cells, name);
-            return (DataRowView)rows[rows.Count - 1];
+            return (DataRowView)Field<BindingSource>(form, source).Current;
         }
 
         // Typing into the grid's current cell: the grid begins the edit, takes the text and ends it.
