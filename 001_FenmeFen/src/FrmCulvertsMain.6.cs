@@ -496,6 +496,7 @@ namespace FenmeFen
             }
             else objOptions.ShowDialog();
         }
+
         /// <summary>
         /// Runs after the navigator's own Add new. Under Mono the new row does not become current
         /// and the grid shows a blank row for each committed new row: the grid is rebuilt from its
