@@ -18,8 +18,9 @@
  *   calling entity's there. Collinear overlaps are not found. The extend option is not used.
  * - AddRegion makes one region of each closed polyline or circle and of each chain of lines, arcs and open
  *   polylines that meet end to end in a loop (pieces with an end that no other piece touches are left out
- *   first, again after each removal; the rest is chained in the order given; what does not close is dropped;
- *   nothing closed throws).
+ *   first, again after each removal; the rest is chained in the order given; where the chain comes back to a
+ *   point it has passed, other than its start, the part from there is a region of its own and the chain goes
+ *   on from that point; what does not close is dropped; nothing closed throws).
  * - Solids carry a volume and a set of sample points. AddExtrudedSolidAlongPath: volume = region area × path
  *   length; samples = the region's vertices and centroid carried to the middles of 20 equal stretches of
  *   the path. AddExtrudedSolid: area × |height| (the taper angle is not used), sampled along the region's
@@ -520,6 +521,8 @@ namespace Autodesk.AutoCAD.Interop.Common
                     open.RemoveAt(i);
                     if (G.Dist(next[0], end) > tol) { next = new List<double[]>(next); next.Reverse(); }
                     cur.AddRange(next.GetRange(1, next.Count - 1));
+                    int j = cur.FindIndex(1, cur.Count - 2, p => G.Dist(p, cur[cur.Count - 1]) <= tol);
+                    if (j > 0) { loops.Add(cur.GetRange(j, cur.Count - j)); cur.RemoveRange(j + 1, cur.Count - j - 1); }
                 }
                 if (cur.Count > 3 && G.Dist(cur[0], cur[cur.Count - 1]) <= tol) loops.Add(cur);
             }

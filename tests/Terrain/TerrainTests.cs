@@ -298,18 +298,25 @@ namespace Culverts.Tests.Terrain
         [Fact]
         public void GetCutFillArea_GivesTheAreaBetweenTheCrossingsAsCutBelowTheGroundAndFillAbove()
         {
-            foreach (double[] c in new[] { new double[] { 11, 8, 26.667, 0 }, new double[] { 9, 12, 0, 26.667 } })
+            // Cut, fill, then the formation; the ground runs at y = 10 under it. The first two have one piece between
+            // the crossings at x = 1.667 and 18.333: (16.667 + 10) / 2 * 2. The third crosses at x = 1.667, 17.5,
+            // 27.5 and 38.333: cut (15.833 + 10) / 2 * 2 + (10.833 + 5) / 2 * 2, fill (10 + 5) / 2 * 2.
+            foreach (double[] c in new[]
+            {
+                new double[] { 26.667, 0, 0, 11, 5, 8, 15, 8, 20, 11 },
+                new double[] { 0, 26.667, 0, 9, 5, 12, 15, 12, 20, 9 },
+                new double[] { 41.667, 15, 0, 11, 5, 8, 15, 8, 20, 12, 25, 12, 30, 8, 35, 8, 40, 11 }
+            })
             {
                 BL.objACAD = new AcadApplicationClass();
                 AcadModelSpace ms = BL.objACAD.ActiveDocument.ModelSpace;
-                AcadLWPolyline ground = ms.AddLightWeightPolyline(new double[] { 0, 10, 20, 10 });
-                AcadLWPolyline formation = ms.AddLightWeightPolyline(new double[] { 0, c[0], 5, c[1], 15, c[1], 20, c[0] });
+                AcadLWPolyline ground = ms.AddLightWeightPolyline(new double[] { 0, 10, c[c.Length - 2], 10 });
+                AcadLWPolyline formation = ms.AddLightWeightPolyline(c.Skip(2).ToArray());
                 int cnt = 0;
                 double cut = -1, fill = -1;
                 BL.GetCutFillArea(ref cnt, ground, formation, ref cut, ref fill);
-                // The piece between the crossings at x = 1.667 and 18.333: (16.667 + 10) / 2 * 2.
-                Assert.Equal(c[2], cut, 3);
-                Assert.Equal(c[3], fill, 3);
+                Assert.Equal(c[0], cut, 3);
+                Assert.Equal(c[1], fill, 3);
             }
         }
 
