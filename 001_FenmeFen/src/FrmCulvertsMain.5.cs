@@ -56,6 +56,8 @@ namespace FenmeFen
 
         public static bool radioBW = true, radioCC = false;
 
+        public static FrmCulvertsMain objMain;
+
         #endregion
 
 
@@ -71,6 +73,7 @@ namespace FenmeFen
         public FrmCulvertsMain()
         {
             InitializeComponent();
+            objMain = this;
 
             txtBoxKerbHeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ValidateDouble);
             txtBoxKerbOffset.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ValidateDouble);

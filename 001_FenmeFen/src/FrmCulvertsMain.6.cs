@@ -708,7 +708,7 @@ namespace FenmeFen
             // This runs on the worker thread. AcceptChanges drops rows marked Deleted from the
             // count before the draw call. Any exception from DrawBoxCulvert is shown as its
             // message and does not fail the worker.
-            dsStructures.AcceptChanges();
+            Invoke((MethodInvoker)dsStructures.AcceptChanges);
             if (dsStructures.DTBoxCulvert.Rows.Count != 0)
             {
                 try
@@ -894,7 +894,7 @@ namespace FenmeFen
             // try block, so an exception in the first does not stop the second, and each shows its
             // own success message. A new SlabCulvert_NH5 is made for each run, while objSlabDPR is
             // a field used again on later runs.
-            dsStructures.AcceptChanges();
+            Invoke((MethodInvoker)dsStructures.AcceptChanges);
             if (dsStructures.DTSlabCulvert.Rows.Count != 0 || dsStructures.DTSlabCulvertDPR.Rows.Count !=0)
             {
                 try

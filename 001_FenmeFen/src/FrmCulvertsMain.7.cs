@@ -210,7 +210,7 @@ namespace FenmeFen
         /// </summary>
         private void bgwPipeCulvert_DoWork(object sender, DoWorkEventArgs e)
         {
-            dsStructures.AcceptChanges();
+            Invoke((MethodInvoker)dsStructures.AcceptChanges);
             if (dsStructures.DTPipeCulvert.Rows.Count != 0)
             {
                 try
@@ -269,7 +269,7 @@ namespace FenmeFen
         {
             try
             {
-                dsStructures.AcceptChanges();
+                Invoke((MethodInvoker)dsStructures.AcceptChanges);
                 // SP20 slab rows alone are enough to allow drawing here, although the report menu
                 // below counts only the box, slab and pipe tables.
                 if (dsStructures.DTBoxCulvert.Rows.Count != 0 || dsStructures.DTSlabCulvert.Rows.Count != 0 || dsStructures.DTPipeCulvert.Rows.Count != 0 || dsStructures.DTSlabCulvertDPR.Rows.Count!=0)

@@ -110,6 +110,8 @@ namespace Culverts.Tests.Drawing
                     Program.AcadApp.Documents.Open(drawing, false, Type.Missing);
                     TerrainLib.BL.objACAD = Program.AcadApp;
                     FrmCulvertsMain form = new FrmCulvertsMain();
+                    // A handle, as the shown window has: the workers hand the data set's updates to its thread.
+                    IntPtr handle = form.Handle;
                     timer.Start();
                     typeof(FrmCulvertsMain).GetMethod(worker, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new DoWorkEventArgs(null) });
                     timer.Stop();
@@ -240,6 +242,42 @@ namespace Culverts.Tests.Drawing
             Assert.Equal(2, Solids(run, "Slab_BedBlock"));
             Assert.Equal(1, Solids(run, "Slab_DeckSlab"));
             Assert.Equal(1, Solids(run, "Box_DeckSlab"));
+        }
+
+        // 3D Draw > Draw started from the menu, on the drawing worker: the culvert grids get their rows
+        // again only on the window's thread, while the window goes on with its messages.
+        [Fact]
+        public void DrawMenuLeavesTheCulvertGridsToTheWindowsThread()
+        {
+            DraveLin.PEBridge ds = NewProject();
+            AddSlab(ds, "Slab");
+            AddBox(ds, "Box", "1/2 2/0");
+            string drawing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dwg");
+            File.WriteAllText(drawing, Paths);
+            List<string> elsewhere = new List<string>();
+            bool done = false;
+            List<string> messages = Culverts.Tests.Lifecycle.WindowRun.Run(form =>
+            {
+                Thread window = Thread.CurrentThread;
+                IntPtr handle = form.Handle;
+                foreach (string name in new[] { "dGBoxCulvert", "dGSlabCulvert", "dgSP20", "dGPipeCulvert" })
+                {
+                    DataGridView grid = Culverts.Tests.Lifecycle.WindowRun.Field<DataGridView>(form, name);
+                    handle = grid.Handle;
+                    grid.RowsAdded += (s, e) => { Console.WriteLine("ADDED " + name + " " + (Thread.CurrentThread == window)); if (Thread.CurrentThread != window) elsewhere.Add(name); };
+                    grid.RowsRemoved += (s, e) => { if (Thread.CurrentThread != window) elsewhere.Add(name); };
+                }
+                Program.AcadApp.Documents.Open(drawing, false, Type.Missing);
+                Culverts.Tests.Lifecycle.WindowRun.Click(form, "drawToolStripMenuItem_Click");
+                for (DateTime end = DateTime.Now.AddSeconds(60); !done && DateTime.Now < end; Thread.Sleep(5))
+                    Application.DoEvents();
+            }, m => { done |= m == "Drawing is Successfully Completed"; return DialogResult.OK; });
+            File.Delete(drawing);
+
+            Assert.Contains("Drawing is Successfully Completed", messages);
+            Console.WriteLine("ROWS " + string.Join(",", new[] { ds.DTBoxCulvert.Rows.Count, ds.DTSlabCulvert.Rows.Count }));
+            Assert.Empty(elsewhere);
+            Assert.Equal(new[] { "Box" }, Rows("Box").Select(r => r.Name).Distinct());
         }
 
         // Reports > Volume Based > All after 3D Draw > Draw, opened twice: the SP13 slab culvert's

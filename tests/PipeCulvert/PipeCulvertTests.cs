@@ -67,7 +67,12 @@ namespace Culverts.Tests.PipeCulvert
                     TerrainLib.BL.objACAD = Program.AcadApp;
                     timer.Start();
                     Type pipe = typeof(FrmCulvertsMain).Assembly.GetType("FenmeFen.BelsaToClasses.PipeCulvert");
-                    pipe.GetMethod("DrawPipeCulvert").Invoke(Activator.CreateInstance(pipe, true), null);
+                    // The drawing runs beside the program's main window, as from its menu.
+                    using (FrmCulvertsMain window = new FrmCulvertsMain())
+                    {
+                        IntPtr handle = window.Handle;
+                        pipe.GetMethod("DrawPipeCulvert").Invoke(Activator.CreateInstance(pipe, true), null);
+                    }
                     timer.Stop();
 
                     AcadSelectionSet set = Program.AcadApp.ActiveDocument.SelectionSets.Add("PipeSolids");

@@ -67,6 +67,7 @@ namespace Culverts.Tests.Terrain
                 try
                 {
                     FrmCulvertsMain form = new FrmCulvertsMain();
+                    IntPtr handle = form.Handle;
                     timer.Start();
                     typeof(FrmCulvertsMain).GetMethod("bgwSlabCulvert_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new DoWorkEventArgs(null) });
                     timer.Stop();

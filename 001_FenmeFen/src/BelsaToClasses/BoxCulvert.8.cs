@@ -147,7 +147,7 @@ namespace FenmeFen.BelsaToClasses
 		//End of Approach
 		public void DrawBoxCulvert()
 		{
-			FrmCulvertsMain.dsStructures.AcceptChanges();
+			FrmCulvertsMain.objMain.Invoke((System.Windows.Forms.MethodInvoker)FrmCulvertsMain.dsStructures.AcceptChanges);
 			
 			for (int BoxCulverts = 0; BoxCulverts < FrmCulvertsMain.dsStructures.DTBoxCulvert.Rows.Count; BoxCulverts++)
 			{

@@ -455,7 +455,7 @@ namespace FenmeFen.BelsaToClasses
 
         public void DrawPipeCulvert()
         {
-            FrmCulvertsMain.dsStructures.AcceptChanges();
+            FrmCulvertsMain.objMain.Invoke((System.Windows.Forms.MethodInvoker)FrmCulvertsMain.dsStructures.AcceptChanges);
             for (int PipeCulverts = 0; PipeCulverts < FrmCulvertsMain.dsStructures.DTPipeCulvert.Rows.Count; PipeCulverts++)
             {
                 ReadInputs(PipeCulverts);
