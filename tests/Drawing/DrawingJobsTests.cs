@@ -263,8 +263,9 @@ namespace Culverts.Tests.Drawing
                 foreach (string name in new[] { "dGBoxCulvert", "dGSlabCulvert", "dgSP20", "dGPipeCulvert" })
                 {
                     DataGridView grid = Culverts.Tests.Lifecycle.WindowRun.Field<DataGridView>(form, name);
+                    // A grid gets its rows once it has a handle, as on the shown window.
                     handle = grid.Handle;
-                    grid.RowsAdded += (s, e) => { Console.WriteLine("ADDED " + name + " " + (Thread.CurrentThread == window)); if (Thread.CurrentThread != window) elsewhere.Add(name); };
+                    grid.RowsAdded += (s, e) => { if (Thread.CurrentThread != window) elsewhere.Add(name); };
                     grid.RowsRemoved += (s, e) => { if (Thread.CurrentThread != window) elsewhere.Add(name); };
                 }
                 Program.AcadApp.Documents.Open(drawing, false, Type.Missing);
@@ -275,7 +276,6 @@ namespace Culverts.Tests.Drawing
             File.Delete(drawing);
 
             Assert.Contains("Drawing is Successfully Completed", messages);
-            Console.WriteLine("ROWS " + string.Join(",", new[] { ds.DTBoxCulvert.Rows.Count, ds.DTSlabCulvert.Rows.Count }));
             Assert.Empty(elsewhere);
             Assert.Equal(new[] { "Box" }, Rows("Box").Select(r => r.Name).Distinct());
         }
