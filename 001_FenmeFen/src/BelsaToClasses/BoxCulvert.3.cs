@@ -117,7 +117,7 @@ namespace FenmeFen.BelsaToClasses
 
                     RegionOBJ[intRegionCount - 1].Move(MovePt1, MovePt2);
 
-                    douMovingY = MovePt2[1] - VentWidth;
+                    douMovingY = MovePt2[1] - VentWidth - CenterWallThick;
 
                 }
 
