@@ -139,7 +139,7 @@ namespace FenmeFen.BelsaToClasses
 			MirrorPt2[1] = MirrorPt1[1] - 1;
 			MirrorPt2[2] = MirrorPt1[2];
 			
-			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d2 = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash).Mirror(MirrorPt1, MirrorPt2);
+			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d2 = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash2).Mirror(MirrorPt1, MirrorPt2);
 			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d2).Move(PLStPoint, PLEndPoint);
 			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d2).Rotate(PLEndPoint, PLEndAngle);
 			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash2).Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
