@@ -279,6 +279,7 @@ namespace FenmeFen.BelsaToClasses
              catch
              {
                  DraveLin.XMessageBox.Show("For the particular Input the data is not found", "GARDENIA 3D Culverts-Pipe", DraveLin.XMessageBoxButtons.OK, DraveLin.XMessageBoxIcon.None);
+                 slabAbutDefaults = null;
              }
          }
          #endregion
@@ -287,6 +288,7 @@ namespace FenmeFen.BelsaToClasses
            for(int k = 0; k < FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Count; k++)
            {
              ReadInputs(k);
+             if (slabAbutDefaults == null) continue;
                  DrawAbutmentHeadWallShape1();
                  DrawAbutmentFootingxShape4();
                  DrawAbutmentRectangle();
@@ -317,8 +319,8 @@ namespace FenmeFen.BelsaToClasses
                  StartPt[0] = wingPcc[3];
                  StartPt[1] = wingPcc[4];
                  StartPt[2] = wingPcc[5];
-                 EndPt[0] = wingPcc[3] - WingLength * Math.Cos(WingAngle * (3.14 / 180));
-                 EndPt[1] = wingPcc[4] + WingLength * Math.Sin(WingAngle * (3.14 / 180)) * -1;
+                 EndPt[0] = wingPcc[3] - WingLength * Math.Cos(WingAngle * (Math.PI / 180));
+                 EndPt[1] = wingPcc[4] + WingLength * Math.Sin(WingAngle * (Math.PI / 180)) * -1;
                  EndPt[2] = wingPcc[5];
                  wingBaseLine = Program.AcadApp.ActiveDocument.ModelSpace.AddLine(StartPt, EndPt);
 
@@ -444,16 +446,16 @@ namespace FenmeFen.BelsaToClasses
                      SlicePt1[0] = StartPt[0];
                      SlicePt1[1] = StartPt[1];
                      SlicePt1[2] = StartPt[2];
-                     SlicePt2[0] = StartPt[0] + WingLength * Math.Cos((WingAngle + 90) * (3.14 / 180));
-                     SlicePt2[1] = StartPt[1] + WingLength * Math.Sin((WingAngle + 90) * (3.14 / 180));
+                     SlicePt2[0] = StartPt[0] + WingLength * Math.Cos((WingAngle + 90) * (Math.PI / 180));
+                     SlicePt2[1] = StartPt[1] + WingLength * Math.Sin((WingAngle + 90) * (Math.PI / 180));
                      SlicePt2[2] = StartPt[2];
                      SlicePt3[0] = SlicePt2[0];
                      SlicePt3[1] = SlicePt2[1];
                      SlicePt3[2] = SlicePt2[2] + 3;
                      SlicedSolid = (Autodesk.AutoCAD.Interop.Common.Acad3DSolidClass)extrudedSolid.SliceSolid(SlicePt3, SlicePt2, SlicePt1, true);
                      SlicedSolid.Delete();
-                     SlicePt2[0] = StartPt[0] + WingLength * Math.Cos((WingAngle + 90) * (3.14 / 180));
-                     SlicePt2[1] = StartPt[1] + WingLength * Math.Sin((WingAngle + 90) * (3.14 / 180));
+                     SlicePt2[0] = StartPt[0] + WingLength * Math.Cos((WingAngle + 90) * (Math.PI / 180));
+                     SlicePt2[1] = StartPt[1] + WingLength * Math.Sin((WingAngle + 90) * (Math.PI / 180));
                      SlicePt2[2] = StartPt[2];
 
                      AcadRegion LowSlicedWingWallReg = (AcadRegion)extrudedSolid.SectionSolid(SlicePt1, SlicePt2, EndPt1);
@@ -479,7 +481,7 @@ namespace FenmeFen.BelsaToClasses
                              wingSpace = WingLength / WeepHoleVS;
                              wingSpace = 11;
                              Radius = WeepHoleDia / 2;
-                             Angle = 47 * 3.14 / 180;
+                             Angle = 47 * Math.PI / 180;
                              for (int i = 1; i <= 4; i++)
                              {
                                  if (i % 2 != 0)
@@ -487,8 +489,8 @@ namespace FenmeFen.BelsaToClasses
                                      StartPt[0] = HighWingHeadWallPts[0];
                                      StartPt[1] = HighWingHeadWallPts[1];
                                      StartPt[2] = HighWingHeadWallPts[2] + i * WeepHoleHS;
-                                     EndPt[0] = StartPt[0] - WeepHoleVS * Math.Cos(WingAngle * (3.14 / 180));
-                                     EndPt[1] = StartPt[1] + WeepHoleVS * Math.Sin(WingAngle * (3.14 / 180)) * -1;
+                                     EndPt[0] = StartPt[0] - WeepHoleVS * Math.Cos(WingAngle * (Math.PI / 180));
+                                     EndPt[1] = StartPt[1] + WeepHoleVS * Math.Sin(WingAngle * (Math.PI / 180)) * -1;
                                      EndPt[2] = StartPt[2];
                                  }
                                  else
@@ -496,8 +498,8 @@ namespace FenmeFen.BelsaToClasses
                                      StartPt[0] = HighWingHeadWallPts[0];
                                      StartPt[1] = HighWingHeadWallPts[1];
                                      StartPt[2] = HighWingHeadWallPts[2] + i * WeepHoleHS;
-                                     EndPt[0] = StartPt[0] - (WeepHoleVS + (WeepHoleVS / 2)) * Math.Cos(WingAngle * (3.14 / 180));
-                                     EndPt[1] = StartPt[1] + (WeepHoleVS + (WeepHoleVS / 2)) * Math.Sin(WingAngle * (3.14 / 180)) * -1;
+                                     EndPt[0] = StartPt[0] - (WeepHoleVS + (WeepHoleVS / 2)) * Math.Cos(WingAngle * (Math.PI / 180));
+                                     EndPt[1] = StartPt[1] + (WeepHoleVS + (WeepHoleVS / 2)) * Math.Sin(WingAngle * (Math.PI / 180)) * -1;
                                      EndPt[2] = StartPt[2];
                                  }
                                  solidCircles = new Autodesk.AutoCAD.Interop.Common.Acad3DSolid[(int)wingSpace - i];
@@ -510,8 +512,8 @@ namespace FenmeFen.BelsaToClasses
 
                                  for (int j1 = 1; j1 < solidCircles.Length; j1++)
                                  {
-                                     movePt2[0] = movePt1[0] - j1 * WeepHoleVS * Math.Cos(WingAngle * (3.14 / 180));
-                                     movePt2[1] = movePt1[1] + j1 * WeepHoleVS * Math.Sin(WingAngle * (3.14 / 180)) * -1;
+                                     movePt2[0] = movePt1[0] - j1 * WeepHoleVS * Math.Cos(WingAngle * (Math.PI / 180));
+                                     movePt2[1] = movePt1[1] + j1 * WeepHoleVS * Math.Sin(WingAngle * (Math.PI / 180)) * -1;
                                      movePt2[2] = EndPt[2];
                                      solidCircles[j1] = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)solidCircles[0].Copy();
                                      solidCircles[j1].Move(movePt1, movePt2);
@@ -681,7 +683,7 @@ namespace FenmeFen.BelsaToClasses
                          {
                              if (PLinesTerrian[j].Elevation > PLinesTerrian[j + 1].Elevation)
                              {
-                                 AcadLWPolyline swapPL = (Autodesk.AutoCAD.Interop.Common.AcadLWPolyline)PLinesTerrian[j].Copy();
+                                 AcadLWPolyline swapPL = PLinesTerrian[j];
                                  PLinesTerrian[j] = PLinesTerrian[j + 1];
                                  PLinesTerrian[j + 1] = swapPL;
                                  flag = false;
@@ -836,12 +838,14 @@ namespace FenmeFen.BelsaToClasses
                  catch (System.Exception e)
                  {
                      string strException = e.Message.ToString();
-                     if (strException == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)" || strException == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)" || strException == "Object reference not set to an instance of an object.")
+                     System.Runtime.InteropServices.COMException comEx = e as System.Runtime.InteropServices.COMException;
+                     if (strException == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)" || strException == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)" || strException == "Object reference not set to an instance of an object." || e is NullReferenceException || (comEx != null && (comEx.ErrorCode == unchecked((int)0x800706BF) || comEx.ErrorCode == unchecked((int)0x800706BA))))
                      {
                          Program.AcadApp = null;
                          throw new System.Exception("Autocad application is closed");
                      }
-                     DraveLin.XMessageBox.Show("Selected one is not a Polyline", "GARDENIA 3D Culverts-Pipe", DraveLin.XMessageBoxButtons.OK, DraveLin.XMessageBoxIcon.None);
+                     if (DraveLin.XMessageBox.Show("Selected one is not a Polyline", "GARDENIA 3D Culverts-Pipe", DraveLin.XMessageBoxButtons.RetryCancel, DraveLin.XMessageBoxIcon.None) == DialogResult.Cancel)
+                         throw new System.Exception("Polyline selection cancelled");
                  }
              } while (flag);
              drDTSlabCulvertRow.CulvertLength = Math.Round(polyLinePath.Length, 4);
@@ -1394,7 +1398,7 @@ namespace FenmeFen.BelsaToClasses
          private void DrawBackFilling()
          {
              backFillingPts = new double[12];
-             backFillingPts[0] = wingPcc[3] - WingLength * Math.Cos(WingAngle * (3.14 / 180)) - 1.65;
+             backFillingPts[0] = wingPcc[3] - WingLength * Math.Cos(WingAngle * (Math.PI / 180)) - 1.65;
              backFillingPts[1] = HighPccPts[7];
              backFillingPts[2] = HighPccPts[8];
              backFillingPts[3] = backFillingPts[0];
