@@ -153,6 +153,7 @@ namespace FenmeFen.BelsaToClasses
             catch
             {
                 XMessageBox.Show("For the particular Input the data is not found", "AEC 3D Culverts-Pipe",XMessageBoxButtons.OK, XMessageBoxIcon.Error);
+                slabAbutDefaults = null;
             }
         }
         //SHAPE1
@@ -294,7 +295,10 @@ namespace FenmeFen.BelsaToClasses
                     }
                     else
                     {
-                        XMessageBox.Show("Selected one is not a Polyline", "AEC 3D Culverts-Pipe", XMessageBoxButtons.OK, XMessageBoxIcon.Error);
+                        if (XMessageBox.Show("Selected one is not a Polyline", "AEC 3D Culverts-Pipe", XMessageBoxButtons.RetryCancel, XMessageBoxIcon.Error) == DialogResult.Cancel)
+                        {
+                            throw new Exception("Polyline selection cancelled");
+                        }
                     }
                 }
             } while (flag == true);
@@ -524,6 +528,7 @@ namespace FenmeFen.BelsaToClasses
             for (int i = 0; i < FrmCulvertsMain.dsStructures.DTSlabCulvertDPR.Rows.Count; i++)
             {
                 ReadInputs(i);
+                if (slabAbutDefaults == null) continue;
                 //SHAPE1
                 DrawAbutmentHeadWallShape1();
                 DrawAbutmentFootingxShape4();
