@@ -628,7 +628,7 @@ namespace FenmeFen
             this.bgwACADInit.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwACADInit_DoWork);
             this.bgwACADInit.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwACADInit_RunWorkerCompleted);
 
-            this.helpProvider1.HelpNamespace = "F:\\2009\\Products\\FenmeFen\\FenmeFen_Bridges\\bin\\Debug\\HelpFile.chm";
+            this.helpProvider1.HelpNamespace = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "HelpFile.chm");
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
