@@ -103,6 +103,7 @@ namespace FenmeFen
             }
             catch
             {
+                drDTSlabCulvertRow = null;
                 DraveLin.XMessageBox.Show("Data not Available", "BelsaTo+ Culverts 2009", DraveLin.XMessageBoxButtons.OK, DraveLin.XMessageBoxIcon.Error);
             }
 
@@ -157,6 +158,8 @@ namespace FenmeFen
             for (int RowNum = 0; RowNum < FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Count; RowNum++)
             {
                 ReadInputs(RowNum);
+                if (drDTSlabCulvertRow == null)
+                    continue;
 
                 #region Abutment
 
