@@ -68,10 +68,13 @@ namespace TerrainLib
 							{
 								LWPolyCurrentDist =0;
 							}
+							double LastCutDist=CurrentDist;
 							// Compared at 2 decimals so a cut landing on the segment end is not
 							// lost to rounding.
 							for (; CurrentDist <=Math.Round(DistCalculated,2); CurrentDist += SectionInterval)
 							{
+								LWPolyCurrentDist+=CurrentDist-LastCutDist;
+								LastCutDist=CurrentDist;
 								PointX=0;
 								PointY=0;
 								if(i!=0)
@@ -83,11 +86,15 @@ namespace TerrainLib
 								{
 									if(CurrentDist==0)
 									{
-										// On the first segment only CurrentDist 0 gets a point,
-										// set 0.5 along the segment. Later steps there keep PointX
-										// and PointY at 0.
+										// On the first segment the cut at CurrentDist 0 is set
+										// 0.5 along the segment. Later steps there use CurrentDist.
 										PointX = p1[0] + (0.5)*Math.Cos(DeviationAngle);
 										PointY = p1[1] + (0.5)*Math.Sin(DeviationAngle);
+									}
+									else
+									{
+										PointX = p1[0] + CurrentDist*Math.Cos(DeviationAngle);
+										PointY = p1[1] + CurrentDist*Math.Sin(DeviationAngle);
 									}
 								}
 								
@@ -156,8 +163,9 @@ namespace TerrainLib
 										}
 									}
 								}
-								DrawCS(Path, PrevPointZ,PathLength, CSLine, ref LWPoly, CSPolyPoints, LWPolyCurrentDist);
-								if(i==SampleXYZVertices.Length-3)
+								if(CSPolyPoints.Count!=0)
+									DrawCS(Path, PrevPointZ,PathLength, CSLine, ref LWPoly, CSPolyPoints, LWPolyCurrentDist);
+								if(i==SampleXYZVertices.Length-6&&CurrentDist+SectionInterval>Math.Round(DistCalculated,2)&&Math.Round(CurrentDist,2)<Math.Round(DistCalculated,2))
 								{
 									
 										PointX=p2[0]; PointY=p2[1];
@@ -212,7 +220,8 @@ namespace TerrainLib
 											}
 										}
 									}
-									DrawCS(Path,PrevPointZ, PathLength, CSLine, ref LWPoly, CSPolyPoints, ((Acad3DPolyline)ac3DPoly).Length);
+									if(CSPolyPoints.Count!=0)
+										DrawCS(Path,PrevPointZ, PathLength, CSLine, ref LWPoly, CSPolyPoints, ((Acad3DPolyline)ac3DPoly).Length);
 									
 								}
 								// Records how far into the segment the last cut fell, for the
@@ -225,7 +234,7 @@ namespace TerrainLib
 						}	
 						// The part of the segment after the last cut is carried to the next
 						// segment.
-						if(pathdist!=0)
+						if(pathdist!=0||i==0)
 							distCovered = DistCalculated - pathdist;
 						else
 						{
@@ -321,7 +330,7 @@ namespace TerrainLib
 				ManagerLayer("CrossSections",GetAcadAcCmColor(255,255,255));
 			for (int cl_PointsCounter = 0; cl_PointsCounter < Cl_Points.Count/2; cl_PointsCounter++)
 			{
-				bgw.ReportProgress(50*cl_PointsCounter/Cl_Points.Count/2,"Calculating Ground levels..");
+				bgw.ReportProgress(50*cl_PointsCounter/(Cl_Points.Count/2),"Calculating Ground levels..");
 				// Skips chainages that are not in the requested-mode list.
 				if(!((List<double>)Chainags2[1]).Contains(Cl_3dLinePoints[cl_PointsCounter]))
 					continue;
