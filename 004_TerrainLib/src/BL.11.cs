@@ -121,11 +121,12 @@ namespace TerrainLib
                             if (pLine2 != null && j != i)
                             {
                                 //Join Lines
-                                joinLines = pLine1.Join(pLine2);
-
                                 //Asign Null to Joined Line
-                                if (joinLines == true)
+                                if (pLine1.Join(pLine2))
+                                {
+                                    joinLines = true;
                                     tPLines[j] = null;
+                                }
                             }
                         }
                     }
@@ -352,9 +353,9 @@ namespace TerrainLib
                         {
                             InterSectPt = MathFunctions.GetInterSected3DPoint(Pt1, Pt2, InterSectPt);
                             tmpDeluancyPoint = new Point(InterSectPt[0], InterSectPt[1], InterSectPt[2], PointDesc);
-                            // Only crossings not already in TerrainPts are returned, but a
-                            // crossing on an edge shared by two triangles can be added twice.
-                            if (!TerrainPts.Contains(tmpDeluancyPoint))
+                            // Only crossings not already in TerrainPts or in the returned list
+                            // are returned.
+                            if (!TerrainPts.Contains(tmpDeluancyPoint) && !NewAddedTeraainPts.Contains(tmpDeluancyPoint))
                                 NewAddedTeraainPts.Add(new Point(InterSectPt[0], InterSectPt[1], InterSectPt[2], PointDesc));
                             if (InsertPointOnCAD)
                                 ((AcadPoint)objACAD.ActiveDocument.ModelSpace.AddPoint(InterSectPt)).Layer = "0";
@@ -366,7 +367,7 @@ namespace TerrainLib
                         {
                             InterSectPt = MathFunctions.GetInterSected3DPoint(Pt1, Pt2, InterSectPt);
                             tmpDeluancyPoint = new Point(InterSectPt[0], InterSectPt[1], InterSectPt[2], PointDesc);
-                            if (!TerrainPts.Contains(tmpDeluancyPoint))
+                            if (!TerrainPts.Contains(tmpDeluancyPoint) && !NewAddedTeraainPts.Contains(tmpDeluancyPoint))
                                 NewAddedTeraainPts.Add(new Point(InterSectPt[0], InterSectPt[1], InterSectPt[2], PointDesc));
                             if (InsertPointOnCAD)
                                 ((AcadPoint)objACAD.ActiveDocument.ModelSpace.AddPoint(InterSectPt)).Layer = "0";
@@ -378,7 +379,7 @@ namespace TerrainLib
                         {
                             InterSectPt = MathFunctions.GetInterSected3DPoint(Pt1, Pt2, InterSectPt);
                             tmpDeluancyPoint = new Point(InterSectPt[0], InterSectPt[1], InterSectPt[2], PointDesc);
-                            if (!TerrainPts.Contains(tmpDeluancyPoint))
+                            if (!TerrainPts.Contains(tmpDeluancyPoint) && !NewAddedTeraainPts.Contains(tmpDeluancyPoint))
                                 NewAddedTeraainPts.Add(new Point(InterSectPt[0], InterSectPt[1], InterSectPt[2], PointDesc));
                             if (InsertPointOnCAD)
                                 ((AcadPoint)objACAD.ActiveDocument.ModelSpace.AddPoint(InterSectPt)).Layer = "0";
@@ -526,9 +527,10 @@ namespace TerrainLib
 
             // The interval is capped at the line length so that at least the start and end of a
             // short line get sampled.
-            if (CrossectionIntervel > tskippedlen)
+            double tIntervel = CrossectionIntervel;
+            if (tIntervel > tskippedlen && tskippedlen > 0)
             {
-                CrossectionIntervel = tskippedlen;
+                tIntervel = tskippedlen;
             }
             // Under 1 unit the line is too short to sample, so the scan length is rebuilt from the
             // larger of the two level differences times Slope, plus 1. Example: Level 100,
@@ -559,7 +561,7 @@ namespace TerrainLib
             double tScankLen = tskippedlen + 1;
             // Samples are taken every half of CrossectionIntervel. Example: interval 2 on a 10
             // unit line gives stations 0, 1, 2 ... 11, with 10 and 11 both at the end point.
-            for (double counter = 0; counter <= tScankLen; counter = counter + CrossectionIntervel / 2)
+            for (double counter = 0; counter <= tScankLen; counter = counter + tIntervel / 2)
             {
                 if (counter > tskippedlen)
                 {
