@@ -319,13 +319,14 @@ namespace TerrainLib
 
                             CrossSection1_EndPoint = new double[2];
                             CS = new ArrayList();
+                            double ChordRise = 0, ChordRun = 0;
 
                             try
                             {
                                 // The terrain profile is compared with the level line. Rise is
                                 // reported as the cut area and run as the fill area, as the labels
                                 // below show.
-                                CS = MathFunctions.CrossSectionsOfTwoLines_Mod(p4, CrossSection1_StartPoint, 0, 0, 0, 0, 3, out CrossSectionRise, out CrossSectionRun, MathFunctions.CutandFillSlopes.Both, out CrossSection0_EndPoint, out CrossSection1_EndPoint);
+                                CS = MathFunctions.CrossSectionsOfTwoLines_Mod(p4, CrossSection1_StartPoint, 0, 0, 0, 0, 3, out ChordRise, out ChordRun, MathFunctions.CutandFillSlopes.Both, out CrossSection0_EndPoint, out CrossSection1_EndPoint);
                             }
                             catch
                             {
@@ -334,7 +335,9 @@ namespace TerrainLib
 
                             // Each entry holds the label with its cut and fill areas, followed by
                             // the area polylines.
-                            HashTbl_CrossSections.Add(new ArrayList[] { new ArrayList { "CS " + counter, CrossSectionRise, CrossSectionRun },  CS });
+                            CrossSectionRise += ChordRise;
+                            CrossSectionRun += ChordRun;
+                            HashTbl_CrossSections.Add(new ArrayList[] { new ArrayList { "CS " + counter, ChordRise, ChordRun },  CS });
 
                             if (DrawCSsonCAD)
                                 foreach (object CS_Polyline in CS)
@@ -455,6 +458,7 @@ namespace TerrainLib
 						if (bw.CancellationPending)
 						{
 							bw.ReportProgress(0, "Cancelling process...");
+							plOffsetedLevelPad.Delete();
 							return;
 						}
 
@@ -570,6 +574,7 @@ namespace TerrainLib
                                 if (bw.CancellationPending)
                                 {
                                     bw.ReportProgress(0, "Cancelling process...");
+                                    plOffsetedLevelPad.Delete();
                                     return;
                                 }
 
@@ -607,12 +612,12 @@ namespace TerrainLib
 
                                         if (CrossSection0_StartPoint[2] > ExcavationLevel)
                                         {
-                                            minSlope_inverse_Length = drBoundary.Cut / System.Math.Cos(dblAngle);
+                                            minSlope_inverse_Length = SlopeDef_Cut / System.Math.Cos(dblAngle);
                                             SlopeDirection = 1;
                                         }
                                         else
                                         {
-                                            minSlope_inverse_Length = drBoundary.Fill / System.Math.Cos(dblAngle);
+                                            minSlope_inverse_Length = (drBoundary.Fill != 0 ? drBoundary.Fill : SlopeDef_Fill) / System.Math.Cos(dblAngle);
                                             SlopeDirection = -1;
                                         }
 
@@ -783,7 +788,7 @@ namespace TerrainLib
 						List<double> tmpplTerrainBoundarydblArr = new List<double>();
 
                         tmpplTerrainBoundarydblArr.AddRange((double[])plTerrainBoundary.Coordinates);
-						for (int i = 0; i < arrCoordinates.Length / 2; i++)
+						for (int i = 0; i < tmpplTerrainBoundarydblArr.Count / 2; i++)
 						{
 							tmpPlBoundaryBulges.Add(plTerrainBoundary.GetBulge(i));
 						}
@@ -827,6 +832,7 @@ namespace TerrainLib
                         if (bw.CancellationPending)
                         {
                             bw.ReportProgress(0, "Cancelling process...");
+                            plOffsetedLevelPad.Delete();
                             return;
                         }
 
@@ -861,6 +867,7 @@ namespace TerrainLib
                         if (bw.CancellationPending)
                         {
                             bw.ReportProgress(0, "Cancelling process...");
+                            plOffsetedLevelPad.Delete();
                             return;
                         }
 
