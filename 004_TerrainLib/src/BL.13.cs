@@ -122,7 +122,7 @@ namespace TerrainLib
                 {
                     if (arrPoints.Length > 0)
                     {
-                        perpPoint[2] = (arrPoints[1] - tempPoint[1]) + curPoint[2];
+                        perpPoint[2] = (arrPoints[arrPoints.Length - 2] - tempPoint[1]) + curPoint[2];
                     }
                     else
                     {
@@ -155,7 +155,7 @@ namespace TerrainLib
                     ToePoints.Add(perpPoint[2]);
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace TerrainLib
                         {
                             newPoints[2 * j + 1] = ProfileDrawPoint[1] + (pt[2] - z) * VerticalFactor * ScaleFactor;
                             Levels[j] = pt[2];
-                            WriteFile(CoordinatesFilePath, Id.ToString() + "," + newPoints[2 * j + 1].ToString() + "," + newPoints[2 * j] + "," + Levels[j] + "," + (StartingChainage + Direction * distances[j]).ToString("#0.000"));
+                            WriteFile(CoordinatesFilePath, Id.ToString() + "," + points[2 * j + 1].ToString() + "," + points[2 * j] + "," + Levels[j] + "," + (StartingChainage + Direction * distances[j]).ToString("#0.000"));
                             Id++;
                         }
                     }
@@ -638,7 +638,7 @@ namespace TerrainLib
                     // reached. Earlier ones are written by the back-fill above.
                     if (innerPoint)
                     {
-                        WriteFile(CoordinatesFilePath, Id.ToString() + "," + pt[1].ToString() + "," + pt[0] + "," + BL.MinLevel + "," + (StartingChainage + Direction * distances[i]).ToString("#0.000"));
+                        WriteFile(CoordinatesFilePath, Id.ToString() + "," + pt[1].ToString() + "," + pt[0] + "," + pt[2] + "," + (StartingChainage + Direction * distances[i]).ToString("#0.000"));
                         Id++;
                     }
 
@@ -672,6 +672,8 @@ namespace TerrainLib
             // This is the fractional part of the lowest level. For example, 102.35 gives 0.35, so
             // MinLevel becomes 102 and the grid is moved down by 0.35 level units so that the grid
             // lines fall on whole levels.
+            if (MinLevel == Double.MaxValue)
+                MinLevel = 0;
             double LevelDecPlace = MinLevel - (int)MinLevel;
 
             double[] P1 = new double[3], P2 = new double[3];
