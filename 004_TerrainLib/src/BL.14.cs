@@ -62,7 +62,7 @@ namespace TerrainLib
             // Shifts the grid base down to the whole-number level just under the lowest point, so
             // the datum labels fall on whole levels. With a lowest level of 102.37, floatpart is
             // 0.37 and the base moves down 0.37 * VerticalFactor * ScaleFactor.
-            double floatpart = minDS - (int)minDS;
+            double floatpart = minDS - Math.Floor(minDS);
             double[] pt2d1, pt2d2;
             pt2d1 = new double[3];
             pt2d2 = new double[3];
@@ -90,15 +90,15 @@ namespace TerrainLib
                     try
                     {
                         // The block name is built from the current day, month, year, hour, minute
-                        // and second without separators. Two profiles drawn in the same second get
-                        // the same name, and CreateBlockIfNone is then called with a name that
-                        // already exists.
+                        // and second without separators, followed by a random suffix so that each
+                        // profile gets a block name of its own.
                         bkName = DateTime.Now.Day.ToString();
                         bkName += DateTime.Now.Month.ToString();
                         bkName += DateTime.Now.Year.ToString();
                         bkName += DateTime.Now.Hour.ToString();
                         bkName += DateTime.Now.Minute.ToString();
                         bkName += DateTime.Now.Second.ToString();
+                        bkName += "_" + Guid.NewGuid().ToString("N");
                     }
                     catch
                     {
@@ -239,7 +239,12 @@ namespace TerrainLib
             if (GetAcadStatus()) acadpoly.Lineweight = ACAD_LWEIGHT.acLnWt035;
 
             object minPoint, maxPoint;
-            // Runs without the status check, so it needs the polyline to have been created above.
+            // Without a polyline there is no grid to draw, so only the first level is returned.
+            if (acadpoly == null)
+            {
+                arrsReturn[1] = SortedNodesDistancesCoordinates[0];
+                return arrsReturn;
+            }
             acadpoly.GetBoundingBox(out minPoint, out maxPoint);
             double[] bl = (double[])minPoint;
             double[] tr = (double[])maxPoint;
