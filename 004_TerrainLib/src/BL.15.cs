@@ -137,13 +137,13 @@ namespace TerrainLib
                 if (BgW.WorkerReportsProgress) BgW.ReportProgress(10 + (int)(40 * i / PointDist.Count), "Calculating ground levels.");
             } // Main Loop
 
-            // No point hit the terrain, so no rows have been written yet. The drawn X/Y values are
+            // No point hit the terrain, so no rows have been written yet. The path X/Y values are
             // written with level 0, and min and max are reset so the grid starts at level 0.
             if (!firstpoint)
             {
                 for (int i = 0; i < PointLvl.Count; i++)
                 {
-                    WriteFile(CoordinatesFilePath, printcounter + "," + ProfilePts[(2 * i) + 1].ToString() + "," + ProfilePts[(2 * i)].ToString() + "," + PointLvl[i].ToString() + ","
+                    WriteFile(CoordinatesFilePath, printcounter + "," + pPts[(2 * i) + 1].ToString("#0.000") + "," + pPts[(2 * i)].ToString("#0.000") + "," + PointLvl[i].ToString("#0.000") + ","
                         + (StartingChainage + (Direction * PointDist[i])).ToString("#0.000"));
                     printcounter += 1;
                 }
