@@ -289,7 +289,7 @@ namespace TerrainLib
             }
 
             // IF RIGHT ROAD SIDE IS REQUESTED
-            else if (SideOption == MathFunctions.CutandFillSlopes.Right || SideOption == MathFunctions.CutandFillSlopes.Both)
+            if (SideOption == MathFunctions.CutandFillSlopes.Right || SideOption == MathFunctions.CutandFillSlopes.Both)
             {
                 // This mirrors the left side: the line runs outward beyond the end point, along
                 // the start-to-end direction.
@@ -338,7 +338,7 @@ namespace TerrainLib
 
                     }
                     // CUT TOE
-                    else if (SideOption == MathFunctions.CutandFillSlopes.Right || SideOption == MathFunctions.CutandFillSlopes.Both)
+                    if (SideOption == MathFunctions.CutandFillSlopes.Right || SideOption == MathFunctions.CutandFillSlopes.Both)
                     {
                         triaPnt = PointVerify_CutFill(Pnt1, Pnt2, Pnt3, worksheetcutend, worksheetcutend2ndpt);
                         if (triaPnt != null)
@@ -364,6 +364,8 @@ namespace TerrainLib
             // IF LEFT ROAD SIDE IS REQUESTED
             if (SideOption == MathFunctions.CutandFillSlopes.Left || SideOption == MathFunctions.CutandFillSlopes.Both)
             {
+                if (SideOption == MathFunctions.CutandFillSlopes.Both)
+                    FillToePnts.AddRange(CutToePnts);
                 return FillToePnts.ToArray();
             }
             // IF RIGHT ROAD SIDE IS REQUESTED
