@@ -80,12 +80,13 @@ namespace TerrainLib
             System.Collections.Generic.List<double[]> Initial = new System.Collections.Generic.List<double[]>();
             System.Collections.Generic.List<double[]> CutedPoints = new System.Collections.Generic.List<double[]>();
             System.Collections.Generic.List<double[]> Lines = new System.Collections.Generic.List<double[]>();
+            System.Collections.Generic.List<int> LineEnds = new System.Collections.Generic.List<int>();
             if (dsTerrainData.FoundationBoundary.Rows.Count != 0)
             {
                 int p1 = 0;
-                // The progress step per processed boundary is rows / 60. For example, 30 rows give
-                // 0.5 per row, and the int cast below truncates the sum.
-                double iprograss = (dsTerrainData.FoundationBoundary.Rows.Count / 60.0);
+                // The progress step per processed boundary is 60 / rows. For example, 30 rows give
+                // 2 per row, and the int cast below truncates the sum.
+                double iprograss = (60.0 / dsTerrainData.FoundationBoundary.Rows.Count);
                 int i = 10;
                 AcadLWPolyline curPolyLineObj = null;
                 foreach (TerrainData.FoundationBoundaryRow drExcavB in dsTerrainData.FoundationBoundary.Rows)
@@ -298,6 +299,7 @@ namespace TerrainLib
                     double[] TextPosition = new double[3];
                     Initial.Add(AfterExcavated3DCoords);
                     CutedPoints.Add(TempOffset3DArray);
+                    LineEnds.Add(Lines.Count);
 
                     triangles2 = PV.Triangulate(poly2, "202019042007");
                     triangles1 = PV.Triangulate(poly1, "202019042007");
@@ -422,26 +424,14 @@ namespace TerrainLib
                     BreakLines(PointSet, ref TriangleList, true, ref PointsList);
 
 
-                    // Four slope lines are read per pit in the order they were added. counterN
-                    // stays aligned with t only when every pit contributed exactly four lines.
-                    PointSet = Lines[counterN++];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
-                    BreakLines(PointSet, ref TriangleList, true, ref PointsList);
-
-
-                    PointSet = Lines[counterN++];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
-                    BreakLines(PointSet, ref TriangleList, true, ref PointsList);
-
-
-                    PointSet = Lines[counterN++];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
-                    BreakLines(PointSet, ref TriangleList, true, ref PointsList);
-
-
-                    PointSet = Lines[counterN++];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
-                    BreakLines(PointSet, ref TriangleList, true, ref PointsList);
+                    // Slope lines are read per pit in the order they were added, up to the count
+                    // recorded for that pit.
+                    while (counterN < LineEnds[t])
+                    {
+                        PointSet = Lines[counterN++];
+                        ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
+                        BreakLines(PointSet, ref TriangleList, true, ref PointsList);
+                    }
 
 
                     // The slope-top outline is forced in again after the slope lines.
@@ -560,6 +550,7 @@ namespace TerrainLib
             ssetObj = objACAD.ActiveDocument.SelectionSets.Add("remobjects");
             ssetObj.Select(Autodesk.AutoCAD.Interop.Common.AcSelect.acSelectionSetAll, Type.Missing, Type.Missing, FilterDX, FilterValue);
             ssetObj.Erase();
+            PointsList = new System.Collections.Generic.List<Point>();
 
             alPointGroups = new System.Collections.ArrayList();
             // These are column indexes. tempZ gives x, tempY gives y, tempZz gives level, tempD
@@ -742,6 +733,9 @@ namespace TerrainLib
                                         System.Convert.ToDouble(splittedLine[tempZz]) });
 
                                     objAcadPts.Layer = ptGroup;
+                                    Point objPt = new Point(System.Convert.ToDouble(splittedLine[tempZ]), System.Convert.ToDouble(splittedLine[tempY]), System.Convert.ToDouble(splittedLine[tempZz]), ptGroup);
+                                    olPoints.Add(objPt);
+                                    PointsList.Add(objPt);
                             }
                             catch { }
                         }
