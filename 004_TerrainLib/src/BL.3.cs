@@ -66,7 +66,7 @@ namespace TerrainLib
                     objLayer.TrueColor = Colour;
                     objLayer.Lineweight = ACAD_LWEIGHT.acLnWt000;
                 }
-                catch { }
+                catch { if (objLayer == null) throw; }
                 
                 objACAD.ActiveDocument.ActiveLayer = objLayer;
             
@@ -109,6 +109,8 @@ namespace TerrainLib
 
             double[] bPoint = new double[] { 0.0, 0.0, 0.0 };
             objBlk = objACAD.ActiveDocument.Blocks.Add(bPoint, BlkStr);
+            for (int i = objBlk.Count - 1; i >= 0; i--)
+                objBlk.Item(i).Delete();
 
 
             AcadText acADText = null;
@@ -219,9 +221,10 @@ namespace TerrainLib
                                     "You may retry by setting Scan Radius on the 'Terrain Tab' to a higher value.",
                                     App_Name, XMessageBoxButtons.OK, XMessageBoxIcon.Warning, new System.Drawing.Size(450,125));
                                     // Returning here stops the whole selection, not just this
-                                    // polyline. This polyline is already in htBoundaries but has
-                                    // no Boundary row. Polylines handled before it keep their
-                                    // rows.
+                                    // polyline. This polyline is taken out of htBoundaries again
+                                    // so it can be selected once more. Polylines handled before
+                                    // it keep their rows.
+                                    htBoundaries.Remove(entLWPolyline.Handle);
                                     return;
                             }
 
@@ -232,17 +235,19 @@ namespace TerrainLib
                                 maxElev = pnt[2];
                         }
                         bool CommitCheck = false;
-                        // If adding the row or writing the XData throws, n is raised and the add
-                        // is tried again under the next name, "B" + n. The loop ends on the first
-                        // attempt that completes.
+                        // If adding the row throws, n is raised and the add is tried again under
+                        // the next name, "B" + n. If writing the XData throws, the row and the
+                        // registration are removed and the polyline is skipped. The loop ends on
+                        // the first attempt that completes.
                         do
                         {
 
                             CommitCheck = false;
+                            TerrainData.BoundaryRow drBoundary = null;
 
                             try
                             {
-                                TerrainData.BoundaryRow drBoundary = dsTerrainData.Boundary.AddBoundaryRow("B" + n.ToString(),
+                                drBoundary = dsTerrainData.Boundary.AddBoundaryRow("B" + n.ToString(),
                                     entLWPolyline.Handle,
                                     minElev, maxElev, minElev, 1, 2, entLWPolyline.Area);
 
@@ -258,6 +263,12 @@ namespace TerrainLib
                             }
                             catch
                             {
+                                if (drBoundary != null)
+                                {
+                                    drBoundary.Delete();
+                                    htBoundaries.Remove(entLWPolyline.Handle);
+                                    throw;
+                                }
                                 CommitCheck = true;
                                 n = n + 1;
                             }

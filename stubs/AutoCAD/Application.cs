@@ -400,6 +400,8 @@ namespace Autodesk.AutoCAD.Interop.Common
         }
 
         public string Name { get { return Nm; } }
+        public int Count { get { return Items.Count; } }
+        public AcadEntity Item(object Index) { return (AcadEntity)Items[Convert.ToInt32(Index)].Face; }
         public string Handle { get { return H; } }
         public string ObjectName { get { return "AcDbBlockTableRecord"; } }
         public void SetXData(object XDataType, object XDataValue) { }

@@ -109,6 +109,8 @@ namespace Autodesk.AutoCAD.Interop.Common
     public interface IAcadBlock : IAcadObject
     {
         string Name { get; }
+        int Count { get; }
+        AcadEntity Item(object Index);
         Acad3DFace Add3DFace(object Point1, object Point2, object point3, object Point4);
         Acad3DPolyline Add3DPoly(object PointsArray);
         AcadArc AddArc(object Center, double Radius, double StartAngle, double EndAngle);
