@@ -213,17 +213,21 @@ namespace TerrainLib
 
                     // Crossings are keyed and sorted by x+y. On a horizontal line this gives the
                     // same order as sorting by x, so consecutive pairs are the entry and exit of
-                    // each inside span. Two crossings with equal x+y make Hashtable.Add throw,
-                    // which skips the section's remaining spans through the outer loop's handling.
+                    // each inside span. A crossing whose x+y is already keyed is skipped, so a
+                    // crossing reported twice is counted once.
                     // An odd count leaves the last crossing unpaired.
                     Hashtable SortedTable = new Hashtable();
                     List<double> aryList = new List<double>();
                     for (int ij = 0; ij < P8.Length - 2; ij = ij + 3)
                     {
+                        if (SortedTable.ContainsKey(P8[ij] + P8[ij + 1]))
+                            continue;
                         aryList.Add(P8[ij] + P8[ij + 1]);
                         SortedTable.Add(P8[ij] + P8[ij + 1], new double[] { P8[ij], P8[ij + 1], P8[ij + 2] });
                     }
                     aryList.Sort();
+                    double secCut = 0;
+                    double secFill = 0;
                     for (int jr = 0; jr < aryList.Count - 1; jr = jr + 2)
                     {
                         P11 = new double[3];
@@ -325,6 +329,8 @@ namespace TerrainLib
                             // and the flat pad line (CrossSection2) in the section's own layout
                             // coordinates. They are not volumes, despite the variable names.
                             alCSTmpData = MathFunctions.CrossSectionsOfTwoLines((double[])CrossSection1.Coordinates, (double[])CrossSection2.Coordinates, 0, 0, 3, out vol_cut_tmp, out vol_fill_tmp, MathFunctions.CutandFillSlopes.Both);
+                            secCut += vol_cut_tmp;
+                            secFill += vol_fill_tmp;
                             alCSTmpData1.Add("CS " + j.ToString());
                             alCSTmpData1.Add(vol_cut_tmp);
                             alCSTmpData1.Add(vol_fill_tmp);
@@ -344,17 +350,26 @@ namespace TerrainLib
 
                         }
                         catch { }
+                        try
+                        {
+                            if (!DrawCSsonCAD)
+                            {
+                                CrossSection2.Delete();
+                                CrossSection1.Delete();
+                            }
+                        }
+                        catch { }
                     }
                     try
                     {
-                        // Only the last span's areas are recorded for the section. A duplicate row
+                        // The areas of all spans are summed for the section. A duplicate row
                         // error is ignored.
-                        dsTerrainData.CrossSection.AddCrossSectionRow(drBoundary, "CS " + j.ToString(), vol_cut_tmp.ToString("#,#0.000"), vol_fill_tmp.ToString("#,#0.000"));
+                        dsTerrainData.CrossSection.AddCrossSectionRow(drBoundary, "CS " + j.ToString(), secCut.ToString("#,#0.000"), secFill.ToString("#,#0.000"));
                     }
                     catch { }
                     if (DrawCSsonCAD)
                     {
-                        objACAD.ActiveDocument.ModelSpace.AddText("CS " + j.ToString() + ": Cut Area-" + vol_cut_tmp.ToString("#,#0.000") + ": Fill Area-" + vol_fill_tmp.ToString("#,#0.000"), P11, TextHeight);
+                        objACAD.ActiveDocument.ModelSpace.AddText("CS " + j.ToString() + ": Cut Area-" + secCut.ToString("#,#0.000") + ": Fill Area-" + secFill.ToString("#,#0.000"), P11, TextHeight);
                     }
 
                     #endregion "Selection Sorting"
@@ -508,7 +523,7 @@ namespace TerrainLib
                             // lengthens the slope along the bisector so its perpendicular reach
                             // stays equal to Cut or Fill. For example, a 90 degree turn with Cut 3
                             // gives 3 / cos 45° ≈ 4.24.
-                            if (slopeOut < slopeIn)
+                            if (Math.Round(slopeOut, 4) < Math.Round(slopeIn, 4))
                                 slopeOut = slopeOut + 360;
                             angle1 = (slopeOut - slopeIn) / 2 * Math.PI / 180;
                             P_min[0] = pt5d[i];
@@ -560,12 +575,12 @@ namespace TerrainLib
                                     {
                                         if (pt[2] > ExcavationLevel)
                                         {
-                                            dist = drBoundary.Cut / Math.Cos(angle1);
+                                            dist = SlopeDef_Cut / Math.Cos(angle1);
                                             rotation = 1;
                                         }
                                         else
                                         {
-                                            dist = drBoundary.Fill / Math.Cos(angle1);
+                                            dist = (drBoundary.Fill != 0 ? drBoundary.Fill : SlopeDef_Fill) / Math.Cos(angle1);
                                             rotation = -1;
                                         }
 
