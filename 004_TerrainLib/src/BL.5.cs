@@ -191,13 +191,19 @@ namespace TerrainLib
                             // slope gradient for the ray.
                             dEnd4[2] = boundarystart[2] + dLevelSign;
                         }
+                        else
+                        {
+                            dEnd4[0] = boundaryend[0];
+                            dEnd4[1] = boundaryend[1];
+                            dEnd4[2] = boundaryend[2];
+                        }
                         objRay = objACAD.ActiveDocument.ModelSpace.AddRay(boundarystart, dEnd4);
 
                         // Only a real crossing of the terrain profile and the slope ray adds a
                         // line. The ray and the temporary terrain entities are deleted on every
                         // path that reaches here.
                         InsPt = (double[])objTestLine.IntersectWith(objRay, Autodesk.AutoCAD.Interop.Common.AcExtendOption.acExtendNone);
-                        if (InsPt.Length != 0)
+                        if (InsPt.Length != 0 && lineCoords[2] != ExcavationLevel)
                         {
                             dEnd4[0] = InsPt[0];
                             dEnd4[1] = InsPt[1];
@@ -654,7 +660,7 @@ namespace TerrainLib
                 double[] InsPt;
                 Autodesk.AutoCAD.Interop.Common.AcadLine objLine;
                 object[] arrayObj;
-                object objRegions;
+                object objRegions = null;
                 int i;
 
                 dGlinePts = (double[])Gline.Coordinates;
@@ -762,7 +768,9 @@ namespace TerrainLib
                     object dMaxPt2 = null;
                     // On-screen selection only sees what is in view. The view is zoomed to the
                     // fence plus 1 unit above and below it.
-                    objACAD.ActiveDocument.ModelSpace.Add3DPoly(InsPt1).GetBoundingBox(out dMinPt2, out dMaxPt2);
+                    Acad3DPolyline objFencePoly = objACAD.ActiveDocument.ModelSpace.Add3DPoly(InsPt1);
+                    objFencePoly.GetBoundingBox(out dMinPt2, out dMaxPt2);
+                    objFencePoly.Delete();
                     dMinPt1 = (double[])dMinPt2;
                     dMaxPt1 = (double[])dMaxPt2;
                     dMinPt1[1] = dMinPt1[1] - 1;
@@ -785,6 +793,15 @@ namespace TerrainLib
                     foreach (AcadRegion item in Sset2)
                     {
                         FillArea += item.Area;
+                    }
+                    Sset1.Delete();
+                    Sset2.Delete();
+                    if (objRegions != null)
+                    {
+                        foreach (object item in (object[])objRegions)
+                        {
+                            ((AcadRegion)item).Delete();
+                        }
                     }
 
                     #endregion
