@@ -32,7 +32,8 @@ namespace TerrainLib
             double Dist = MathFunctions.GetDistTwoPts2D(Point1, Point2);
             // The interval is capped at the line length, so a short line still gets a step no
             // larger than the line.
-            if (CrossectionIntervel > Dist) CrossectionIntervel = Dist;
+            double tIntervel = CrossectionIntervel;
+            if (tIntervel > Dist && Dist > 0) tIntervel = Dist;
             ///Get PointVertices for slope line
 
             if (Dist < 1) 
@@ -55,7 +56,7 @@ namespace TerrainLib
             // Sampling runs every half interval, and past Dist the point is clamped to the end, so
             // the last sample always lands on Point2. With Dist 10 and interval 4, steps fall at
             // 0, 2, ... 10, and no step lands between 10 and 11.
-            for (double step = 0; step <= Dist + 1; step = step + (CrossectionIntervel / 2))
+            for (double step = 0; step <= Dist + 1; step = step + (tIntervel / 2))
             {
                 if (step > Dist)
                 {
@@ -125,8 +126,8 @@ namespace TerrainLib
             point2[1] = _3DPolyPts[_3DPolyPts.Length - 2];
             point2[2] = _3DPolyPts[_3DPolyPts.Length - 1];
 
-            // The last vertex is left out of the formation list here.
-            for (int i = 0; i < _3DPolyPts.Length - 3; i = i + 3)
+            // Every vertex, including the last one, goes into the formation list here.
+            for (int i = 0; i < _3DPolyPts.Length; i = i + 3)
             {
                 // The formation profile keeps x + y as its horizontal value, not a distance, so it
                 // can only be compared with a ground list built the same way.
@@ -218,7 +219,7 @@ namespace TerrainLib
             point2[1] = _3DPolyPts[_3DPolyPts.Length - 2];
             point2[2] = _3DPolyPts[_3DPolyPts.Length - 1];
 
-            // Unlike the first version, this loop keeps every vertex, including the last one.
+            // This loop keeps every vertex, including the last one.
             for (int i = 0; i < _3DPolyPts.Length; i = i + 3)
             {
                 fLineCol.Add(_3DPolyPts[i] + _3DPolyPts[i + 1]);
