@@ -255,7 +255,7 @@ namespace TerrainLib
                         // to either surface.
                         double[] NewIntcPt = MathFunctions.PointOfInterSectionOfTwoLWPolylines(SectionedLine, 0, CutLine1, 0);
 
-                        if (NewIntcPt != null)
+                        if (NewIntcPt != null && NewIntcPt.Length > 1)
                         {
                             // The section's horizontal axis starts at the corner, so the X of the
                             // crossing is the distance from the corner along the bisector.
@@ -302,6 +302,12 @@ namespace TerrainLib
                                     break;
                             }
 
+                        }
+                        else
+                        {
+                            ExcavationLines[index - 3] = ExcavationPoints[index - 3];
+                            ExcavationLines[index - 2] = ExcavationPoints[index - 2];
+                            ExcavationLines[index - 1] = ExcavationPoints[index - 1];
                         }
                     }
 
@@ -621,6 +627,7 @@ namespace TerrainLib
                 try
                 {
                     LockMem = false;
+                    lstDidntGetPolylines.Clear();
                     FileInfo fi = new FileInfo(CoordinatesFilePath);
                     if (fi.Exists) fi.Delete();
                     foreach (TerrainData.ProfilesBoundaryRow prows in dsTerrainData.ProfilesBoundary.Rows)
