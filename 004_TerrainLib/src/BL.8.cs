@@ -98,9 +98,9 @@ namespace TerrainLib
 
                 initialStaion -= VerScaleDel;
 
-                // The grid's bottom line moves down by the same fraction, so drawing units and
-                // level labels stay aligned.
-                MinP[1] -= VerScaleDel;
+                // The grid's bottom line moves down by the same fraction in drawing units, so
+                // drawing units and level labels stay aligned.
+                MinP[1] -= VerScaleDel * VerticalFactor * ScaleFactor;
                 // The top is snapped to a whole number of rows above the shifted base.
                 MaxP[1] = MinP[1] + (int)rowsdraw * RowSpan;
                 double[] textpoints = new double[3];
@@ -139,10 +139,10 @@ namespace TerrainLib
                 for (int i = 0; i < InsertPoints_chainage.Count; i++)
                 {
                     textpoints[1] = MinP[1] - 20 * TextHeight;
-                    LinePoint1[0] = (MinP[0] + InsertPoints_chainage[i]) / (VerticalFactor * ScaleFactor);
+                    LinePoint1[0] = ProfileDrawPoint[0] + InsertPoints_chainage[i] * ScaleFactor;
                     LinePoint1[1] = MinP[1];
                     LinePoint1[2] = MinP[2];
-                    LinePoint2[0] = (MinP[0] + InsertPoints_chainage[i]) / (VerticalFactor * ScaleFactor);
+                    LinePoint2[0] = ProfileDrawPoint[0] + InsertPoints_chainage[i] * ScaleFactor;
                     // When the grid has a single row, the vertical ticks are stretched one extra
                     // RowSpan. rowsdraw is then set to 2, so only the first tick takes this
                     // branch.
@@ -220,8 +220,8 @@ namespace TerrainLib
 
             public static DialogResult ariMsgBox(String msg)
             {
-                // The dialog shows OK and Cancel buttons.
-                return (DialogResult)XMessageBox.Show(msg, BL.App_Name, (DraveLin.XMessageBoxButtons)MessageBoxButtons.OKCancel, XMessageBoxIcon.Information);
+                // The dialog shows Retry and Cancel buttons.
+                return (DialogResult)XMessageBox.Show(msg, BL.App_Name, (DraveLin.XMessageBoxButtons)MessageBoxButtons.RetryCancel, XMessageBoxIcon.Information);
             }
 
             /// <summary>
@@ -245,11 +245,16 @@ namespace TerrainLib
                 SelectedObjects.SelectOnScreen(FilterType, FilterValue);
                 int CountofPlines = 0;
                 List<Point> cropedPointsArary = new List<Point>();
+                if (IsDelete) cropedPointsArary.AddRange(PointsList.ToArray());
                 foreach (AcadLWPolyline obj in SelectedObjects)
                 {
-                    // Each polyline's result is appended without merging. With several boundaries,
-                    // a point can appear once per boundary in the output.
-                    cropedPointsArary.AddRange(RemovePointsOnSelectedArea(PointsList, (double[])obj.Coordinates, false, IsDelete).ToArray());
+                    // In crop mode each polyline's result is appended without merging. With several
+                    // boundaries, a point can appear once per boundary in the output. In delete
+                    // mode each boundary removes its inside points from what is left.
+                    if (IsDelete)
+                        cropedPointsArary = RemovePointsOnSelectedArea(cropedPointsArary, (double[])obj.Coordinates, false, true);
+                    else
+                        cropedPointsArary.AddRange(RemovePointsOnSelectedArea(PointsList, (double[])obj.Coordinates, false, IsDelete).ToArray());
                 }
 
                 // The file is written only when something was selected. The result is NEZ with no
@@ -286,6 +291,8 @@ namespace TerrainLib
                     // save depend on that order.
                     AllPoints.AddRange(PointsListOrderRetained.ToArray());
                     int[] pointIDs = null;
+                    List<Point> editedOnlyPoints = new List<Point>();
+                    List<int> editedIDs = new List<int>();
                     foreach (AcadLWPolyline obj in SelectedObjects)
                     {
                         if (IsSetToConstantLevel)
@@ -297,6 +304,16 @@ namespace TerrainLib
 
                             editedPointsList.AddRange(SetRandomElevationsToPointsOnSelectedArea(AllPoints, (double[])obj.Coordinates, false, RangeFrom, RangeTo, LeastCount, out cropedPointsArary, out pointIDs));
                         }
+                        for (int j = 0; j < pointIDs.Length; j++)
+                        {
+                            int at = editedIDs.IndexOf(pointIDs[j]);
+                            if (at >= 0) editedOnlyPoints[at] = cropedPointsArary[j];
+                            else
+                            {
+                                editedOnlyPoints.Add(cropedPointsArary[j]);
+                                editedIDs.Add(pointIDs[j]);
+                            }
+                        }
                         // Each boundary's result replaces the working list, so later boundaries
                         // edit the points that earlier ones already changed.
                         AllPoints.Clear();
@@ -305,13 +322,13 @@ namespace TerrainLib
                     }
 
 
-                    // cropedPointsArary and pointIDs hold only the last boundary's output, so the
-                    // edited-only save covers that boundary alone.
+                    // The edited-only save gathers every boundary's output, keeping the latest
+                    // edit of each point.
                     if (SelectedObjects.Count > 0)
                     {
                         //Write the edited elevations to the same file
                         if (SaveOnlyEditedPoints)
-                            WritePointsFileWithPointDescriptionandPointNo(cropedPointsArary, FileName, pointIDs);
+                            WritePointsFileWithPointDescriptionandPointNo(editedOnlyPoints, FileName, editedIDs.ToArray());
                         else
                         {
                             // The full save numbers points 1..N in list order, not by their
