@@ -197,8 +197,10 @@ namespace TerrainLib
             reversedCoords.AddRange(MathFunctions.Reverse3DPolyline(coords));
             // Same delete-and-redraw rule as for the 2D reverse: the returned polyline replaces
             // the passed one.
+            bool isClosed = ac3DPoly.Closed;
             ac3DPoly.Delete();
             ac3DPoly = objACAD.ActiveDocument.ModelSpace.Add3DPoly((object)reversedCoords.ToArray());
+            ac3DPoly.Closed = isClosed;
             return ac3DPoly;
         }
         public static AcadLWPolyline Convert3DPolylinetoLWPolyLine(Acad3DPolyline poly3d)
@@ -381,8 +383,8 @@ namespace TerrainLib
                            }
                            else
                            {
-                               // Short segments add only their start vertex.
-                               ListRes.Add(new Point(pt3[i], pt3[i + 1], pt3[i + 2], pt3[i + 2].ToString()));
+                               // Short segments add only their end vertex.
+                               ListRes.Add(new Point(pt3[i + 3], pt3[i + 4], pt3[i + 5], pt3[i + 5].ToString()));
                            }
                        }
                        break;
@@ -464,13 +466,13 @@ namespace TerrainLib
                             {
                                 try
                                 {
-                                    distance = 0;
                                     xcord = 0;
                                     // Before the loop, xcord holds the start offset along this
                                     // segment. Inside the loop it is reused as the profile origin
                                     // X.
-                                    if (prevdist != 0)
+                                    if (prevdist != 0 || distance != 0)
                                         xcord = Math.Round(SecInterval - prevdist, 2);
+                                    distance = 0;
 
                                     for (double NodeIndex = xcord; NodeIndex <= Math.Round(length, 2); NodeIndex = NodeIndex + SecInterval)
                                     {
@@ -488,7 +490,8 @@ namespace TerrainLib
                                         xcord = CP1[0] + (NodeIndex * Math.Cos(rot)) + (SectionWidth * 2 * Math.Cos(rot - Math.PI / 2));
                                         ycord = CP1[1] + (NodeIndex * Math.Sin(rot)) + (SectionWidth * 2* Math.Sin(rot - Math.PI / 2));
 
-                                        DrawProfile(plline, 0.1, MathFunctions.PointsMode.NodesInterval, 0, 1, 1, 1, new double[3]{xcord,ycord,CP1[2]},"c:\\temp\\1.csv");
+                                        try { DrawProfile(plline, 0.1, MathFunctions.PointsMode.NodesInterval, 0, 1, 1, 1, new double[3]{xcord,ycord,CP1[2]},"c:\\temp\\1.csv"); }
+                                        catch (Exception E2) { wMsgBox(E2.Message); }
                                         distance = NodeIndex;
                                     }
                                 }
