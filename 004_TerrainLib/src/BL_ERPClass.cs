@@ -42,9 +42,8 @@ namespace TerrainLib
               
             sqlparam[3] = new SqlParameter("@UID", UID); 
             sqlparam[4] = new SqlParameter("@FID", FID);
-            // This parameter is created with a type but no value, so the Type argument is never
-            // bound to it.
-            sqlparam[5] = new SqlParameter("@Type", SqlDbType.BigInt);
+            // This parameter is created with a type and then bound to the Type argument.
+            sqlparam[5] = new SqlParameter("@Type", SqlDbType.BigInt); sqlparam[5].Value = Type;
             sqlparam[6] = new SqlParameter("@IsType", IsType);
 
             sqlparam[7] = new SqlParameter("@GCID", CmpGpID);
@@ -58,13 +57,10 @@ namespace TerrainLib
             sqlparam[11].Direction = ParameterDirection.ReturnValue;
 
             IntReturnValue = BL_SqlHelper.ExecuteNonQuery("OMS_InsUp_P_INOUTFile", sqlparam);
-            // The return value replaces the affected-row count read above. Convert.ToInt16 throws
-            // OverflowException if the procedure returns a value outside -32768..32767, so ids
-            // past 32767 fail here rather than being truncated.
-            IntReturnValue = Convert.ToInt16(sqlparam[11].Value);
+            // The return value replaces the affected-row count read above, read as a full Int32.
+            IntReturnValue = Convert.ToInt32(sqlparam[11].Value);
             // Type 0 asks the service for a folder with FID 0; any other Type passes the id the
-            // procedure just returned. Type itself is not sent, because @Type at index 5 is
-            // declared BigInt with no value set.
+            // procedure just returned. Type is also sent to the procedure as @Type at index 5.
             if (Type == 0)
                 CreatePath(PID, 0);
             else
@@ -131,9 +127,10 @@ namespace TerrainLib
                 byte[] buff = new byte[buffLength];
                 int contentLen;
                 FileStream fs = objfile.OpenRead();
+                Stream strm = null;
                 try
                 {
-                    Stream strm = reqUpload.GetRequestStream();
+                    strm = reqUpload.GetRequestStream();
                     contentLen = fs.Read(buff, 0, buffLength);
                     while (contentLen != 0)
                     {
@@ -141,12 +138,18 @@ namespace TerrainLib
                         contentLen = fs.Read(buff, 0, buffLength);
                     }
                     strm.Close();
-                    // The streams are closed only on success; the catch below is empty, so an
-                    // upload failure is hidden from the caller and the file handle stays open.
+                    // The streams are also closed in the finally block, and an upload failure is
+                    // passed on to the caller.
                     fs.Close();
                 }
                 catch (Exception Uploadexception)
                 {
+                    throw;
+                }
+                finally
+                {
+                    if (strm != null) strm.Close();
+                    fs.Close();
                 }
             }
 
@@ -180,9 +183,10 @@ namespace TerrainLib
             byte[] buff = new byte[buffLength];
             int contentLen;
             FileStream fs = objfile.OpenRead();
+            Stream strm = null;
             try
             {
-                Stream strm = reqUpload.GetRequestStream();
+                strm = reqUpload.GetRequestStream();
                 contentLen = fs.Read(buff, 0, buffLength);
                 while (contentLen != 0)
                 {
@@ -194,6 +198,12 @@ namespace TerrainLib
             }
             catch (Exception Uploadexception)
             {
+                throw;
+            }
+            finally
+            {
+                if (strm != null) strm.Close();
+                fs.Close();
             }
         }
 
@@ -278,6 +288,8 @@ namespace TerrainLib
             string strftpUsername = CrypHelper.Decode(dsconn.Tables[0].Rows[0]["ftpu"].ToString());
             string strftppass = CrypHelper.Decode(dsconn.Tables[0].Rows[0]["ftpp"].ToString());
             strftp = strftp.Replace("www.", "").Replace("WWW.", "");
+            FileStream fs = null;
+            FtpWebResponse downResponse = null;
             // The local branch deletes the existing target and copies from the fixed server
             // folder; a missing source throws after the old local copy is already gone.
             if (strftp.Contains("localhost"))
@@ -335,7 +347,7 @@ namespace TerrainLib
                    
                     // FileMode.Create truncates the target before the request is made, so a failed
                     // download leaves an empty or partial file that the catch does not remove.
-                    FileStream fs = new FileStream(filePath, FileMode.Create);
+                    fs = new FileStream(filePath, FileMode.Create);
 
                     FtpWebRequest downRequest;
                     downRequest = (FtpWebRequest)WebRequest.Create(new Uri(@"ftp://" + strftp + "//OMS//OMS_DEST//" + PID.ToString() + "//" + fileName));
@@ -343,7 +355,7 @@ namespace TerrainLib
                     downRequest.UseBinary = true;
                     downRequest.Credentials = new NetworkCredential(strftpUsername, strftppass);
 
-                    FtpWebResponse downResponse = (FtpWebResponse)downRequest.GetResponse();
+                    downResponse = (FtpWebResponse)downRequest.GetResponse();
                     Stream downSterem = downResponse.GetResponseStream();
 
                     long totalBytes = downResponse.ContentLength;
@@ -367,6 +379,11 @@ namespace TerrainLib
                 {
                     throw ex;
                 }
+                finally
+                {
+                    if (fs != null) fs.Close();
+                    if (downResponse != null) downResponse.Close();
+                }
             }
         }
 
@@ -378,9 +395,11 @@ namespace TerrainLib
             string strftpUsername = CrypHelper.Decode(dsconn.Tables[0].Rows[0]["ftpu"].ToString());
             string strftppass = CrypHelper.Decode(dsconn.Tables[0].Rows[0]["ftpp"].ToString());
             strftp = strftp.Replace("www.", "").Replace("WWW.", "");
+            FileStream fs = null;
+            FtpWebResponse downResponse = null;
             try
             {
-                FileStream fs = new FileStream(filePath, FileMode.Create);
+                fs = new FileStream(filePath, FileMode.Create);
 
                 FtpWebRequest downRequest;
                 // The L variant reads from a flat folder where files are named "<PID>_<fileName>",
@@ -390,7 +409,7 @@ namespace TerrainLib
                 downRequest.UseBinary = true;
                 downRequest.Credentials = new NetworkCredential(strftpUsername, strftppass);
 
-                FtpWebResponse downResponse = (FtpWebResponse)downRequest.GetResponse();
+                downResponse = (FtpWebResponse)downRequest.GetResponse();
                 Stream downSterem = downResponse.GetResponseStream();
 
                 long totalBytes = downResponse.ContentLength;
@@ -414,6 +433,11 @@ namespace TerrainLib
             {
                 throw ex;
             }
+            finally
+            {
+                if (fs != null) fs.Close();
+                if (downResponse != null) downResponse.Close();
+            }
         }
 
     
@@ -430,9 +454,8 @@ namespace TerrainLib
             sqlparam[3].Direction = ParameterDirection.ReturnValue;
 
             IntReturnValue = BL_SqlHelper.ExecuteNonQuery("OMS_InsUp_P_INOUTFile_Check", sqlparam);
-            // The return value is narrowed to Int16 as in InsUpdate_Files, so values outside the
-            // Int16 range throw OverflowException.
-            IntReturnValue = Convert.ToInt16(sqlparam[3].Value);
+            // The return value is read as Int32 as in InsUpdate_Files.
+            IntReturnValue = Convert.ToInt32(sqlparam[3].Value);
             return IntReturnValue;
 
         }
@@ -447,7 +470,7 @@ namespace TerrainLib
             sqlparam[2].Direction = ParameterDirection.ReturnValue;
 
             IntReturnValue = BL_SqlHelper.ExecuteNonQuery("OMS_InputFiles_Delete", sqlparam);
-            IntReturnValue = Convert.ToInt16(sqlparam[2].Value);
+            IntReturnValue = Convert.ToInt32(sqlparam[2].Value);
             return IntReturnValue;
 
         }
@@ -469,7 +492,7 @@ namespace TerrainLib
             sqlparam[4].Direction = ParameterDirection.ReturnValue;
 
             IntReturnValue = BL_SqlHelper.ExecuteNonQuery("OMS_UpDate_Support_File", sqlparam);
-            IntReturnValue = Convert.ToInt16(sqlparam[4].Value);
+            IntReturnValue = Convert.ToInt32(sqlparam[4].Value);
             return IntReturnValue;
 
         }
@@ -745,9 +768,8 @@ namespace TerrainLib
             sqlparam[2].Direction = ParameterDirection.ReturnValue;
 
             IntReturnValue = BL_SqlHelper.ExecuteNonQuery("OMS_InsUpDate_Elements", sqlparam);
-            // Int16 narrowing here as well: return values outside -32768..32767 throw
-            // OverflowException.
-            IntReturnValue = Convert.ToInt16(sqlparam[2].Value);
+            // The return value is read as a full Int32 here as well.
+            IntReturnValue = Convert.ToInt32(sqlparam[2].Value);
             return IntReturnValue;
 
         }
