@@ -153,6 +153,7 @@ namespace FenmeFen.BelsaToClasses
 			{
 				//Read GUI Input Data
 				ReadInputs(BoxCulverts);
+				if (CulvertDefaults == null) continue;
 				//Pad
 				Excavation();
 				//Draw Cross Section and Longitudinal Section

@@ -220,8 +220,8 @@ namespace FenmeFen.BelsaToClasses
             wingPt[0] = WingFoundationPts[3];
             wingPt[1] = (WingFoundationPts[4] + WingFoundationPts[7]) / 2;
             wingPt[2] = WingFoundationPts[5];
-            wingPt[3] = wingPt[0] + WL * Math.Sin(WingAngle * (3.14 / 180));
-            wingPt[4] = wingPt[1] - WL * Math.Cos(WingAngle * (3.14 / 180));
+            wingPt[3] = wingPt[0] + WL * Math.Sin(WingAngle * (Math.PI / 180));
+            wingPt[4] = wingPt[1] - WL * Math.Cos(WingAngle * (Math.PI / 180));
             wingPt[5] = WingFoundationPts[5];
             Acad3DPolyline polyLine1 = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(wingPt);
             TestPolyPts[tmpTest++] = WingFoundationPts[3];
@@ -622,8 +622,8 @@ namespace FenmeFen.BelsaToClasses
                 cutPt1[1] = wingEndPt[1];
                 cutPt1[2] = wingEndPt[2];
 
-                cutPt2[0] = cutPt1[0] + Math.Cos((WingAngle + 90) * (3.14 / 180));
-                cutPt2[1] = cutPt1[1] - Math.Sin((WingAngle + 90) * (3.14 / 180));
+                cutPt2[0] = cutPt1[0] + Math.Cos((WingAngle + 90) * (Math.PI / 180));
+                cutPt2[1] = cutPt1[1] - Math.Sin((WingAngle + 90) * (Math.PI / 180));
                 cutPt2[2] = wingEndPt[2] + 2.2;
 
                 cutPtH[0] = cutPt2[0];
@@ -639,8 +639,8 @@ namespace FenmeFen.BelsaToClasses
                 if (i == 0)
                 {
 
-                    cutPt2[0] = wingEndPt[0] + 0.5 * Math.Cos((WingAngle + 90) * (3.14 / 180));
-                    cutPt2[1] = wingEndPt[1] - 0.5 * Math.Sin((WingAngle + 90) * (3.14 / 180));
+                    cutPt2[0] = wingEndPt[0] + 0.5 * Math.Cos((WingAngle + 90) * (Math.PI / 180));
+                    cutPt2[1] = wingEndPt[1] - 0.5 * Math.Sin((WingAngle + 90) * (Math.PI / 180));
                     cutPt2[2] = wingEndPt[2];
 
                     AcadRegion cutPipeSectRegion2 = wallPipeObj.SectionSolid(cutPt1, cutPt2, cutPlanePt);
@@ -649,12 +649,12 @@ namespace FenmeFen.BelsaToClasses
                 }
                 if (i > 0)
                 {
-                    cutPt1[0] = wingEndPt[0] + 1.5 * Math.Cos((WingAngle + 90) * (3.14 / 180));
-                    cutPt1[1] = wingEndPt[1] - 1.5 * Math.Sin((WingAngle + 90) * (3.14 / 180));
+                    cutPt1[0] = wingEndPt[0] + 1.5 * Math.Cos((WingAngle + 90) * (Math.PI / 180));
+                    cutPt1[1] = wingEndPt[1] - 1.5 * Math.Sin((WingAngle + 90) * (Math.PI / 180));
                     cutPt1[2] = wingEndPt[2] + 0.4;
 
-                    cutPt2[0] = cutPt1[0] + 0.5 * Math.Cos((WingAngle + 90) * (3.14 / 180));
-                    cutPt2[1] = cutPt1[1] - 0.5 * Math.Sin((WingAngle + 90) * (3.14 / 180));
+                    cutPt2[0] = cutPt1[0] + 0.5 * Math.Cos((WingAngle + 90) * (Math.PI / 180));
+                    cutPt2[1] = cutPt1[1] - 0.5 * Math.Sin((WingAngle + 90) * (Math.PI / 180));
                     cutPt2[2] = cutPt1[2];
 
                     cutPtH[0] = cutPt1[0];

@@ -126,12 +126,13 @@ namespace FenmeFen.BelsaToClasses
                 catch (System.Exception e)
                 {
                     strMsg = e.Message.ToString();
-                    if (strMsg == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)" || strMsg == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)" || strMsg == "Object reference not set to an instance of an object.")
+                    if (strMsg == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)" || strMsg == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)" || strMsg == "Object reference not set to an instance of an object." || e is NullReferenceException || (e is System.Runtime.InteropServices.COMException && (((System.Runtime.InteropServices.COMException)e).ErrorCode == unchecked((int)0x800706BF) || ((System.Runtime.InteropServices.COMException)e).ErrorCode == unchecked((int)0x800706BA))))
                     {
                         Program.AcadApp = null;
                         throw new Exception("Autocad application is closed");
                     }
-                    XMessageBox.Show("Selected one is not a Polyline", BL.App_Name, XMessageBoxButtons.OK, XMessageBoxIcon.Error);
+                    if (XMessageBox.Show("Selected one is not a Polyline", BL.App_Name, XMessageBoxButtons.RetryCancel, XMessageBoxIcon.Error) == System.Windows.Forms.DialogResult.Cancel)
+                        throw new Exception("Polyline selection cancelled");
                 }
             } while (flag);
 

@@ -287,7 +287,8 @@ namespace FenmeFen.BelsaToClasses
                     String strerr = ex.Message.ToString();
                     if (strerr == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)"
                                      || strerr == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)"
-                                     || strerr == "Object reference not set to an instance of an object.")
+                                     || strerr == "Object reference not set to an instance of an object."
+                                     || ex is NullReferenceException || (ex is System.Runtime.InteropServices.COMException && (((System.Runtime.InteropServices.COMException)ex).ErrorCode == unchecked((int)0x800706BF) || ((System.Runtime.InteropServices.COMException)ex).ErrorCode == unchecked((int)0x800706BA))))
                     {
 
                         Program.AcadApp = null;
@@ -658,7 +659,7 @@ namespace FenmeFen.BelsaToClasses
                             wingSpace = WingLength / WeepHoleVS;
                             wingSpace = 11.0;
                             Radius = WeepHoleDia / 2;
-                            Angle = 47 * 3.14 / 180;
+                            Angle = 47 * Math.PI / 180;
 
                             for (int cntRow = 1; cntRow <= 4; cntRow++)
                             {
@@ -668,8 +669,8 @@ namespace FenmeFen.BelsaToClasses
                                     StartPt[1] = HighWingHeadWallPts[1];
                                     StartPt[2] = HighWingHeadWallPts[2] + cntRow * WeepHoleHS;
 
-                                    EndPt[0] = StartPt[0] - WeepHoleVS * Math.Cos(WingAngle * (3.14 / 180));
-                                    EndPt[1] = StartPt[1] + WeepHoleVS * Math.Sin(WingAngle * (3.14 / 180)) * -1;
+                                    EndPt[0] = StartPt[0] - WeepHoleVS * Math.Cos(WingAngle * (Math.PI / 180));
+                                    EndPt[1] = StartPt[1] + WeepHoleVS * Math.Sin(WingAngle * (Math.PI / 180)) * -1;
                                     EndPt[2] = StartPt[2];
                                 }
                                 else
@@ -678,8 +679,8 @@ namespace FenmeFen.BelsaToClasses
                                     StartPt[1] = HighWingHeadWallPts[1];
                                     StartPt[2] = HighWingHeadWallPts[2] + cntRow * WeepHoleHS;
 
-                                    EndPt[0] = StartPt[0] - (WeepHoleVS + (WeepHoleVS / 2)) * Math.Cos(WingAngle * (3.14 / 180));
-                                    EndPt[1] = StartPt[1] + (WeepHoleVS + (WeepHoleVS / 2)) * Math.Sin(WingAngle * (3.14 / 180)) * -1;
+                                    EndPt[0] = StartPt[0] - (WeepHoleVS + (WeepHoleVS / 2)) * Math.Cos(WingAngle * (Math.PI / 180));
+                                    EndPt[1] = StartPt[1] + (WeepHoleVS + (WeepHoleVS / 2)) * Math.Sin(WingAngle * (Math.PI / 180)) * -1;
                                     EndPt[2] = StartPt[2];
                                 }
 
@@ -695,8 +696,8 @@ namespace FenmeFen.BelsaToClasses
 
                                 for (int i3d = 1; i3d < solidCircles.Length; i3d++)
                                 {
-                                    movePt2[0] = movePt1[0] - (i3d * WeepHoleVS * Math.Cos(WingAngle * (3.14 / 180)));
-                                    movePt2[1] = movePt1[1] + (i3d * WeepHoleVS * Math.Sin(WingAngle * (3.14 / 180)) * -1);
+                                    movePt2[0] = movePt1[0] - (i3d * WeepHoleVS * Math.Cos(WingAngle * (Math.PI / 180)));
+                                    movePt2[1] = movePt1[1] + (i3d * WeepHoleVS * Math.Sin(WingAngle * (Math.PI / 180)) * -1);
                                     movePt2[2] = EndPt[2];
 
                                     solidCircles[i3d] = (Acad3DSolid)solidCircles[0].Copy();

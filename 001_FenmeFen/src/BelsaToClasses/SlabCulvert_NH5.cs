@@ -213,6 +213,7 @@ namespace FenmeFen.BelsaToClasses
             catch
             {
                 XMessageBox.Show("For the particular Input the data is not found", "AEC 3D Culverts-Pipe", XMessageBoxButtons.OK, XMessageBoxIcon.Error);
+                slabAbutDefaults = null;
             }
         }
 
@@ -327,13 +328,13 @@ namespace FenmeFen.BelsaToClasses
                 catch (System.Exception ex)
                 {
                     strMessage = ex.Message.ToString();
-                    if (strMessage == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)" || strMessage == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)" || strMessage == "Object reference not set to an instance of an object.")
+                    if (strMessage == "The remote procedure call failed and did not execute. (Exception from HRESULT: 0x800706BF)" || strMessage == "The RPC server is unavailable. (Exception from HRESULT: 0x800706BA)" || strMessage == "Object reference not set to an instance of an object." || ex is NullReferenceException || (ex is System.Runtime.InteropServices.COMException && (((System.Runtime.InteropServices.COMException)ex).ErrorCode == unchecked((int)0x800706BF) || ((System.Runtime.InteropServices.COMException)ex).ErrorCode == unchecked((int)0x800706BA))))
                     {
                         Program.AcadApp = null;
                         throw new Exception("Autocad application is closed");
                     }
-                    else
-                        XMessageBox.Show("Selected one is not a Polyline", "AEC 3D Culverts-Pipe", XMessageBoxButtons.OK, XMessageBoxIcon.Error);
+                    else if (XMessageBox.Show("Selected one is not a Polyline", "AEC 3D Culverts-Pipe", XMessageBoxButtons.RetryCancel, XMessageBoxIcon.Error) == DialogResult.Cancel)
+                        throw new Exception("Polyline selection cancelled");
                 }
             } while (flag == true);
 
@@ -1604,6 +1605,7 @@ namespace FenmeFen.BelsaToClasses
             for (int tempVar = 0; tempVar < FrmCulvertsMain.dsStructures.DTSlabCulvert.Rows.Count; tempVar++)
             {
                 ReadInputs(tempVar);
+                if (slabAbutDefaults == null) continue;
                 DrawAbutmentCap();
                 DrawAbutmentHeadWallShape1();
                 DrawAbutmentFootingxShape4();
