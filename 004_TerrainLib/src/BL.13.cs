@@ -365,7 +365,8 @@ namespace TerrainLib
             // RemoveTrianglesIndices still refer to the original positions while they are removed.
             OriginalTriangleList.AddRange(TrianglesList.ToArray());
             if (AddNewPoints)
-                OriginalPointsList.AddRange(AddedPoints.ToArray());
+                foreach (Point AddedPoint in AddedPoints)
+                    if (!OriginalPointsList.Contains(AddedPoint)) OriginalPointsList.Add(AddedPoint);
         }
         public static List<object> GetProfiles2(BackgroundWorker bw, string CoordinatesFilePath)
         {
@@ -645,13 +646,13 @@ namespace TerrainLib
                 }
 
             }
-            // If no sample hit the surface, all points are written at the end with their drawing
+            // If no sample hit the surface, all points are written at the end with their path
             // coordinates and levels.
             if (!innerPoint)
             {
                 for (int i = 0; i < Levels.Count; i++)
                 {
-                    WriteFile(CoordinatesFilePath, Id.ToString() + "," + newPoints[2 * i + 1].ToString() + "," + newPoints[2 * i] + "," + Levels[i] + "," + (StartingChainage + Direction * distances[i]).ToString("#0.000"));
+                    WriteFile(CoordinatesFilePath, Id.ToString() + "," + points[2 * i + 1].ToString() + "," + points[2 * i] + "," + Levels[i] + "," + (StartingChainage + Direction * distances[i]).ToString("#0.000"));
                     Id++;
                 }
             }

@@ -41,10 +41,10 @@ namespace TerrainLib
                 x2y2.Add(ProfileDrawPoint[0] + NodesDistances[i] * ScaleFactor);//ProfileDrawPoint[0] = left bottom corner x
                 x2y2.Add(ProfileDrawPoint[1] + (Pt[2] - minDatum) * VerticalFactor * ScaleFactor);//ProfileDrawPoint[1] = left bottom corner y
                 lvl.Add(Pt[2]);
-                // The Northing column receives the drawn y and the Easting column the drawn x, not
-                // the survey coordinates. The chainage is StartingChainage plus Direction times
+                // The Northing column receives the survey y and the Easting column the survey x.
+                // The chainage is StartingChainage plus Direction times
                 // the distance, so Direction -1 counts chainage down.
-                WriteFile(CoordinatesFilePath, cnt.ToString() + "," + x2y2[2 * i + 1].ToString() + "," + x2y2[2 * i].ToString() + "," + lvl[i].ToString() + "," + (StartingChainage + Direction * NodesDistances[i]).ToString("#0.000"));
+                WriteFile(CoordinatesFilePath, cnt.ToString() + "," + Pt[1].ToString() + "," + Pt[0].ToString() + "," + lvl[i].ToString() + "," + (StartingChainage + Direction * NodesDistances[i]).ToString("#0.000"));
                 cnt++;
             }
             AcadLWPolyline acadpoly = objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(x2y2.ToArray());

@@ -125,9 +125,8 @@ namespace TerrainLib
                     PointLvl.Add(PtOnTriangle[2]);
                     if (firstpoint)
                     {
-                        // The level column gets MinLevel here, not the level carried forward that
-                        // is drawn on the profile.
-                        WriteFile(CoordinatesFilePath, printcounter + "," + PtOnTriangle[1].ToString("#0.000") + "," + PtOnTriangle[0].ToString("#0.000") + "," + MinLevel.ToString("#0.000") + ","
+                        // The level column gets the level carried forward that is drawn on the profile.
+                        WriteFile(CoordinatesFilePath, printcounter + "," + PtOnTriangle[1].ToString("#0.000") + "," + PtOnTriangle[0].ToString("#0.000") + "," + PtOnTriangle[2].ToString("#0.000") + ","
                         + (StartingChainage + (Direction * PointDist[i])).ToString("#0.000"));
                         printcounter += 1;
                     }
