@@ -367,6 +367,8 @@ namespace TerrainLib
                     List<Point> editedPointsList = new List<Point>();
                     AllPoints.AddRange(PointsListOrderRetained.ToArray());
                     int[] pointIDs = null;
+                    List<Point> editedOnlyPoints = new List<Point>();
+                    List<int> editedIDs = new List<int>();
                     foreach (AcadLWPolyline obj in SelectedObjects)
                     {
                         if (IsSetToConstantLevel)
@@ -378,10 +380,18 @@ namespace TerrainLib
 
                             editedPointsList.AddRange(SetRandomElevationsToPointsOnSelectedArea(AllPoints, (double[])obj.Coordinates, false, RangeFrom, RangeTo, LeastCount, out cropedPointsArary, out pointIDs));
                         }
+                        for (int j = 0; j < pointIDs.Length; j++)
+                        {
+                            int at = editedIDs.IndexOf(pointIDs[j]);
+                            if (at >= 0) editedOnlyPoints[at] = cropedPointsArary[j];
+                            else { editedOnlyPoints.Add(cropedPointsArary[j]); editedIDs.Add(pointIDs[j]); }
+                        }
                         AllPoints.Clear();
                         AllPoints.AddRange(editedPointsList.ToArray());
                         editedPointsList.Clear();
                     }
+                    cropedPointsArary = editedOnlyPoints;
+                    pointIDs = editedIDs.ToArray();
                     int[] pointIDsCopied = new int[AllPoints.Count];
                     for (int i = 0; i < pointIDsCopied.Length; i++) pointIDsCopied[i] = i + 1;
                     List<Point> AllPointsNew = new List<Point>();
