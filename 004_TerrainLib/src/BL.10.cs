@@ -52,7 +52,6 @@ namespace TerrainLib
 						try
 						{
 							CurrentDist=0;
-							pathdist=0;
 							if(i!=0)
 							{
 								//Updating the distance coverd in the current Cross section line
@@ -60,7 +59,7 @@ namespace TerrainLib
 								// Starts this segment at the remainder so the spacing continues
 								// across the vertex. With interval 10 and 7 carried over, the
 								// first cut falls 3 into this segment.
-								if(distCovered!=0)
+								if(distCovered!=0||pathdist!=0)
 									CurrentDist=Math.Round(SectionInterval-distCovered,4);
 								
 							}
@@ -68,6 +67,7 @@ namespace TerrainLib
 							{
 								LWPolyCurrentDist =0;
 							}
+							pathdist=0;
 							double LastCutDist=CurrentDist;
 							// Compared at 2 decimals so a cut landing on the segment end is not
 							// lost to rounding.
