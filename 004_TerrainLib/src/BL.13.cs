@@ -378,6 +378,7 @@ namespace TerrainLib
                 try
                 {
                     reTry = false;
+                    Profiles.Clear();
 
                     FileInfo coFile = new FileInfo(CoordinatesFilePath);
                     if (coFile.Exists)
@@ -470,6 +471,7 @@ namespace TerrainLib
                 try
                 {
                     reTry = false;
+                    Profiles.Clear();
 
                     FileInfo coFile = new FileInfo(CoordinatesFilePath);
                     if (coFile.Exists)
