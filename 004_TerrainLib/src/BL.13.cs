@@ -677,7 +677,7 @@ namespace TerrainLib
             // lines fall on whole levels.
             if (MinLevel == Double.MaxValue)
                 MinLevel = 0;
-            double LevelDecPlace = MinLevel - (int)MinLevel;
+            double LevelDecPlace = MinLevel - Math.Floor(MinLevel);
 
             double[] P1 = new double[3], P2 = new double[3];
 

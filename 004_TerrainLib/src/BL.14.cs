@@ -249,7 +249,7 @@ namespace TerrainLib
             double[] bl = (double[])minPoint;
             double[] tr = (double[])maxPoint;
 
-            double floatpart = minLvl - (int)minLvl;
+            double floatpart = minLvl - Math.Floor(minLvl);
             double[] pt2d1, pt2d2;
             pt2d1 = new double[3];
             pt2d2 = new double[3];

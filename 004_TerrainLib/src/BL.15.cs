@@ -172,7 +172,7 @@ namespace TerrainLib
             // x values for drawing horizontal and vertical lines
             double n = PointDist.Count + 2;
             // fractional part of varible min
-            double minfrac = min - (int)(min);
+            double minfrac = min - Math.Floor(min);
             min = min - minfrac; // truncated value of min         
             minfrac = minfrac * VerticalFactor * ScaleFactor; // factor in terms of Z coordinate in section view
                                                               // adjusting profile grid to start on nearest integers of levels
@@ -617,7 +617,7 @@ namespace TerrainLib
                         // This lifts the start point by how far the first ground level sits above
                         // the truncated lowest level, so the section line starts at its true
                         // height within the grid.
-                        TempStartBlockPoint[1] = TempStartBlockPoint[1] + (GLinePoint[2] - (int)CummMaxZLev) * VerticalMagnification * ScaleFactor;
+                        TempStartBlockPoint[1] = TempStartBlockPoint[1] + (GLinePoint[2] - Math.Floor(CummMaxZLev)) * VerticalMagnification * ScaleFactor;
                         // locate startPoint in x and y axis withing main grid values
                         double[] p1 = CSObjects[o].GLine3DCoords;
                         double p2 = xstr;
@@ -644,7 +644,7 @@ namespace TerrainLib
                         if (GetAcadStatus())
                             objACAD.ActiveDocument.ModelSpace.InsertBlock(TempStartBlockPoint, ("Grid_" + ((int)(GridZLev / (VerticalMagnification * ScaleFactor * RowSpan))).ToString()), 1, 1, 1, 0, 0);
 
-                        TempStartBlockPoint[1] = TempStartBlockPoint[1] + (GLinePoint[2] - (int)CummMaxZLev) * VerticalMagnification * ScaleFactor;
+                        TempStartBlockPoint[1] = TempStartBlockPoint[1] + (GLinePoint[2] - Math.Floor(CummMaxZLev)) * VerticalMagnification * ScaleFactor;
 
                         double[] p1 = CSObjects[o].GLine3DCoords;
                         double p2 = xstr;
@@ -665,7 +665,7 @@ namespace TerrainLib
                         if (GetAcadStatus())
                             objACAD.ActiveDocument.ModelSpace.InsertBlock(TempStartBlockPoint, ("No_Graph"), 1, 1, 1, 0, 0);
 
-                        TempStartBlockPoint[1] = TempStartBlockPoint[1] + (GLinePoint[2] - (int)CummMaxZLev) * VerticalMagnification * ScaleFactor;
+                        TempStartBlockPoint[1] = TempStartBlockPoint[1] + (GLinePoint[2] - Math.Floor(CummMaxZLev)) * VerticalMagnification * ScaleFactor;
 
                         double[] p1 = CSObjects[o].GLine3DCoords;
                         double p2 = xstr;

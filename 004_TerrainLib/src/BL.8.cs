@@ -92,7 +92,7 @@ namespace TerrainLib
 
                 // This is the fractional part of the lowest level. For 102.37 it is 0.37, so the
                 // grid base moves down to 102 and the row labels come out as whole values.
-                VerScaleDel = initialStaion - (int)initialStaion;
+                VerScaleDel = initialStaion - Math.Floor(initialStaion);
                 double[] LinePoint1 = new double[3];
                 double[] LinePoint2 = new double[3];
 
