@@ -210,6 +210,8 @@ namespace TerrainLib
                     // exit of one chord across the pad.
                     for (int i = 0; i < NodesArray.Length - 2; i = i + 3)
                     {
+                        if (AllAxisPts.ContainsKey((double)NodesArray[i] + (double)NodesArray[i + 1]))
+                            continue;
                         Arkeys.Add((double)NodesArray[i] + (double)NodesArray[i + 1]);
                         AllAxisPts.Add((double)NodesArray[i] + (double)NodesArray[i + 1],
                             new double[3] { (double)NodesArray[i], (double)NodesArray[i + 1], (double)NodesArray[i + 2] });

@@ -452,7 +452,7 @@ namespace TerrainLib
                         {
                         }
 
-                        if (InsPt != null && InsPt.Length != 0)
+                        if (InsPt != null && InsPt.Length != 0 && lineCoords[2] != ExcavationLevel)
                         {
                             dEnd4[0] = InsPt[0];
                             dEnd4[1] = InsPt[1];
