@@ -78,7 +78,7 @@ namespace Culverts.Tests.Drawing
         }
 
         // Opens the drawing with the paths in AutoCAD, runs the window's worker method, answering
-        // each message box with OK (a question with Yes when asked to); returns the messages shown,
+        // each message box with OK (a question with Yes when asked to, a failed pick with Cancel); returns the messages shown,
         // the solids drawn per layer and the saved drawing.
         private static Run RunWorker(string worker, bool answerYes)
         {
@@ -101,7 +101,8 @@ namespace Culverts.Tests.Drawing
                         // A path that is not found makes the drawing ask again and again: stop it.
                         if (run.Messages.Count > 40)
                             Program.AcadApp = null;
-                        box.DialogResult = answerYes && message.StartsWith("Do you want") ? DialogResult.Yes : DialogResult.OK;
+                        box.DialogResult = message == "Selected one is not a Polyline" ? DialogResult.Cancel
+                            : answerYes && message.StartsWith("Do you want") ? DialogResult.Yes : DialogResult.OK;
                     }
                 };
                 try
@@ -134,8 +135,9 @@ namespace Culverts.Tests.Drawing
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the job did not end");
             File.Delete(drawing);
             File.Delete(saved);
             if (failure != null)
@@ -199,6 +201,21 @@ namespace Culverts.Tests.Drawing
             string table = run.Drawing.First(l => l.StartsWith("ACAD_TABLE|"));
             Assert.Contains("|cell=0,0,Box Culvert", table);
             Assert.Contains("|cell=2,0,Pt0|", table);
+        }
+
+        // A culvert whose path is not in the drawing: the pick asked again can be cancelled, which ends the job.
+        [Fact]
+        public void BoxJobEndsWhenThePickOfAMissingPathIsCancelled()
+        {
+            DraveLin.PEBridge ds = NewProject();
+            foreach (string name in new[] { "Box A", "Box B", "Box C" })
+                AddBox(ds, name, "1/2 2/0");
+
+            Run run = RunWorker("bgwBoxCulvert_DoWork", true);
+
+            Assert.Equal(1, run.Messages.Count(m => m == "Selected one is not a Polyline"));
+            Assert.Contains("Polyline selection cancelled", run.Messages);
+            Assert.Single(Rows("Box B").Where(r => r.Element == "Bottom Raft"));
         }
 
         // 3D Draw > Slab: the SP13 slab culverts, then the SP20 ones.

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using AEC.DelaunayTriangulator;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
@@ -121,6 +122,20 @@ namespace Culverts.Tests.Terrain
             Assert.Equal(5, points.Count);
             Assert.Equal("TREE", points.Single(r => Vertices(r)[0][2] == 13.5)[2]);
             Assert.Equal(new[] { 200.0, 100.0, 10.5 }, Vertices(points[0])[0]);
+        }
+
+        // The import that reads comma-separated files: its points replace those of an earlier import.
+        [Fact]
+        public void ImportPoints_CommaSeparatedFillsPointsListAndTheGroups()
+        {
+            BL.PointsList = new List<Point> { new Point(1, 1, 1, "OLD") };
+            string file = PointsFile("survey.csv", "1,100,200,10.5,GROUND", "2,100,210,11,GROUND", "3,110,200,12,TREE");
+            ArrayList groups = null;
+
+            BL.ImportPoints(ref groups, "PNEZD", new[] { file }, new BackgroundWorker { WorkerReportsProgress = true });
+
+            Assert.Equal(new[] { "GROUND", "GROUND", "TREE" }, BL.PointsList.Select(p => p.Desc).ToArray());
+            Assert.Equal(2, ((List<Point>)BL.htPointsGroup["GROUND"]).Count);
         }
 
         [Fact]
@@ -259,6 +274,43 @@ namespace Culverts.Tests.Terrain
             Assert.All(sections.Where(s => s.CS.StartsWith("CS_Slope ")), s => Assert.Equal("0.000", s.Fill));
         }
 
+        // A pad with no cut or fill slope ends, and the section interval of the options stays as it was.
+        [Fact]
+        public void LevelPad_WithoutSlopesEndsAndLeavesTheSectionIntervalAlone()
+        {
+            AcadLWPolyline boundary;
+            TerrainData.BoundaryRow row = GroundAndBoundary(9, out boundary);
+            double interval = BL.CrossectionIntervel;
+            row.Cut = 0;
+            row.Fill = 0;
+
+            Thread thread = new Thread(() => BL.LevelPad(ref BL.TriangleList, ref BL.PointsList, row, ref boundary, row.Level, row.Cut, row.Fill, 6, 5, false));
+            thread.IsBackground = true;
+            thread.Start();
+
+            Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "LevelPad did not end");
+            Assert.Equal(9, GroundAt(BL.TriangleList, 30, 30), 6);
+            Assert.Equal(interval, BL.CrossectionIntervel);
+        }
+
+        // A U-shaped pad: the sections at y = 25 to 40 cross it in two spans, 5 wide each, whose areas
+        // add up; the temporary section lines are not left in the drawing.
+        [Fact]
+        public void LevelPad_AddsTheSpansOfASectionThatCrossesThePadTwice()
+        {
+            Import("PNEZD", GridFile("ground.csv", 60, 5, (x, y) => 10 + 0.1 * x));
+            BL.TerrainModal(BL.PointsList, BL.ScanRadius, false, BL.GetAcadAcCmColor(180, 210, 0), "Terrain", 1);
+            AcadLWPolyline boundary = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 20, 20, 40, 20, 40, 40, 35, 40, 35, 25, 25, 25, 25, 40, 20, 40 });
+            boundary.Closed = true;
+            BL.ManagerLayer("CrossSections", BL.GetAcadAcCmColor(150, 190, 0));
+            TerrainData.BoundaryRow row = BL.dsTerrainData.Boundary.AddBoundaryRow("B1", boundary.Handle, 12, 14, 9, 2, 2, boundary.Area);
+
+            BL.LevelPad(ref BL.TriangleList, ref BL.PointsList, row, ref boundary, row.Level, row.Cut, row.Fill, 6, 5, false);
+
+            Assert.All(row.GetCrossSectionRows().Where(s => new[] { "CS 1", "CS 2", "CS 3", "CS 4" }.Contains(s.CS)), s => Assert.Equal("40.000", s.Cut));
+            Assert.Empty(Records(Drawing(), "LWPOLYLINE", "CrossSections"));
+        }
+
         [Fact]
         public void LevelPad_BuildsAFillSlopeAndFillSectionsWhenThePadLiesAboveTheGround()
         {
@@ -295,6 +347,22 @@ namespace Culverts.Tests.Terrain
             Assert.Equal(0, fill, 3);
         }
 
+        // The toes of a road's side slopes (1 in 0.5) on the ground z = 10 + 0.2x, the road at level 12
+        // from x = 15 to 25: the right side meets the ground at (35, 20, 17); both sides give both toes.
+        [Fact]
+        public void GetCut_FillToePoints_GivesTheToesOfTheSideOrSidesAsked()
+        {
+            Import("PNEZD", GridFile("ground.csv", 40, 10, (x, y) => 10 + 0.2 * x));
+            double[] road = { 15, 20, 12, 25, 20, 12 };
+
+            double[] left = BL.GetCut_FillToePoints(0.5, 0.5, TerrainLib.MathFunctions.CutandFillSlopes.Left, road);
+            double[] right = BL.GetCut_FillToePoints(0.5, 0.5, TerrainLib.MathFunctions.CutandFillSlopes.Right, road);
+            double[] both = BL.GetCut_FillToePoints(0.5, 0.5, TerrainLib.MathFunctions.CutandFillSlopes.Both, road);
+
+            Assert.Equal(new[] { 35.0, 20, 17 }, right.Take(3).Select(v => Math.Round(v, 6)).ToArray());
+            Assert.Equal(left.Concat(right).ToArray(), both);
+        }
+
         [Fact]
         public void GetCutFillArea_GivesTheAreaBetweenTheCrossingsAsCutBelowTheGroundAndFillAbove()
         {
@@ -312,11 +380,16 @@ namespace Culverts.Tests.Terrain
                 AcadModelSpace ms = BL.objACAD.ActiveDocument.ModelSpace;
                 AcadLWPolyline ground = ms.AddLightWeightPolyline(new double[] { 0, 10, c[c.Length - 2], 10 });
                 AcadLWPolyline formation = ms.AddLightWeightPolyline(c.Skip(2).ToArray());
+                // Copies for a second measure in the same drawing (the measure erases the lines it is given).
+                AcadLWPolyline groundCopy = (AcadLWPolyline)ground.Copy(), formationCopy = (AcadLWPolyline)formation.Copy();
                 int cnt = 0;
                 double cut = -1, fill = -1;
                 BL.GetCutFillArea(ref cnt, ground, formation, ref cut, ref fill);
                 Assert.Equal(c[0], cut, 3);
                 Assert.Equal(c[1], fill, 3);
+                // Measured again, the regions of the first measure are not counted twice.
+                BL.GetCutFillArea(ref cnt, groundCopy, formationCopy, ref cut, ref fill);
+                Assert.Equal(c[0], cut, 3);
             }
         }
 
