@@ -5,7 +5,7 @@
  * workers. Next to these instance controls sit public static fields that any code can reach
  * through the class name without a form instance: an options form, report forms and the report
  * mode string. The shared datasets, the culvert ID and the other static strings and flags are
- * declared with their initial values in FrmCulvertsMain.5.cs.
+ * declared with their initial values in FrmCulvertsMain.ProjectFiles.cs.
  */
 using AcadApplication = Autodesk.AutoCAD.Interop.AcadApplication;
 using System;
