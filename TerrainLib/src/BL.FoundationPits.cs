@@ -109,7 +109,7 @@ namespace TerrainLib
                     // Orientation is normalised to counter-clockwise so the bisector direction
                     // below falls on the same side of every boundary.
                     BL.PolyLineToCounterClockWise(ref Obj0_WVPoly);
-                    stPointsArray = (double[])((IAcadLWPolyline)Obj0_WVPoly).Coordinates;
+                    stPointsArray = (double[])Obj0_WVPoly.Coordinates;
                     // Coordinates are a flat x,y array, and vertices equal to 4 decimals are
                     // merged.
                     stPointsArray = MathFunctions.RemovingDuplicatePoints(stPointsArray, false, 4);
@@ -288,8 +288,8 @@ namespace TerrainLib
                     PointsList = RemovePointsOnSelectedArea(PointsList, TempOffset3DArray, true, true);
 
                     //create Foundation Boundary In AutoCAD
-                    ((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(TempOffset3DArray);
-                    ((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(AfterExcavated3DCoords);
+                    objACAD.ActiveDocument.ModelSpace.Add3DPoly(TempOffset3DArray);
+                    objACAD.ActiveDocument.ModelSpace.Add3DPoly(AfterExcavated3DCoords);
 
                     System.GC.Collect();
 
@@ -312,7 +312,7 @@ namespace TerrainLib
                     // The volume is written back to the boundary row as well as labelled in the
                     // drawing.
                     drExcavB.Vol = AExcVol;
-                    ((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).AddText("Vol: " + AExcVol.ToString("#,#.000"), TextPosition, TextHeight);
+                    objACAD.ActiveDocument.ModelSpace.AddText("Vol: " + AExcVol.ToString("#,#.000"), TextPosition, TextHeight);
 
                     //Initial=3d points of Excavated Soil
                     for (int l = 0; l < AfterExcavated3DCoords.Length - 2; l += 3)
@@ -410,7 +410,7 @@ namespace TerrainLib
                     PointSet[PointSet.Length - 3] = Initial[t][0];
                     PointSet[PointSet.Length - 2] = Initial[t][1];
                     PointSet[PointSet.Length - 1] = Initial[t][2];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
+                    ((IAcad3DPolyline)objACAD.ActiveDocument.ModelSpace.Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
                     BreakLines(PointSet, ref TriangleList, true, ref PointsList);
 
 
@@ -420,7 +420,7 @@ namespace TerrainLib
                     PointSet[PointSet.Length - 3] = CutedPoints[t][0];
                     PointSet[PointSet.Length - 2] = CutedPoints[t][1];
                     PointSet[PointSet.Length - 1] = CutedPoints[t][2];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
+                    ((IAcad3DPolyline)objACAD.ActiveDocument.ModelSpace.Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
                     BreakLines(PointSet, ref TriangleList, true, ref PointsList);
 
 
@@ -429,7 +429,7 @@ namespace TerrainLib
                     while (counterN < LineEnds[t])
                     {
                         PointSet = Lines[counterN++];
-                        ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
+                        ((IAcad3DPolyline)objACAD.ActiveDocument.ModelSpace.Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
                         BreakLines(PointSet, ref TriangleList, true, ref PointsList);
                     }
 
@@ -441,7 +441,7 @@ namespace TerrainLib
                     PointSet[PointSet.Length - 3] = CutedPoints[t][0];
                     PointSet[PointSet.Length - 2] = CutedPoints[t][1];
                     PointSet[PointSet.Length - 1] = CutedPoints[t][2];
-                    ((IAcad3DPolyline)((IAcadModelSpace)objACAD.ActiveDocument.ModelSpace).Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
+                    ((IAcad3DPolyline)objACAD.ActiveDocument.ModelSpace.Add3DPoly(PointSet)).TrueColor = GetAcadAcCmColor(0, 255, 0);
                     BreakLines(PointSet, ref TriangleList, true, ref PointsList);
                 }
 

@@ -24,8 +24,8 @@ namespace FenmeFen.BelsaToClasses
 			this.HaunchPts[9] = this.HaunchPts[6];
 			this.HaunchPts[10] = this.HaunchPts[1];
 			this.HaunchPts[11] = this.HaunchPts[8];
-			this.polyHaunch = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.HaunchPts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Closed = true;
+			this.polyHaunch = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.HaunchPts);
+			polyHaunch.Closed = true;
 			this.GetTaskName_ElementName(ref this.strTask, ref this.strElement, 1, 3, 2);
 			FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.strTask, this.strElement, "Trapezium", "Cum", 4.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", 4.0 * (this.CulLen * this.HaunchSize * (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0)));
 			FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, this.strElement, string.Format("{0:0.0000}", 4.0 * (this.CulLen * this.HaunchSize * (this.SideWallThick + this.SideWallThick + this.HaunchSize) / 2.0)), string.Format("{0:0.0000}", 60), "");
@@ -43,9 +43,9 @@ namespace FenmeFen.BelsaToClasses
 			this.Points3D[10] = this.Points3D[1];
 			this.Points3D[11] = this.Points3D[8];
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Closed = true;
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).color = (Autodesk.AutoCAD.Interop.Common.ACAD_COLOR)5;
+			this.PLines4Table[this.int3DNumbering] = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+			this.PLines4Table[this.int3DNumbering].Closed = true;
+			this.PLines4Table[this.int3DNumbering].color = Autodesk.AutoCAD.Interop.Common.ACAD_COLOR.acBlue;
 			this.int3DNumbering++;
 			this.MirrorPt1[0] = this.PLStPoint[0];
 			this.MirrorPt1[1] = this.PLStPoint[1];
@@ -53,9 +53,9 @@ namespace FenmeFen.BelsaToClasses
 			this.MirrorPt2[0] = this.MirrorPt1[0] + 1.0;
 			this.MirrorPt2[1] = this.MirrorPt1[1];
 			this.MirrorPt2[2] = this.MirrorPt1[2];
-			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Mirror(this.MirrorPt1, this.MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)this.PLines4Table[this.int3DNumbering - 1].Mirror(this.MirrorPt1, this.MirrorPt2);
+			this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
+			this.PLines4Table[this.int3DNumbering].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
 			this.Points3D[0] = this.HaunchPts[0];
 			this.Points3D[1] = this.HaunchPts[1];
 			this.Points3D[2] = this.UpStreamLevel + this.HaunchSize;
@@ -69,13 +69,13 @@ namespace FenmeFen.BelsaToClasses
 			this.Points3D[10] = this.Points3D[1];
 			this.Points3D[11] = this.Points3D[8];
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Closed = true;
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).color = (Autodesk.AutoCAD.Interop.Common.ACAD_COLOR)5;
+			this.PLines4Table[this.int3DNumbering] = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+			this.PLines4Table[this.int3DNumbering].Closed = true;
+			this.PLines4Table[this.int3DNumbering].color = Autodesk.AutoCAD.Interop.Common.ACAD_COLOR.acBlue;
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Mirror(this.MirrorPt1, this.MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)this.PLines4Table[this.int3DNumbering - 1].Mirror(this.MirrorPt1, this.MirrorPt2);
+			this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
+			this.PLines4Table[this.int3DNumbering].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
 			this.RegionOBJ[BoxCulvert.intRegionCount++] = this.AddRegionFrmClosedPolyLine(polyHaunch);
 			this.HaunchPts[0] = this.pt1[0];
 			this.HaunchPts[1] = this.pt1[1] + this.CenterWallThick / 2 + CommonClass.numOfVents * (this.VentWidth / 2) + this.SideWallThick;
@@ -89,8 +89,8 @@ namespace FenmeFen.BelsaToClasses
 			this.HaunchPts[9] = this.HaunchPts[6];
 			this.HaunchPts[10] = this.HaunchPts[1];
 			this.HaunchPts[11] = this.HaunchPts[8];
-			polyHaunch = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.HaunchPts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Closed = true;
+			polyHaunch = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.HaunchPts);
+			polyHaunch.Closed = true;
 			this.Points3D[0] = this.HaunchPts[0];
 			this.Points3D[1] = this.HaunchPts[1];
 			this.Points3D[2] = this.UpStreamLevel + this.VentHeight;
@@ -104,13 +104,13 @@ namespace FenmeFen.BelsaToClasses
 			this.Points3D[10] = this.Points3D[1];
 			this.Points3D[11] = this.Points3D[8];
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Closed = true;
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).color = (Autodesk.AutoCAD.Interop.Common.ACAD_COLOR)5;
+			this.PLines4Table[this.int3DNumbering] = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+			this.PLines4Table[this.int3DNumbering].Closed = true;
+			this.PLines4Table[this.int3DNumbering].color = Autodesk.AutoCAD.Interop.Common.ACAD_COLOR.acBlue;
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Mirror(this.MirrorPt1, this.MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)this.PLines4Table[this.int3DNumbering - 1].Mirror(this.MirrorPt1, this.MirrorPt2);
+			this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
+			this.PLines4Table[this.int3DNumbering].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
 			this.Points3D[0] = this.HaunchPts[0];
 			this.Points3D[1] = this.HaunchPts[1];
 			this.Points3D[2] = this.UpStreamLevel + this.VentHeight - this.HaunchSize;
@@ -124,13 +124,13 @@ namespace FenmeFen.BelsaToClasses
 			this.Points3D[10] = this.Points3D[1];
 			this.Points3D[11] = this.Points3D[8];
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Closed = true;
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).color = (Autodesk.AutoCAD.Interop.Common.ACAD_COLOR)5;
+			this.PLines4Table[this.int3DNumbering] = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+			this.PLines4Table[this.int3DNumbering].Closed = true;
+			this.PLines4Table[this.int3DNumbering].color = Autodesk.AutoCAD.Interop.Common.ACAD_COLOR.acBlue;
 			this.int3DNumbering++;
-			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Mirror(this.MirrorPt1, this.MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+			this.PLines4Table[this.int3DNumbering] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)this.PLines4Table[this.int3DNumbering - 1].Mirror(this.MirrorPt1, this.MirrorPt2);
+			this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
+			this.PLines4Table[this.int3DNumbering].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
 			this.RegionOBJ[BoxCulvert.intRegionCount++] = this.AddRegionFrmClosedPolyLine(polyHaunch);
 			this.HaunchPts[0] = this.pt1[0];
 			this.HaunchPts[1] = this.pt1[1] - this.CenterWallThick / 2 - CommonClass.numOfVents * (this.VentWidth / 2) - this.SideWallThick;
@@ -144,8 +144,8 @@ namespace FenmeFen.BelsaToClasses
 			this.HaunchPts[9] = this.HaunchPts[6];
 			this.HaunchPts[10] = this.HaunchPts[1];
 			this.HaunchPts[11] = this.HaunchPts[8];
-			polyHaunch = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.HaunchPts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Closed = true;
+			polyHaunch = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.HaunchPts);
+			polyHaunch.Closed = true;
 			this.RegionOBJ[BoxCulvert.intRegionCount++] = this.AddRegionFrmClosedPolyLine(polyHaunch);
 			this.HaunchPts[0] = this.pt1[0];
 			this.HaunchPts[1] = this.pt1[1] - this.CenterWallThick / 2 - CommonClass.numOfVents * (this.VentWidth / 2) - this.SideWallThick;
@@ -159,8 +159,8 @@ namespace FenmeFen.BelsaToClasses
 			this.HaunchPts[9] = this.HaunchPts[6];
 			this.HaunchPts[10] = this.HaunchPts[1];
 			this.HaunchPts[11] = this.HaunchPts[8];
-			polyHaunch = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.HaunchPts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Closed = true;
+			polyHaunch = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.HaunchPts);
+			polyHaunch.Closed = true;
 			this.RegionOBJ[BoxCulvert.intRegionCount++] = this.AddRegionFrmClosedPolyLine(polyHaunch);
 			if (CommonClass.numOfVents > 1)
 			{
@@ -176,9 +176,9 @@ namespace FenmeFen.BelsaToClasses
 				this.HaunchPts[9] = this.HaunchPts[6];
 				this.HaunchPts[10] = this.HaunchPts[7] + this.CenterWallThick;
 				this.HaunchPts[11] = this.HaunchPts[8];
-				polyHaunch = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.HaunchPts);
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Closed = true;
-				Acad3DPolyline polyHaunchTemp =(Autodesk.AutoCAD.Interop.Common.Acad3DPolyline) ((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Copy();
+				polyHaunch = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.HaunchPts);
+				polyHaunch.Closed = true;
+				Acad3DPolyline polyHaunchTemp =(Autodesk.AutoCAD.Interop.Common.Acad3DPolyline) polyHaunch.Copy();
 				this.Points3D[0] = this.HaunchPts[0];
 				this.Points3D[1] = this.HaunchPts[1];
 				this.Points3D[2] = this.HaunchPts[2];
@@ -191,8 +191,8 @@ namespace FenmeFen.BelsaToClasses
 				this.Points3D[9] = this.Points3D[0] - this.CulLen;
 				this.Points3D[10] = this.Points3D[1];
 				this.Points3D[11] = this.Points3D[2];
-				Acad3DPolyline PLinestemp6 = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Closed = true;
+				Acad3DPolyline PLinestemp6 = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+				PLinestemp6.Closed = true;
 				AcadRegion RegionOBJtemp = this.AddRegionFrmClosedPolyLine(polyHaunch);
 				this.MovePt1[0] = 0.0;
 				this.MovePt1[1] = 0.0;
@@ -202,19 +202,19 @@ namespace FenmeFen.BelsaToClasses
                 int BCLays = (int)CommonClass.numOfVents - 1;
                 for ( i = 0; i < BCLays; i++)
 				{
-					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Copy();
+					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)PLinestemp6.Copy();
 					 this.MovePt2[0] = this.pt1[0];
                     this.MovePt2[1] = newY;
                     this.MovePt2[2] = this.UpStreamLevel;
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Move(this.MovePt1, this.MovePt2);
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+					this.PLines4Table[this.int3DNumbering - 1].Move(this.MovePt1, this.MovePt2);
+					this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
                     newY = this.MovePt2[1] - this.VentWidth;
 					double douWidth = (this.CenterWallThick + (this.CenterWallThick + 2 * this.HaunchSize)) / 2;
 					FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.drTask[1].ToString(), "Center Haunch" + (i + 1).ToString(), "Trapezium", "Cum", 1.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", douWidth), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth));
 					FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, "Center Haunch" + (i + 1).ToString(), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth), string.Format("{0:0.0000}", 60), "");
 					this.douVolume += this.CulLen * this.HaunchSize * douWidth;
 				}
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Delete();
+				PLinestemp6.Delete();
 				this.Points3D[0] = this.HaunchPts[0];
 				this.Points3D[1] = 0.0;
 				this.Points3D[2] = this.HaunchPts[2];
@@ -227,33 +227,33 @@ namespace FenmeFen.BelsaToClasses
 				this.Points3D[9] = this.Points3D[0] - this.CulLen;
 				this.Points3D[10] = this.Points3D[1];
 				this.Points3D[11] = this.Points3D[2];
-				PLinestemp6 = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Closed = true;
+				PLinestemp6 = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+				PLinestemp6.Closed = true;
 				newY = this.BottomWallPts[1] - this.SideOffset - this.SideWallThick - this.VentWidth;
 				int num3 = BCLays = (int)CommonClass.numOfVents - 1;
 				for (i = 0; i < num3; i++)
                 {
-					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Copy();
+					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)PLinestemp6.Copy();
 					this.MovePt2[0] = this.pt1[0];
                     this.MovePt2[1] = newY;
                     this.MovePt2[2] = this.UpStreamLevel + this.HaunchSize;
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Move(this.MovePt1, this.MovePt2);
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+					this.PLines4Table[this.int3DNumbering - 1].Move(this.MovePt1, this.MovePt2);
+					this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
                     newY = this.MovePt2[1] - this.VentWidth;
 				}
                 newY = this.BottomWallPts[1] - this.SideOffset - this.SideWallThick - this.VentWidth;
                 int num4 = BCLays = (int)CommonClass.numOfVents - 1;
                 for (i = 0; i < num4; i++)
 				{
-					this.RegionOBJ[BoxCulvert.intRegionCount++] = (Autodesk.AutoCAD.Interop.Common.AcadRegion)(object)((Autodesk.AutoCAD.Interop.Common.IAcadRegion)RegionOBJtemp).Copy();
+					this.RegionOBJ[BoxCulvert.intRegionCount++] = (Autodesk.AutoCAD.Interop.Common.AcadRegion)RegionOBJtemp.Copy();
 					this.MovePt2[0] = this.pt1[0];
                     this.MovePt2[1] = newY;
 					this.MovePt2[2] = this.UpStreamLevel;
-					((Autodesk.AutoCAD.Interop.Common.IAcadRegion)this.RegionOBJ[BoxCulvert.intRegionCount - 1]).Move(this.MovePt1, this.MovePt2);
+					this.RegionOBJ[BoxCulvert.intRegionCount - 1].Move(this.MovePt1, this.MovePt2);
 					newY = this.MovePt2[1] - this.VentWidth;
 				}
-				((Autodesk.AutoCAD.Interop.Common.IAcadRegion)RegionOBJtemp).Delete();
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Delete();
+				RegionOBJtemp.Delete();
+				PLinestemp6.Delete();
 				this.HaunchPts[0] = 0.0;
 				this.HaunchPts[1] = 0.0 + this.HaunchSize;
 				this.HaunchPts[2] = 0.0;
@@ -266,9 +266,9 @@ namespace FenmeFen.BelsaToClasses
 				this.HaunchPts[9] = this.HaunchPts[6];
 				this.HaunchPts[10] = this.HaunchPts[7] + this.CenterWallThick;
 				this.HaunchPts[11] = this.HaunchPts[8];
-				polyHaunch = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.HaunchPts);
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Closed = true;
-				polyHaunchTemp = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunch).Copy();
+				polyHaunch = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.HaunchPts);
+				polyHaunch.Closed = true;
+				polyHaunchTemp = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)polyHaunch.Copy();
 				this.Points3D[0] = this.HaunchPts[0];
 				this.Points3D[1] = this.HaunchPts[1];
 				this.Points3D[2] = this.HaunchPts[2];
@@ -281,25 +281,25 @@ namespace FenmeFen.BelsaToClasses
 				this.Points3D[9] = this.Points3D[0] - this.CulLen;
 				this.Points3D[10] = this.Points3D[1];
 				this.Points3D[11] = this.Points3D[2];
-				PLinestemp6 = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Closed = true;
+				PLinestemp6 = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+				PLinestemp6.Closed = true;
 				newY = this.BottomWallPts[1] - this.SideOffset - this.SideWallThick - this.VentWidth;
                 num4 = BCLays = (int)CommonClass.numOfVents - 1;
 				for (i = 0; i < num4; i++)
 				{
-					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Copy();
+					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)PLinestemp6.Copy();
 					this.MovePt2[0] = this.pt1[0];
                     this.MovePt2[1] = newY;
                     this.MovePt2[2] = this.UpStreamLevel + this.VentHeight;
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Move(this.MovePt1, this.MovePt2);
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+					this.PLines4Table[this.int3DNumbering - 1].Move(this.MovePt1, this.MovePt2);
+					this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
 					 newY = this.MovePt2[1] - this.VentWidth;
 					double douWidth = (this.CenterWallThick + (this.CenterWallThick + 2 * this.HaunchSize)) / 2;
 					FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(this.CulvertName, "Box Culvert", this.drTask[1].ToString(), "Center Haunch" + (i + 1).ToString(), "Trapezium", "Cum", 1.0, string.Format("{0:0.0000}", this.CulLen), string.Format("{0:0.0000}", douWidth), string.Format("{0:0.0000}", this.HaunchSize), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth));
 					FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(this.CulvertName, "Box Culvert", this.strTask, "Center Haunch" + (i + 1).ToString(), string.Format("{0:0.0000}", this.CulLen * this.HaunchSize * douWidth), string.Format("{0:0.0000}", 60), "");
 					this.douVolume += this.CulLen * this.HaunchSize * douWidth;
 				}
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Delete();
+				PLinestemp6.Delete();
 				this.Points3D[0] = this.HaunchPts[0];
 				this.Points3D[1] = 0.0;
 				this.Points3D[2] = this.HaunchPts[2];
@@ -312,18 +312,18 @@ namespace FenmeFen.BelsaToClasses
 				this.Points3D[9] = this.Points3D[0] - this.CulLen;
 				this.Points3D[10] = this.Points3D[1];
 				this.Points3D[11] = this.Points3D[2];
-				PLinestemp6 = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)((Autodesk.AutoCAD.Interop.IAcadDocument)((Autodesk.AutoCAD.Interop.IAcadApplication)Program.AcadApp).ActiveDocument).ModelSpace).Add3DPoly(this.Points3D);
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Closed = true;
+				PLinestemp6 = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(this.Points3D);
+				PLinestemp6.Closed = true;
 				newY = this.BottomWallPts[1] - this.SideOffset - this.SideWallThick - this.VentWidth;
 				num4 = BCLays = (int)CommonClass.numOfVents - 1;
 				for (i = 0; i < num4; i++)
 				{
-					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)(object)((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Copy();
+					this.PLines4Table[this.int3DNumbering++] = (Autodesk.AutoCAD.Interop.Common.Acad3DPolyline)PLinestemp6.Copy();
 					this.MovePt2[0] = this.pt1[0];
 					this.MovePt2[1] = newY;
 					this.MovePt2[2] = this.UpStreamLevel + this.VentHeight - this.HaunchSize;
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Move(this.MovePt1, this.MovePt2);
-					((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)this.PLines4Table[this.int3DNumbering - 1]).Rotate(this.PLStPoint, this.PLStAngle - 3.1415926535897931);
+					this.PLines4Table[this.int3DNumbering - 1].Move(this.MovePt1, this.MovePt2);
+					this.PLines4Table[this.int3DNumbering - 1].Rotate(this.PLStPoint, this.PLStAngle - System.Math.PI);
 					newY = this.MovePt2[1] - this.VentWidth;
 				}
 				AcadRegion RegionOBJtemp2 = this.AddRegionFrmClosedPolyLine(polyHaunch);
@@ -334,16 +334,16 @@ namespace FenmeFen.BelsaToClasses
                 num4 = BCLays = (int)CommonClass.numOfVents - 1;
 				for (i = 0; i < num4; i++)
 				{
-					this.RegionOBJ[BoxCulvert.intRegionCount++] = (Autodesk.AutoCAD.Interop.Common.AcadRegion)(object)((Autodesk.AutoCAD.Interop.Common.IAcadRegion)RegionOBJtemp2).Copy();
+					this.RegionOBJ[BoxCulvert.intRegionCount++] = (Autodesk.AutoCAD.Interop.Common.AcadRegion)RegionOBJtemp2.Copy();
 					this.MovePt2[0] = this.pt1[0];
                     this.MovePt2[1] = newY;
                     this.MovePt2[2] = this.baseZ + this.VentHeight;
-					((Autodesk.AutoCAD.Interop.Common.IAcadRegion)this.RegionOBJ[BoxCulvert.intRegionCount - 1]).Move(this.MovePt1, this.MovePt2);
+					this.RegionOBJ[BoxCulvert.intRegionCount - 1].Move(this.MovePt1, this.MovePt2);
 					newY = this.MovePt2[1] - this.VentWidth;
 				}
-				((Autodesk.AutoCAD.Interop.Common.IAcadRegion)RegionOBJtemp2).Delete();
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)polyHaunchTemp).Delete();
-				((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline)PLinestemp6).Delete();
+				RegionOBJtemp2.Delete();
+				polyHaunchTemp.Delete();
+				PLinestemp6.Delete();
 			}
 		}
 	}

@@ -22,24 +22,24 @@ namespace FenmeFen.BelsaToClasses
 			Pts[9] = Pts[0];
 			Pts[10] = Pts[1];
 			Pts[11] = Pts[8];
-			RegionPts = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.Add3DPoly(Pts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) RegionPts).Closed = true;
+			RegionPts = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(Pts);
+			RegionPts.Closed = true;
 			Autodesk.AutoCAD.Interop.Common.AcadRegion Region = AddRegionFrmClosedPolyLine(RegionPts);
 			Autodesk.AutoCAD.Interop.Common.Acad3DSolid Solid = (
 				(Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddExtrudedSolidAlongPath(
 				Region, lineCrash);
-			Autodesk.AutoCAD.Interop.Common.Acad3DSolid mirrorsolid = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Mirror(MirrorPt1, MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Move(PLStPoint, PLEndPoint);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Rotate(PLEndPoint, PLEndAngle);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) mirrorsolid).Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
+			Autodesk.AutoCAD.Interop.Common.Acad3DSolid mirrorsolid = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)Solid.Mirror(MirrorPt1, MirrorPt2);
+			Solid.Move(PLStPoint, PLEndPoint);
+			Solid.Rotate(PLEndPoint, PLEndAngle);
+			mirrorsolid.Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
 			GetTaskName_ElementName(ref strTask, ref strElement, 1, 35, 14);
 			FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement, 
-				"Rectangle", "Cum", 2, string.Format("{0:0.0000}",((Autodesk.AutoCAD.Interop.Common.IAcadLine) lineCrash).Length), 
+				"Rectangle", "Cum", 2, string.Format("{0:0.0000}",lineCrash.Length), 
 				string.Format("{0:0.0000}", kerbWidth), string.Format("{0:0.0000}", kerbHeight), 
-				string.Format("{0:0.0000}", 2 * ((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Volume));
+				string.Format("{0:0.0000}", 2 * Solid.Volume));
 			FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, 
-				string.Format("{0:0.0000}", 2 * ((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Volume), string.Format("{0:0.0000}",60), "");
-			((Autodesk.AutoCAD.Interop.Common.IAcadRegion) Region).Delete();
+				string.Format("{0:0.0000}", 2 * Solid.Volume), string.Format("{0:0.0000}",60), "");
+			Region.Delete();
 		}
 		private void DrawFootPath()
 		{
@@ -58,32 +58,32 @@ namespace FenmeFen.BelsaToClasses
 			Pts[9] = Pts[0];
 			Pts[10] = Pts[1];
 			Pts[11] = Pts[8];
-			RegionPts = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.Add3DPoly(Pts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) RegionPts).Closed = true;
+			RegionPts = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(Pts);
+			RegionPts.Closed = true;
 			Autodesk.AutoCAD.Interop.Common.AcadRegion Region = AddRegionFrmClosedPolyLine(RegionPts);
 			Autodesk.AutoCAD.Interop.Common.Acad3DSolid Solid = (
 				(Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddExtrudedSolidAlongPath(
 				Region, lineCrash);
-			Autodesk.AutoCAD.Interop.Common.Acad3DSolid mirrorsolid = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Mirror(MirrorPt1, MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Move(PLStPoint, PLEndPoint);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Rotate(PLEndPoint, PLEndAngle);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) mirrorsolid).Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
+			Autodesk.AutoCAD.Interop.Common.Acad3DSolid mirrorsolid = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)Solid.Mirror(MirrorPt1, MirrorPt2);
+			Solid.Move(PLStPoint, PLEndPoint);
+			Solid.Rotate(PLEndPoint, PLEndAngle);
+			mirrorsolid.Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
 			GetTaskName_ElementName(ref strTask, ref strElement, 1, 34, 13);
 			FrmCulvertsMain.dsStructures.DTCulvertLBD.AddDTCulvertLBDRow(CulvertName, "Box Culvert", strTask, strElement,
-				"Rectangle", "Cum", 2, string.Format("{0:0.0000}",((Autodesk.AutoCAD.Interop.Common.IAcadLine) lineCrash).Length), 
+				"Rectangle", "Cum", 2, string.Format("{0:0.0000}",lineCrash.Length), 
 				string.Format("{0:0.0000}", 1.5), string.Format("{0:0.0000}", 0.15), 
-				string.Format("{0:0.0000}", 2 * ((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Volume));
+				string.Format("{0:0.0000}", 2 * Solid.Volume));
 			FrmCulvertsMain.dsStructures.DTRebars.AddDTRebarsRow(CulvertName, "Box Culvert", strTask, strElement, 
-				string.Format("{0:0.0000}", 2 * ((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) Solid).Volume), 
+				string.Format("{0:0.0000}", 2 * Solid.Volume), 
 				string.Format("{0:0.0000}",60), "");
-			((Autodesk.AutoCAD.Interop.Common.IAcadRegion) Region).Delete();
-			((Autodesk.AutoCAD.Interop.Common.IAcadLine) lineCrash).Delete();
+			Region.Delete();
+			lineCrash.Delete();
 		}
 		private void DrawApproachCrashBarrier()
 		{
 			Autodesk.AutoCAD.Interop.Common.Acad3DPolyline region;
-			region = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.Add3DPoly(CrashPts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) region).Closed = true;
+			region = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(CrashPts);
+			region.Closed = true;
 			Autodesk.AutoCAD.Interop.Common.AcadRegion Region = AddRegionFrmClosedPolyLine(region);
 			StartPt[0] = CrashPts[0];
 			StartPt[1] = CrashPts[1];
@@ -91,8 +91,8 @@ namespace FenmeFen.BelsaToClasses
 			EndPt[0] = StartPt[0];
 			EndPt[1] = StartPt[1] - 3.5;
 			EndPt[2] = StartPt[2];
-			lineCrash = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddLine(StartPt, EndPt);
-			solidCrash = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddExtrudedSolidAlongPath(
+			lineCrash = Program.AcadApp.ActiveDocument.ModelSpace.AddLine(StartPt, EndPt);
+			solidCrash = Program.AcadApp.ActiveDocument.ModelSpace.AddExtrudedSolidAlongPath(
 				Region, lineCrash);
 			MirrorPt1[0] = pt1[0];
 			MirrorPt1[1] = pt1[1];
@@ -100,12 +100,12 @@ namespace FenmeFen.BelsaToClasses
 			MirrorPt2[0] = MirrorPt1[0];
 			MirrorPt2[1] = MirrorPt1[1] - 1;
 			MirrorPt2[2] = MirrorPt1[2];
-			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash).Mirror(MirrorPt1, MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d).Move(PLStPoint, PLEndPoint);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d).Rotate(PLEndPoint, PLEndAngle);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash).Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
-			((Autodesk.AutoCAD.Interop.Common.IAcadRegion) Region).Delete();
-			((Autodesk.AutoCAD.Interop.Common.IAcadLine) lineCrash).Delete();
+			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)solidCrash.Mirror(MirrorPt1, MirrorPt2);
+			solid3d.Move(PLStPoint, PLEndPoint);
+			solid3d.Rotate(PLEndPoint, PLEndAngle);
+			solidCrash.Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
+			Region.Delete();
+			lineCrash.Delete();
 			
 			CrashPts[0] = SlabPts[0];
 			CrashPts[1] = SlabPts[1];
@@ -119,8 +119,8 @@ namespace FenmeFen.BelsaToClasses
 			CrashPts[9] = CrashPts[0];
 			CrashPts[10] = CrashPts[1];
 			CrashPts[11] = CrashPts[8];
-			region = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.Add3DPoly(CrashPts);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) region).Closed = true;
+			region = Program.AcadApp.ActiveDocument.ModelSpace.Add3DPoly(CrashPts);
+			region.Closed = true;
 			Region = AddRegionFrmClosedPolyLine(region);
 			StartPt[0] = CrashPts[0];
 			StartPt[1] = CrashPts[1];
@@ -128,8 +128,8 @@ namespace FenmeFen.BelsaToClasses
 			EndPt[0] = StartPt[0];
 			EndPt[1] = StartPt[1] + 3.5;
 			EndPt[2] = StartPt[2];
-			lineCrash = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddLine(StartPt, EndPt);
-			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solidCrash2 = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddExtrudedSolidAlongPath(
+			lineCrash = Program.AcadApp.ActiveDocument.ModelSpace.AddLine(StartPt, EndPt);
+			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solidCrash2 = Program.AcadApp.ActiveDocument.ModelSpace.AddExtrudedSolidAlongPath(
 				Region, lineCrash);
 
 			MirrorPt1[0] = pt1[0];
@@ -139,10 +139,10 @@ namespace FenmeFen.BelsaToClasses
 			MirrorPt2[1] = MirrorPt1[1] - 1;
 			MirrorPt2[2] = MirrorPt1[2];
 			
-			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d2 = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash2).Mirror(MirrorPt1, MirrorPt2);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d2).Move(PLStPoint, PLEndPoint);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solid3d2).Rotate(PLEndPoint, PLEndAngle);
-			((Autodesk.AutoCAD.Interop.Common.IAcad3DSolid) solidCrash2).Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
+			Autodesk.AutoCAD.Interop.Common.Acad3DSolid solid3d2 = (Autodesk.AutoCAD.Interop.Common.Acad3DSolid)solidCrash2.Mirror(MirrorPt1, MirrorPt2);
+			solid3d2.Move(PLStPoint, PLEndPoint);
+			solid3d2.Rotate(PLEndPoint, PLEndAngle);
+			solidCrash2.Rotate(PLStPoint, PLStAngle - Math.Atan(1) * 4);
 		}
 		//End of Approach
 		public void DrawBoxCulvert()
@@ -222,13 +222,13 @@ namespace FenmeFen.BelsaToClasses
 				{
 					try
 					{
-						Points3D = (double[])((Autodesk.AutoCAD.Interop.Common.IAcad3DPolyline) PLines4Table[i]).Coordinates;
+						Points3D = (double[])PLines4Table[i].Coordinates;
 						for (int j = 0; j <= Points3D.Length - 1; j = j + 3)
 						{
 							InsertPt[0] = Points3D[j];
 							InsertPt[1] = Points3D[j + 1];
 							InsertPt[2] = Points3D[j + 2];
-							textObj = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).ModelSpace.AddText("Pt" + intNumbering++, InsertPt, 0.2);
+							textObj = Program.AcadApp.ActiveDocument.ModelSpace.AddText("Pt" + intNumbering++, InsertPt, 0.2);
 						}
 					}
 					catch
@@ -241,7 +241,7 @@ namespace FenmeFen.BelsaToClasses
 					
 					object Pt1 = null;
 					DraveLin.XMessageBox.Show("Select a Point in the Autocad Application", "Contoso Culverts 2009", DraveLin.XMessageBoxButtons.OK, DraveLin.XMessageBoxIcon.Question);
-					Pt1 = ((Autodesk.AutoCAD.Interop.IAcadDocument) Program.AcadApp.ActiveDocument).Utility.GetPoint(System.Reflection.Missing.Value,"Select Point");
+					Pt1 = Program.AcadApp.ActiveDocument.Utility.GetPoint(System.Reflection.Missing.Value,"Select Point");
 					double[] InsPt = (double[]) Pt1;
 					newModalSpace = (Autodesk.AutoCAD.Interop.Common.IAcadModelSpace2) Program.AcadApp.ActiveDocument.ModelSpace;
 					int nRows = intNumbering + PLines4Table.Length + 2;
@@ -304,7 +304,7 @@ namespace FenmeFen.BelsaToClasses
 					Autodesk.AutoCAD.Interop.Common.AcadLWPolyline BoundaryPline = null;
 					foreach (TerrainLib.TerrainData.BoundaryRow BndryRw in FrmCulvertsMain.dsTerrain.Boundary)
 					{
-						BoundaryPline = (Autodesk.AutoCAD.Interop.Common.AcadLWPolyline)((Autodesk.AutoCAD.Interop.IAcadDocument) TerrainLib.BL.objACAD.ActiveDocument).HandleToObject(BndryRw.H);
+						BoundaryPline = (Autodesk.AutoCAD.Interop.Common.AcadLWPolyline)TerrainLib.BL.objACAD.ActiveDocument.HandleToObject(BndryRw.H);
 						TerrainLib.BL.ListOLDTriangles = TerrainLib.BL.TriangleList;
 						TerrainLib.BL.LevelPad(ref TerrainLib.BL.TriangleList, ref TerrainLib.BL.PointsList, BndryRw, ref BoundaryPline, BndryRw.Level, Cut, Fill, BermConst, CSInterval, false);
 						TerrainLib.BL.LevelPadSurface = TerrainLib.BL.GetAcadAcCmColor(250, 200, 12);
