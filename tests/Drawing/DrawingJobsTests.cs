@@ -215,7 +215,7 @@ namespace Culverts.Tests.Drawing
 
             Assert.Equal(1, run.Messages.Count(m => m == "Selected one is not a Polyline"));
             Assert.Contains("Polyline selection cancelled", run.Messages);
-            Assert.Single(Rows("Box B").Where(r => r.Element == "Bottom Raft"));
+            Assert.Single(Rows("Box B"), r => r.Element == "Bottom Raft");
         }
 
         // 3D Draw > Slab: the SP13 slab culverts, then the SP20 ones.
