@@ -63,10 +63,9 @@ namespace AECMathLib
         public static double GetRatioOfPointDividing_aLine_2D(double[] P1, double[] P2, double[] Pmn)
         {
 
-            // The ratio uses x + y as a single measure along the line. It is exact only when Pmn
-            // lies on the line, and it divides by zero when the sums at P1 and P2 are equal, as
-            // for a line running at -45 degrees.
-            double MN_RATIO = (Pmn[0] + Pmn[1] - P1[0] - P1[1]) / (P2[0] + P2[1] - P1[0] - P1[1]);
+            // The projection of P1-Pmn on P1-P2 over the squared length: exact when Pmn lies on
+            // the line, whatever its direction.
+            double MN_RATIO = ((Pmn[0] - P1[0]) * (P2[0] - P1[0]) + (Pmn[1] - P1[1]) * (P2[1] - P1[1])) / ((P2[0] - P1[0]) * (P2[0] - P1[0]) + (P2[1] - P1[1]) * (P2[1] - P1[1]));
             return MN_RATIO;
         }
         /// <summary>

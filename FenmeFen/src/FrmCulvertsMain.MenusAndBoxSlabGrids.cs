@@ -617,7 +617,7 @@ namespace FenmeFen
             }
             #endregion Name is empty
             #region vent Specification Empty
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && result != "")
             {
                 dGBoxCulvert[e.ColumnIndex, e.RowIndex].Value = Convert.ToDouble(result);
             }

@@ -405,6 +405,7 @@ namespace FenmeFen
             {
                 FileStream fs = new FileStream(path, FileMode.OpenOrCreate);
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new ProjectFileBinder();
 
                 md = (DraveLin.PEBridge)bf.Deserialize(fs);
                 fs.Close();
@@ -415,6 +416,22 @@ namespace FenmeFen
                 throw ex;
             }
             return md;
+        }
+
+        /// <summary>
+        /// Lets a project file give only the data set and the values that it writes of itself.
+        /// </summary>
+        private sealed class ProjectFileBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] ProjectTypes = { typeof(DraveLin.PEBridge), typeof(Version), typeof(System.Data.SerializationFormat), typeof(System.Data.SchemaSerializationMode) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Array.Find(ProjectTypes, t => t.FullName == typeName);
+                if (type == null)
+                    throw new System.Runtime.Serialization.SerializationException("A project file holds no " + typeName);
+                return type;
+            }
         }
 
         /// <summary>
@@ -528,8 +545,9 @@ namespace FenmeFen
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XMessageBox.Show(ex.Message, TerrainLib.BL.App_Name, XMessageBoxButtons.OK, XMessageBoxIcon.Error);
             }
         }
         #endregion

@@ -606,27 +606,27 @@ namespace TerrainLib
                     tempY = 0;
                     tempZ = 1;
                     tempZz = 2;
-                    tempD = 3;
+                    tempD = 5;
                     break;
                 case "EN":
                     tempY = 1;
                     tempZ = 0;
                     tempZz = 2;
-                    tempD = 3;
+                    tempD = 5;
                     break;
                 case "PNE":
                     tempX = 0;
                     tempY = 1;
                     tempZ = 2;
                     tempZz = 3;
-                    tempD = 4;
+                    tempD = 5;
                     break;
                 case "PEN":
                     tempX = 0;
                     tempY = 2;
                     tempZ = 1;
                     tempZz = 3;
-                    tempD = 4;
+                    tempD = 5;
                     break;
                 case "PENZD":
                     tempX = 0;
@@ -698,7 +698,7 @@ namespace TerrainLib
 
                                     // Empty fields are dropped, so an empty column shifts every
                                     // column after it.
-                                    splittedLine = childLine.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                                    splittedLine = (PointFormat.Contains("Z") ? childLine : childLine + ",0").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                                     // The group is only read when the format has a group column.
                                     // Otherwise the last group (initially "Points") is kept.
                                     if (tempD < 5)

@@ -17,9 +17,8 @@ namespace TerrainLib
         /// </summary>
         public static void LevelPad(ref List<AEC.DelaunayTriangulator.Triangle> ListNewTriangles,ref List<AEC.DelaunayTriangulator.Point> NewTrPoints,TerrainData.BoundaryRow drBoundary, ref AcadLWPolyline plTerrainBoundary, double ExcavationLevel, double SlopeDef_Cut, double SlopeDef_Fill, double BermConst, double CSIntervels, bool DrawCSsonCAD)
         {
-            // Every step runs inside empty catch blocks, so a failure at any point (COM call,
-            // cast, missing layer) ends leveling silently and leaves whatever entities, rows and
-            // points were added up to that point.
+            // A failure at any point (COM call, cast, missing layer) ends leveling and goes to the
+            // caller.
             try
             {
                 // The cut slope always comes from the boundary row, so the SlopeDef_Cut argument
@@ -129,8 +128,8 @@ namespace TerrainLib
                 // Without on-screen drawing there is no base point to pick, so Pg is (0,0,0) and
                 // the section layout offsets become plain distances and levels.
                 double[] Pg = DrawCSsonCAD==true ? (double[])objACAD.ActiveDocument.Utility.GetPoint(Type.Missing, "Pickup Cross Section base point on the drawing") : new double[3];
-                // This throws if the drawing has no "CrossSections" layer, and the outer catch
-                // then ends the whole routine.
+                // This throws if the drawing has no "CrossSections" layer, which ends the whole
+                // routine.
                 objACAD.ActiveDocument.ActiveLayer = objACAD.ActiveDocument.Layers.Item("CrossSections");
                 // The boundary is lifted to the excavation level before it is intersected with the
                 // section xlines, so the intersection points carry that level as Z.
@@ -799,9 +798,9 @@ namespace TerrainLib
 
                     #endregion "Other Points"
                 }
-                catch { }
+                catch { throw; }
         }
-            catch { }
+            catch { throw; }
         }
     }
 }

@@ -359,12 +359,12 @@ namespace TerrainLib
             }
 
             //Loading terrain contours
-            if (Contours) GenerateContours(ContourIntervel);
+            if (Contours) GenerateContours(TriangleList, ScanRadius, ContourIntervel);
         }/// <summary>
         /// Generator Contours
         /// </summary>
         /// <param name="ContourIntervel">Contour Intervel</param>
-        private static void GenerateContours(double ContourIntervel)
+        private static void GenerateContours(List<Triangle> TriangleList, double ScanRadius, double ContourIntervel)
         {
             //Check ACAD Status
             if (!GetAcadStatus()) return;
@@ -397,8 +397,7 @@ namespace TerrainLib
                 v3[1] = objTriangle.Vertex3.Y;
                 v3[2] = objTriangle.Vertex3.Z;
 
-                // This uses the class-level ScanRadius and TriangleList, not the values passed to
-                // TerrainModal.
+                // The triangles and scan radius are those that TerrainModal was given.
                 if (MathFunctions.GetDistTwoPts2D(v1, v2) <= ScanRadius && MathFunctions.GetDistTwoPts2D(v2, v3) <= ScanRadius && MathFunctions.GetDistTwoPts2D(v1, v3) <= ScanRadius)
                 {
                     // Collection here steps down from MaxLevel, the same way the drawing loop

@@ -490,8 +490,8 @@ namespace TerrainLib
                 case "ENZD":
                     YCoord = 1; XCoord = 0; ZCoord = 2; dIndex = 3;
                     break;
-                // For the two-column NE and EN formats, ZCoord still points at the third column. A
-                // line with no third value fails to parse and is skipped.
+                // The formats without Z have no level column: ZCoord points at the level 0 that is
+                // added to each of their lines.
                 case "NE":
                     YCoord = 0; XCoord = 1; ZCoord = 2; dIndex = 3;
                     break;
@@ -555,7 +555,7 @@ namespace TerrainLib
                     {
                         // RemoveEmptyEntries means repeated delimiters, such as runs of spaces,
                         // count as one separator.
-                        temp = strLine.Split(new char[] { Delimator }, StringSplitOptions.RemoveEmptyEntries);
+                        temp = (PointFormat.Contains("Z") ? strLine : strLine + Delimator + "0").Split(new char[] { Delimator }, StringSplitOptions.RemoveEmptyEntries);
 
                         // The level range covers every line whose Z parses, even if a later column
                         // then fails. If no lines parse, it stays at double.MaxValue and

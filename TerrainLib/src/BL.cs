@@ -132,27 +132,27 @@ namespace TerrainLib
                         n = 0;
                         e = 1;
                         z = 2;
-                        d = 3;
+                        d = 5;
                         break;
                     case "EN":
                         n = 1;
                         e = 0;
                         z = 2;
-                        d = 3;
+                        d = 5;
                         break;
                     case "PNE":
                         p = 0;
                         n = 1;
                         e = 2;
                         z = 3;
-                        d = 4;
+                        d = 5;
                         break;
                     case "PEN":
                         p = 0;
                         n = 2;
                         e = 1;
                         z = 3;
-                        d = 4;
+                        d = 5;
                         break;
                     case "PENZD":
                         p = 0;
@@ -202,18 +202,23 @@ namespace TerrainLib
                         }
                         catch
                         {
-                            if (XMessageBox.Show("Points file may be in use. please close and retry", App_Name, XMessageBoxButtons.YesNo, XMessageBoxIcon.Error) == System.Windows.Forms.DialogResult.Retry)
+                            if (XMessageBox.Show("Points file may be in use. please close and retry", App_Name, XMessageBoxButtons.RetryCancel, XMessageBoxIcon.Error) == System.Windows.Forms.DialogResult.Retry)
                             {
-                                done = false;
+                                done = true;
                             }
                             else
                             {
-                                done = true;
+                                done = false;
                             }
                         }
                     }
                     while (done);
                     #endregion
+                    if (SR == null)
+                    {
+                        PartProgress++;
+                        continue;
+                    }
                     try
                     {
                         while ((line = SR.ReadLine()) != null)
@@ -223,7 +228,7 @@ namespace TerrainLib
                             try
                             {
                                 allData += line + System.Environment.NewLine;
-                                string[] strArr = line.Split(new char[] { Delimator }, StringSplitOptions.RemoveEmptyEntries);
+                                string[] strArr = (PointFormat.Contains("Z") ? line : line + Delimator + "0").Split(new char[] { Delimator }, StringSplitOptions.RemoveEmptyEntries);
                                 // Only formats that set d read a description. Otherwise
                                 // PointDefination keeps its last value, which stays "Points" for
                                 // the whole import.

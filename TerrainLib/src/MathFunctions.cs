@@ -117,10 +117,9 @@ namespace TerrainLib
          */
         public static double GetRatioOfPointDividing_aLine_2D(double[] P1, double[] P2, double[] Pmn)
         {
-            // The ratio uses the sum X+Y rather than a true length along the line. For example,
-            // P1=(0,0), P2=(10,10) and Pmn=(5,5) give 10/20 = 0.5. The divisor is zero whenever P1
-            // and P2 have the same X+Y, such as (0,10) and (10,0).
-            return (Pmn[0] + Pmn[1] - P1[0] - P1[1]) / (P2[0] + P2[1] - P1[0] - P1[1]);
+            // The projection of P1-Pmn on P1-P2 over the squared length. For example, P1=(0,0),
+            // P2=(10,10) and Pmn=(5,5) give 100/200 = 0.5.
+            return ((Pmn[0] - P1[0]) * (P2[0] - P1[0]) + (Pmn[1] - P1[1]) * (P2[1] - P1[1])) / ((P2[0] - P1[0]) * (P2[0] - P1[0]) + (P2[1] - P1[1]) * (P2[1] - P1[1]));
         }
 
 
@@ -608,12 +607,9 @@ namespace TerrainLib
 
                                         x = Math.Round(pt2[0] + ci * Math.Cos(Angle), 2);
                                         y = Math.Round(pt2[1] + ci * Math.Sin(Angle), 2);
-                                        // A point is added only when both X and Y differ from the
-                                        // last kept point. A point that shares just one coordinate
-                                        // with it is also skipped. NewCoords must already hold at
-                                        // least one point here, or the index throws and is
-                                        // swallowed.
-                                        if (Math.Round(NewCoords[NewCoords.Count - 2], 2) != Math.Round(x, 2) && Math.Round(NewCoords[NewCoords.Count - 1], 2) != Math.Round(y, 2))
+                                        // A point is added unless it repeats the last kept point;
+                                        // the first point is always kept.
+                                        if (NewCoords.Count < 2 || Math.Round(NewCoords[NewCoords.Count - 2], 2) != Math.Round(x, 2) || Math.Round(NewCoords[NewCoords.Count - 1], 2) != Math.Round(y, 2))
                                         {
                                             NewCoords.Add(x);
                                             NewCoords.Add(y);
@@ -2777,12 +2773,11 @@ namespace TerrainLib
 
                 RadiusMidAngle = Angle;
                 RightLineCoords.Add(CenterLineCoords[i] + RightCamber * Math.Cos(RadiusMidAngle));
-                // Both boundary lists receive the same X, offset by RightCamber, and at line 2503
-                // the same Y, offset by LeftCamber.
-                LeftLineCoords.Add(CenterLineCoords[i] + RightCamber * Math.Cos(RadiusMidAngle));
+                // The left boundary lies on the other side of the centre line, LeftCamber away.
+                LeftLineCoords.Add(CenterLineCoords[i] - LeftCamber * Math.Cos(RadiusMidAngle));
 
-                RightLineCoords.Add(CenterLineCoords[i + 1] - LeftCamber * Math.Sin(RadiusMidAngle));
-                LeftLineCoords.Add(CenterLineCoords[i + 1] - LeftCamber * Math.Sin(RadiusMidAngle));
+                RightLineCoords.Add(CenterLineCoords[i + 1] - RightCamber * Math.Sin(RadiusMidAngle));
+                LeftLineCoords.Add(CenterLineCoords[i + 1] + LeftCamber * Math.Sin(RadiusMidAngle));
             }
 
         }

@@ -118,6 +118,15 @@ namespace Culverts.Tests.Geometry
             Assert.Equal(new double[] { 1, 0, 10.5 }, r);
         }
 
+        // The share of the line up to the point, along a line at -45 degrees too (both libraries).
+        [Fact]
+        public void GetRatioOfPointDividing_aLine_2D_GivesTheShareUpToThePoint()
+        {
+            double[] p1 = { 0, 10 }, p2 = { 10, 0 }, quarter = { 2.5, 7.5 };
+            Assert.Equal(0.25, MathFunctions.GetRatioOfPointDividing_aLine_2D(p1, p2, quarter), 9);
+            Assert.Equal(0.25, TerrainLib.MathFunctions.GetRatioOfPointDividing_aLine_2D(p1, p2, quarter), 9);
+        }
+
         [Fact]
         public void GetAreaOfPolygon2D_GivesTheAreaWhateverTheWinding()
         {

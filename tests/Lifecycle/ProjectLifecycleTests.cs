@@ -83,6 +83,55 @@ namespace Culverts.Tests.Lifecycle
             }
         }
 
+        // A Save that cannot write the project file (here its path is a folder) says why.
+        [Fact]
+        public void Save_ThatCannotWriteTheFile_SaysWhy()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                List<string> messages = Run(form =>
+                {
+                    SetField(form, "SavePath", folder);
+                    Click(form, "saveToolStripMenuItem_Click");
+                }, No);
+                Assert.Contains(messages, m => m.Contains(folder));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Serializable]
+        public class NotAProject
+        {
+            public static int Read;
+
+            [System.Runtime.Serialization.OnDeserialized]
+            private void Counted(System.Runtime.Serialization.StreamingContext context) { Read++; }
+        }
+
+        // A project file is read as the data set alone: an object of another type in it is not made.
+        [Fact]
+        public void Open_MakesNoObjectOfAnotherTypeThanTheDataSet()
+        {
+            string project = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ppc");
+            using (FileStream fs = File.Create(project))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new NotAProject());
+            try
+            {
+                MethodInfo read = typeof(FrmCulvertsMain).GetMethod("PDBDeserialize", BindingFlags.Static | BindingFlags.NonPublic);
+                Assert.Throws<TargetInvocationException>(() => read.Invoke(null, new object[] { project }));
+                Assert.Equal(0, NotAProject.Read);
+            }
+            finally
+            {
+                File.Delete(project);
+            }
+        }
+
         [Fact]
         public void New_AfterRows_GivesTheDefaultsAndANewDrawing()
         {

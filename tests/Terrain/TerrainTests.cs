@@ -151,6 +151,48 @@ namespace Culverts.Tests.Terrain
             // A new import replaces the points of the last one, both in PointsList and the drawing.
             Assert.Equal(3, BL.PointsList.Count);
             Assert.Equal(3, Records(Drawing(), "POINT", null).Count);
+
+            // The formats without Z have no level column: their points lie at level 0, in each import.
+            Import("PEN", PointsFile("pen.csv", "1,200,100", "2,210,100", "3,200,110"));
+            Assert.Equal(new[] { 200.0, 100.0, 0.0 }, new[] { BL.PointsList[0].X, BL.PointsList[0].Y, BL.PointsList[0].Z });
+            ArrayList groups = null;
+            BL.ImportPoints(ref groups, "NE", new[] { PointsFile("ne.csv", "100,200", "100,210", "110,200") }, new BackgroundWorker { WorkerReportsProgress = true });
+            Assert.Equal(new[] { 200.0, 100.0, 0.0 }, new[] { BL.PointsList[0].X, BL.PointsList[0].Y, BL.PointsList[0].Z });
+            double min, max;
+            List<Point> read = BL.ImportPointsFromFile(PointsFile("en.csv", "200,100", "210,100"), "EN", ',', new BackgroundWorker(), out min, out max);
+            Assert.Equal(new[] { 210.0, 100.0, 0.0 }, new[] { read[1].X, read[1].Y, read[1].Z });
+        }
+
+        // A points file that cannot be opened (here a folder): Retry asks again, Cancel goes on without it.
+        [Fact]
+        public void ImportPoints_OfAFileThatCannotBeOpenedAsksUntilCancelled()
+        {
+            List<string> asked = new List<string>();
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                    {
+                        asked.Add(box.Text);
+                        box.DialogResult = asked.Count < 2 ? System.Windows.Forms.DialogResult.Retry : System.Windows.Forms.DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                try { Import("PNEZD", dir); }
+                catch (Exception ex) { failure = ex; }
+                timer.Stop();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+
+            Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the import did not end");
+            Assert.Null(failure);
+            Assert.Equal(2, asked.Count);
+            Assert.Empty(BL.PointsList);
         }
 
         [Fact]
@@ -232,6 +274,39 @@ namespace Culverts.Tests.Terrain
             Assert.Equal(new[] { "Contours 11", "Contours 13" }, drawing.Where(r => r[0] == "POLYLINE").Select(r => r[2]).OrderBy(s => s).ToArray());
         }
 
+        // The worker's TerrainModal draws the contours of the triangles that it is given.
+        [Fact]
+        public void TerrainModal_OfGivenTrianglesDrawsTheirContours()
+        {
+            Import("PNEZD", GridFile("ground.csv", 40, 10, (x, y) => 10.5 + 0.1 * x));
+            List<Triangle> given = BL.TriangleList;
+            BL.TriangleList = null;
+
+            BL.TerrainModal(given, BL.ScanRadius, true, BL.GetAcadAcCmColor(250, 200, 12), "NewTerrain", 1, new BackgroundWorker());
+
+            Assert.Equal(4, Records(Drawing(), "POLYLINE", null).Count);
+        }
+
+        // Points every interval along a level straight path, from its start, and then its end.
+        [Fact]
+        public void DPolylineSegmentation_PlacesAPointEveryIntervalAlongAStraightPath()
+        {
+            List<object> result = TerrainLib.MathFunctions.DPolylineSegmentation(10, 0, new List<double> { 0, 0 }, TerrainLib.MathFunctions.PointsMode.Interval, new double[] { 0, 0, 30, 0 });
+            Assert.Equal(new double[] { 0, 0, 10, 0, 20, 0, 30, 0 }, (List<double>)result[0]);
+        }
+
+        // The road's edges lie on either side of its centre line, each its own camber width away.
+        [Fact]
+        public void GetRoadPoints_PutsTheEdgesOnEitherSideAtTheirWidths()
+        {
+            List<double> left, right;
+            TerrainLib.MathFunctions.GetRoadPoints(new List<double> { 0, 0, 10, 0, 20, 0 }, 3, out left, 5, out right);
+            // At the middle vertex (10,0).
+            Assert.Equal(5, Math.Sqrt(Math.Pow(right[2] - 10, 2) + Math.Pow(right[3], 2)), 6);
+            Assert.Equal(3, Math.Sqrt(Math.Pow(left[2] - 10, 2) + Math.Pow(left[3], 2)), 6);
+            Assert.Equal(8, Math.Sqrt(Math.Pow(right[2] - left[2], 2) + Math.Pow(right[3] - left[3], 2)), 6);
+        }
+
         // The ground model of the level pad tests: the plane z = 10 + 0.1x on a 60 x 60 grid of 5, and a
         // 10 x 10 boundary (25,25)-(35,35) whose ground lies between 12.5 and 13.5.
         private TerrainData.BoundaryRow GroundAndBoundary(double level, out AcadLWPolyline boundary)
@@ -291,6 +366,17 @@ namespace Culverts.Tests.Terrain
             Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "LevelPad did not end");
             Assert.Equal(9, GroundAt(BL.TriangleList, 30, 30), 6);
             Assert.Equal(interval, BL.CrossectionIntervel);
+        }
+
+        // A pad that cannot be levelled (the drawing has no CrossSections layer) ends with the error.
+        [Fact]
+        public void LevelPad_ThatFailsPassesItsErrorOn()
+        {
+            Import("PNEZD", GridFile("ground.csv", 60, 5, (x, y) => 10 + 0.1 * x));
+            AcadLWPolyline boundary = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 25, 25, 35, 25, 35, 35, 25, 35 });
+            TerrainData.BoundaryRow row = BL.dsTerrainData.Boundary.AddBoundaryRow("B1", boundary.Handle, 12.5, 13.5, 9, 2, 2, boundary.Area);
+
+            Assert.ThrowsAny<Exception>(() => BL.LevelPad(ref BL.TriangleList, ref BL.PointsList, row, ref boundary, row.Level, row.Cut, row.Fill, 6, 5, false));
         }
 
         // A U-shaped pad: the sections at y = 25 to 40 cross it in two spans, 5 wide each, whose areas
