@@ -823,9 +823,10 @@ namespace AECMathLib
                     double[] ComPoint2 = MathFunctions.GetInterSectedPointinXYZPlane(NP2, NP3, TP2, TP3);
                     double[] ComPoint3 = MathFunctions.GetInterSectedPointinXYZPlane(NP3, NP1, TP3, TP1);
 
-                    //Cut Volume or Fill Volume is calculated separately for each pair of intersection points
+                    //Cut Volume or Fill Volume is calculated for one pair of intersection points. A vertex
+                    //on the ground is a crossing of both its edges, so it is never taken as the corner.
 
-                    if (ComPoint1 != null && ComPoint2 != null)
+                    if (ComPoint1 != null && ComPoint2 != null && Math.Round(NP2[2], 3) != Math.Round(TP2[2], 3))
                     {
                         // The corner piece is treated as a pyramid with a single height at its
                         // apex, using Area * h / 3. The crossing points have a height difference
@@ -881,7 +882,7 @@ namespace AECMathLib
                         }
 
                     }
-                    if (ComPoint2 != null && ComPoint3 != null)
+                    else if (ComPoint2 != null && ComPoint3 != null)
                     {
                         Area = Math.Round(MathFunctions.GetAreaofTriangle(ComPoint3, TP3, ComPoint2), 3);
                         h1 = 0; h2 = 0;
@@ -923,7 +924,7 @@ namespace AECMathLib
                         }
 
                     }
-                    if (ComPoint1 != null && ComPoint3 != null)
+                    else if (ComPoint1 != null && ComPoint3 != null)
                     {
                         Area = Math.Round(MathFunctions.GetAreaofTriangle(ComPoint3, TP1, ComPoint1), 3);
                         h1 = 0; h2 = 0;

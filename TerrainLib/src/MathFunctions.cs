@@ -1484,9 +1484,8 @@ namespace TerrainLib
                 pVertex1[0] = Vertex1[0];
                 pVertex1[1] = Vertex1[1];
                 pVertex1[2] = Vertex1[2];
-                // The first vertex is searched with a fixed radius of 10000, while the other two
-                // use ScanRadius.
-                if (MathFunctions.GetPlaneInnerPoint(ref pVertex1, ExistingTriangles, 10000))
+                // Each vertex is searched with ScanRadius.
+                if (MathFunctions.GetPlaneInnerPoint(ref pVertex1, ExistingTriangles, ScanRadius))
                 {
                     // A positive H means the existing surface is higher than the new vertex.
                     H1 = Math.Round(pVertex1[2] - Vertex1[2], 3);
@@ -1544,8 +1543,9 @@ namespace TerrainLib
 
                     // When the crossings lie on edges 1-2 and 2-3, vertex 2 is isolated. Its
                     // corner triangle is counted with one depth over three, and the rest of the
-                    // triangle as a four-sided piece.
-                    if (cpt4 != null && cpt5 != null)
+                    // triangle as a four-sided piece. A vertex on the ground is a crossing of both its
+                    // edges, so it is never taken as the isolated vertex, and only one split is counted.
+                    if (cpt4 != null && cpt5 != null && Math.Round(Vertex2[2], 3) != Math.Round(pVertex2[2], 3))
                     {
                         v1 = Math.Round(MathFunctions.GetAreaofTriangle(cpt4, pVertex2, cpt5), 3);
                         H1 = 0;
@@ -1592,7 +1592,7 @@ namespace TerrainLib
                     }
                     // When the crossings lie on edges 2-3 and 3-1, vertex 3 is isolated, and the
                     // same corner and remainder split is applied around it.
-                    if (cpt5 != null && cpt6 != null)
+                    else if (cpt5 != null && cpt6 != null)
                     {
                         v1 = Math.Round(MathFunctions.GetAreaofTriangle(cpt6, pVertex3, cpt5), 3);
                         H1 = 0;
@@ -1632,7 +1632,7 @@ namespace TerrainLib
                         }
                     }
                     // When the crossings lie on edges 1-2 and 3-1, vertex 1 is isolated.
-                    if (cpt4 != null && cpt6 != null)
+                    else if (cpt4 != null && cpt6 != null)
                     {
                         v1 = Math.Round(MathFunctions.GetAreaofTriangle(cpt6, pVertex1, cpt4), 3);
                         H1 = 0;

@@ -424,6 +424,9 @@ namespace Culverts.Tests.Terrain
             List<Triangle> design = BL.TriangleList;
             // Past the ground: no difference, whatever the triangle before it had.
             design.Add(new Triangle(new Point(50, 0, 8, ""), new Point(60, 0, 8, ""), new Point(50, 10, 8, "")));
+            // Over ground whose triangle is longer than the scan radius: no difference, at any of its vertices.
+            ground.Add(new Triangle(new Point(100, 0, 10, ""), new Point(1100, 0, 10, ""), new Point(100, 1000, 10, "")));
+            design.Add(new Triangle(new Point(110, 10, 8, ""), new Point(120, 10, 8, ""), new Point(110, 20, 8, "")));
 
             double cut, fill;
             TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref design, BL.ScanRadius, out cut, out fill);
@@ -506,6 +509,27 @@ namespace Culverts.Tests.Terrain
                 TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref design, 100, out cut, out fill);
                 Assert.Equal(7.68, cut, 3);
                 Assert.Equal(1.62, fill, 3);
+            }
+        }
+
+        [Fact]
+        public void GetVolumebetweenTwoTerrains_CountsATriangleWithAVertexOnTheGroundOnce()
+        {
+            List<Triangle> ground = new DelaunayTriangulation2d().Triangulate(new List<Point>
+            {
+                new Point(0, 0, 10, ""), new Point(20, 0, 12, ""), new Point(20, 20, 12, ""), new Point(0, 20, 10, "")
+            }, "202019042007");
+            // On the ground z = 10 + 0.1x, a lies on it, b 1 above and c 1 below: the surfaces cross along a-(6,6),
+            // and each side holds 8 * 1 / 3 = 2.667. Split around the lone vertex, its side is 2.667 and the other
+            // 8 * (0 + 1) / 4 = 2, whichever vertex comes first.
+            Point a = new Point(2, 2, 10.2, ""), b = new Point(8, 4, 11.8, ""), c = new Point(4, 8, 9.4, "");
+            foreach (Triangle t in new[] { new Triangle(a, b, c), new Triangle(b, c, a), new Triangle(c, a, b) })
+            {
+                List<Triangle> design = new List<Triangle> { t };
+                double cut, fill;
+                TerrainLib.MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref design, 100, out cut, out fill);
+                Assert.InRange(cut, 2, 2.667);
+                Assert.InRange(fill, 2, 2.667);
             }
         }
     }
