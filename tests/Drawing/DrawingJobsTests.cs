@@ -80,12 +80,12 @@ namespace Culverts.Tests.Drawing
         // Opens the drawing with the paths in AutoCAD, runs the window's worker method, answering
         // each message box with OK (a question with Yes when asked to, a failed pick with Cancel); returns the messages shown,
         // the solids drawn per layer and the saved drawing.
-        private static Run RunWorker(string worker, bool answerYes)
+        private static Run RunWorker(string worker, bool answerYes, string paths = Paths)
         {
             Run run = new Run();
             string drawing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dwg");
             string saved = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dwg");
-            File.WriteAllText(drawing, Paths);
+            File.WriteAllText(drawing, paths);
             ExceptionDispatchInfo failure = null;
             Thread thread = new Thread(() =>
             {
@@ -201,6 +201,21 @@ namespace Culverts.Tests.Drawing
             string table = run.Drawing.First(l => l.StartsWith("ACAD_TABLE|"));
             Assert.Contains("|cell=0,0,Box Culvert", table);
             Assert.Contains("|cell=2,0,Pt0|", table);
+        }
+
+        // A path that turns (last segment along +Y, ending at 106,206): the far-end wing-wall outline lies
+        // across the end of the last segment, as the far-end wing walls do, not across the first segment.
+        [Fact]
+        public void BoxJobTurnsTheFarEndWingWallOutlineWithTheLastSegment()
+        {
+            AddBox(NewProject(), "Box", "1/2 2/0");
+            Run run = RunWorker("bgwBoxCulvert_DoWork", false, "LWPOLYLINE||0|100,200;106,200;106,206\n");
+
+            // The two wing-wall outlines are the 12-vertex polylines, the far-end one drawn last.
+            double[][] far = run.Drawing.Select(l => l.Split('|')).Where(f => f[0] == "LWPOLYLINE" && f[3].Split(';').Length == 12).Last()[3]
+                .Split(';').Select(p => p.Split(',').Select(Num).ToArray()).ToArray();
+            Assert.All(far, p => Assert.True(p[1] > 206 - 1e-6, "Y " + p[1]));
+            Assert.Equal(2 * 106, far.Min(p => p[0]) + far.Max(p => p[0]), 6);
         }
 
         // A culvert whose path is not in the drawing: the pick asked again can be cancelled, which ends the job.

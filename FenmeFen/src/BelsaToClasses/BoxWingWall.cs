@@ -883,9 +883,8 @@ namespace FenmeFen.BelsaToClasses
             }
 
 
-            PolyLinesTerrian[2] = (AcadLWPolyline)PolyLinesTerrian[1].Copy();
-            PolyLinesTerrian[2].Rotate(PLStPoint, Math.PI);
-            PolyLinesTerrian[2].Move(PLStPoint, PLEndPoint);
+            PolyLinesTerrian[2] = (AcadLWPolyline)Program.AcadApp.ActiveDocument.ModelSpace.AddLightWeightPolyline(updatedLwPolyPts);
+            PolyLinesTerrian[2].Elevation = WingFoundationPts[5] + PLEndPoint[2] - PLStPoint[2];
             PolyLinesTerrian[2].color = ACAD_COLOR.acCyan;
             int3DNumbering = int3DNumbering + 1;
             Plines4Table[int3DNumbering] = ConvertLwPolyTo3DPoly(PolyLinesTerrian[2]);
