@@ -1717,10 +1717,10 @@ namespace TerrainLib
                 GLineArrayDublCordsList.Add(new double[2] { Gline[j], Gline[j + 1] });
             }
             // The ground line is extended 1000 units flat at both ends so that side slopes meet it
-            // even beyond the measured points. The right extension takes the height of the first
+            // even beyond the measured points. The right extension takes the height of the last
             // ground point.
             GLineArrayDublCordsList.Insert(0, new double[2] { GLineArrayDublCordsList[0][0] - 1000, GLineArrayDublCordsList[0][1] });
-            GLineArrayDublCordsList.Add(new double[2] { GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][0] + 1000, GLineArrayDublCordsList[0][1] });
+            GLineArrayDublCordsList.Add(new double[2] { GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][0] + 1000, GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][1] });
             List<double[]> LIntPList = new List<double[]>();
             for (int k = 0; k < GLineArrayDublCordsList.Count - 1; k++)
             {
@@ -1934,9 +1934,9 @@ namespace TerrainLib
                                     p2 = new double[2] { Math.Round(GLineArrayDublCordsList[k + 1][0], DecimalPrecison), Math.Round(GLineArrayDublCordsList[k + 1][1], DecimalPrecison) };
                                     if (Math.Round(p1[0], DecimalPrecison) != Math.Round(p2[0], DecimalPrecison) || Math.Round(p1[1], DecimalPrecison) != Math.Round(p2[1], DecimalPrecison))
                                     {
-                                        // Segment 0 of either line is skipped here, so the shared
-                                        // start point is not taken as a crossing.
-                                        if (k != 0 && j != 0)
+                                        // Segment 0 of both lines together is skipped here, so the
+                                        // shared start point is not taken as a crossing.
+                                        if (k != 0 || j != 0)
                                             p3 = TerrainLib.MathFunctions.GetIntersectPointTwoLines2D(ev1, ev2, p1, p2, false);
                                         if (p3 != null)
                                         {
@@ -1944,6 +1944,7 @@ namespace TerrainLib
                                             // ignored, and the search moves to the next segment.
                                             if (Math.Round(p1[0], DecimalPrecison) != Math.Round(p3[0], DecimalPrecison) || Math.Round(p1[1], DecimalPrecison) != Math.Round(p3[1], DecimalPrecison))
                                             {
+                                                lastdpoint = k;
                                                 break;
                                             }
                                         }
@@ -2118,8 +2119,6 @@ namespace TerrainLib
                 GLineArrayDublCordsList.Add(new double[2] { Gline[j], Gline[j + 1] });
             }
             GLineArrayDublCordsList.Insert(0, new double[2] { GLineArrayDublCordsList[0][0] - 1000, GLineArrayDublCordsList[0][1] });
-            // Here the right extension keeps the height of the last ground point, unlike
-            // CrossSectionsOfTwoLines.
             GLineArrayDublCordsList.Add(new double[2] { GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][0] + 1000, GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][1] });
             List<double[]> LIntPList = new List<double[]>();
             for (int k = 0; k < GLineArrayDublCordsList.Count - 1; k++)
@@ -2408,8 +2407,7 @@ namespace TerrainLib
                                     p2 = new double[2] { GLineArrayDublCordsList[k + 1][0], GLineArrayDublCordsList[k + 1][1] };
                                     if (Math.Round(p1[0], DecimalPrecison) != Math.Round(p2[0], DecimalPrecison) || Math.Round(p1[1], DecimalPrecison) != Math.Round(p2[1], DecimalPrecison))
                                     {
-                                        // The skip here needs both k and j to be 0, which is
-                                        // looser than the "k and j both non-zero" condition in
+                                        // The skip here needs both k and j to be 0, as in
                                         // CrossSectionsOfTwoLines.
                                         if (k != 0 || j != 0)
                                             p3 = TerrainLib.MathFunctions.GetIntersectPointTwoLines2D(ev1, ev2, p1, p2, false);
@@ -2566,7 +2564,7 @@ namespace TerrainLib
                 GLineArrayDublCordsList.Add(new double[2] { Gline[j], Gline[j + 1] });
             }
             GLineArrayDublCordsList.Insert(0, new double[2] { GLineArrayDublCordsList[0][0] - 1000, GLineArrayDublCordsList[0][1] });
-            GLineArrayDublCordsList.Add(new double[2] { GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][0] + 1000, GLineArrayDublCordsList[0][1] });
+            GLineArrayDublCordsList.Add(new double[2] { GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][0] + 1000, GLineArrayDublCordsList[GLineArrayDublCordsList.Count - 1][1] });
             List<double[]> LIntPList = new List<double[]>();
             for (int k = 0; k < GLineArrayDublCordsList.Count - 1; k++)
             {

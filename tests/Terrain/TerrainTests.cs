@@ -482,6 +482,24 @@ namespace Culverts.Tests.Terrain
             }
         }
 
+        // As LevelPad measures a section. Ground (0,0)-(10,10)-(20,10) over a formation y = 4 with upright sides:
+        // fill (0,0)-(0,4)-(4,4) = 8, cut 16 * 6 less (4,4)-(10,4)-(10,10) = 96 - 18 = 78. Ground (0,0)-(10,10)
+        // and the formation (2,0)-(10,10)-(14,6) with slopes of 1: cut (1,1)-(2,0)-(10,10) = 9, and past the
+        // ground's end, which runs on flat at 10, (10,10)-(14,6)-(18,10) = 16.
+        [Fact]
+        public void CrossSectionsOfTwoLines_SplitsCutFromFillAtTheCrossingAndRunsTheGroundOnAtItsLastLevel()
+        {
+            double cut, fill;
+            TerrainLib.MathFunctions.CrossSectionsOfTwoLines(new double[] { 0, 0, 10, 10, 20, 10 }, new double[] { 0, 4, 20, 4 }, 0, 0, 3, out cut, out fill, TerrainLib.MathFunctions.CutandFillSlopes.Both);
+            Assert.Equal(new[] { 78.0, 8 }, new[] { cut, fill });
+            TerrainLib.MathFunctions.CrossSectionsOfTwoLines(new double[] { 0, 0, 10, 10 }, new double[] { 2, 0, 10, 10, 14, 6 }, 1, 1, 3, out cut, out fill, TerrainLib.MathFunctions.CutandFillSlopes.Both);
+            Assert.Equal(new[] { 25.0, 0 }, new[] { cut, fill });
+            // A formation (2,2)-(20,10) starts and ends on that ground: neither end is cut or fill.
+            int left, right;
+            TerrainLib.MathFunctions.CheckIfIsCutORFill(new double[] { 0, 0, 10, 10 }, new double[] { 2, 2, 20, 10 }, 3, out left, out right);
+            Assert.Equal(new[] { 0, 0 }, new[] { left, right });
+        }
+
         [Fact]
         public void AddAECPoint_AddsAPointOnce()
         {
