@@ -2413,6 +2413,7 @@ namespace TerrainLib
                                             p3 = TerrainLib.MathFunctions.GetIntersectPointTwoLines2D(ev1, ev2, p1, p2, false);
                                         if (p3 != null)
                                         {
+                                            lastdpoint = k;
                                             break;
                                         }
                                     }

@@ -498,6 +498,17 @@ namespace Culverts.Tests.Terrain
             int left, right;
             TerrainLib.MathFunctions.CheckIfIsCutORFill(new double[] { 0, 0, 10, 10 }, new double[] { 2, 2, 20, 10 }, 3, out left, out right);
             Assert.Equal(new[] { 0, 0 }, new[] { left, right });
+            // The offset pads' form (slopes each side) on ground (0,0)-(10,20) under the formation (2,10)-(8,10),
+            // slopes of 1: fill (-8,0)-(0,0)-(5,10)-(2,10) = 55 and cut (5,10)-(8,10)-(18,20)-(10,20) = 55.
+            Thread thread = new Thread(() =>
+            {
+                double[] toeLeft, toeRight;
+                TerrainLib.MathFunctions.CrossSectionsOfTwoLines_Mod(new double[] { 0, 0, 10, 20 }, new double[] { 2, 10, 8, 10 }, 1, 1, 1, 1, 3, out cut, out fill, TerrainLib.MathFunctions.CutandFillSlopes.Both, out toeLeft, out toeRight);
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "the sections did not end");
+            Assert.Equal(new[] { 55.0, 55 }, new[] { cut, fill });
         }
 
         [Fact]
