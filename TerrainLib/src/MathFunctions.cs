@@ -920,7 +920,7 @@ namespace TerrainLib
                             yc = arc_centerpnt[1] + Math.Abs(arc_radius) * Math.Sin(Theta1 + (ci / arc_radius));
                             // Points are compared to 4 decimals here, against 2 decimals in the
                             // straight branch of DPolylineSegmentation.
-                            if (Math.Round(NewCoords[NewCoords.Count - 2], 4) != Math.Round(xc, 4) && Math.Round(NewCoords[NewCoords.Count - 1], 4) != Math.Round(yc, 4))
+                            if (NewCoords.Count < 2 || Math.Round(NewCoords[NewCoords.Count - 2], 4) != Math.Round(xc, 4) || Math.Round(NewCoords[NewCoords.Count - 1], 4) != Math.Round(yc, 4))
                             {
                                 NewCoords.Add(xc);
                                 NewCoords.Add(yc);

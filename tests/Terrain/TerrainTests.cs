@@ -293,6 +293,12 @@ namespace Culverts.Tests.Terrain
         {
             List<object> result = TerrainLib.MathFunctions.DPolylineSegmentation(10, 0, new List<double> { 0, 0 }, TerrainLib.MathFunctions.PointsMode.Interval, new double[] { 0, 0, 30, 0 });
             Assert.Equal(new double[] { 0, 0, 10, 0, 20, 0, 30, 0 }, (List<double>)result[0]);
+            // Along a half circle (bulge 1) of radius 5 too: at 0, 5, 10 and 15 along it, then its end.
+            result = TerrainLib.MathFunctions.DPolylineSegmentation(5, 0, new List<double> { 1, 0 }, TerrainLib.MathFunctions.PointsMode.Interval, new double[] { 0, 0, 10, 0 });
+            List<double> arc = (List<double>)result[0];
+            Assert.Equal(10, arc.Count);
+            Assert.Equal(new double[] { 0, 0 }, arc.Take(2).Select(v => Math.Round(v, 6)).ToArray());
+            Assert.Equal(new double[] { 10, 0 }, arc.Skip(8).ToArray());
         }
 
         // The road's edges lie on either side of its centre line, each its own camber width away.
