@@ -66,17 +66,12 @@ namespace Culverts.Tests.Geometry
                 Assert.Equal(6, cut, 3);
                 Assert.Equal(1.333, fill, 3);
             }
-        }
 
-        [Fact]
-        public void GetVolumebetweenTwoTerrains_CountsATriangleWithAVertexOnTheGroundOnce()
-        {
-            List<Triangle> existing = SlopedGround();
-            // (2,2) lies on the ground, (8,4) 1 above it and (4,8) 1 below: the surfaces cross along
+            // A vertex on the ground is counted once: (2,2) lies on the ground, (8,4) 1 above it and (4,8) 1 below: the surfaces cross along
             // (2,2)-(6,6), and each side holds 8 * 1 / 3 = 2.667. Split around the lone vertex, its
             // side is 2.667 and the other 8 * (0 + 1) / 4 = 2, whichever vertex comes first.
-            Triangle[] turns = { Tri(2, 2, 10.2, 8, 4, 11.8, 4, 8, 9.4), Tri(8, 4, 11.8, 4, 8, 9.4, 2, 2, 10.2), Tri(4, 8, 9.4, 2, 2, 10.2, 8, 4, 11.8) };
-            foreach (Triangle t in turns)
+            Triangle[] onGround = { Tri(2, 2, 10.2, 8, 4, 11.8, 4, 8, 9.4), Tri(8, 4, 11.8, 4, 8, 9.4, 2, 2, 10.2), Tri(4, 8, 9.4, 2, 2, 10.2, 8, 4, 11.8) };
+            foreach (Triangle t in onGround)
             {
                 List<Triangle> p = new List<Triangle> { t };
                 MathFunctions.GetVolumebetweenTwoTerrains(ref existing, ref p, 20, out double cut, out double fill);

@@ -545,19 +545,10 @@ namespace Culverts.Tests.Terrain
                 Assert.Equal(7.68, cut, 3);
                 Assert.Equal(1.62, fill, 3);
             }
-        }
-
-        [Fact]
-        public void GetVolumebetweenTwoTerrains_CountsATriangleWithAVertexOnTheGroundOnce()
-        {
-            List<Triangle> ground = new DelaunayTriangulation2d().Triangulate(new List<Point>
-            {
-                new Point(0, 0, 10, ""), new Point(20, 0, 12, ""), new Point(20, 20, 12, ""), new Point(0, 20, 10, "")
-            }, "202019042007");
-            // On the ground z = 10 + 0.1x, a lies on it, b 1 above and c 1 below: the surfaces cross along a-(6,6),
+            // A vertex on the ground is counted once: a lies on it, b 1 above and c 1 below: the surfaces cross along a-(6,6),
             // and each side holds 8 * 1 / 3 = 2.667. Split around the lone vertex, its side is 2.667 and the other
             // 8 * (0 + 1) / 4 = 2, whichever vertex comes first.
-            Point a = new Point(2, 2, 10.2, ""), b = new Point(8, 4, 11.8, ""), c = new Point(4, 8, 9.4, "");
+            a = new Point(2, 2, 10.2, ""); b = new Point(8, 4, 11.8, ""); c = new Point(4, 8, 9.4, "");
             foreach (Triangle t in new[] { new Triangle(a, b, c), new Triangle(b, c, a), new Triangle(c, a, b) })
             {
                 List<Triangle> design = new List<Triangle> { t };
