@@ -2739,8 +2739,7 @@ namespace TerrainLib
             double RadiusMidAngle = 0;
             for (int i = 0; i < CenterLineCoords.Count - 1; i = i + 2)
             {
-                // On the first vertex, PrePt is still (0,0), so the incoming direction is measured
-                // from the origin.
+                // The first vertex has no previous point: its incoming direction is its outgoing one.
                 if (i != 0)
                 {
                     PrePt[0] = CenterLineCoords[i - 2];
@@ -2750,8 +2749,8 @@ namespace TerrainLib
                 Pt[1] = CenterLineCoords[i + 1];
                 NextPt[0] = CenterLineCoords[i];
                 NextPt[1] = CenterLineCoords[i + 1];
-                // Past the last vertex, reading i+2 throws, and the first vertex is used as the
-                // next point, as for a closed line.
+                // Past the last vertex, reading i+2 throws, and the last segment is run on by its
+                // own length for the next point.
                 try
                 {
                     NextPt[0] = CenterLineCoords[i + 2];
@@ -2760,14 +2759,14 @@ namespace TerrainLib
 
                 catch (Exception)
                 {
-                    NextPt[0] = CenterLineCoords[0];
-                    NextPt[1] = CenterLineCoords[1];
+                    NextPt[0] = 2 * Pt[0] - PrePt[0];
+                    NextPt[1] = 2 * Pt[1] - PrePt[1];
 
 
                 }
 
-                Angle1 = MathFunctions.GetSlopeOfLine2D(PrePt, Pt);
                 Angle2 = MathFunctions.GetSlopeOfLine2D(Pt, NextPt);
+                Angle1 = i != 0 ? MathFunctions.GetSlopeOfLine2D(PrePt, Pt) : Angle2;
                 Angle = MathFunctions.GetBisectionAngleofTwoLines(Angle1 * Math.PI / 180, Angle2 * Math.PI / 180);
 
                 RadiusMidAngle = Angle;

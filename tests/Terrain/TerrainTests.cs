@@ -301,16 +301,21 @@ namespace Culverts.Tests.Terrain
             Assert.Equal(new double[] { 10, 0 }, arc.Skip(8).ToArray());
         }
 
-        // The road's edges lie on either side of its centre line, each its own camber width away.
+        // The road's edges lie on either side of its centre line, each its own camber width away,
+        // square to the line at every vertex, the first and the last too.
         [Fact]
         public void GetRoadPoints_PutsTheEdgesOnEitherSideAtTheirWidths()
         {
             List<double> left, right;
-            TerrainLib.MathFunctions.GetRoadPoints(new List<double> { 0, 0, 10, 0, 20, 0 }, 3, out left, 5, out right);
-            // At the middle vertex (10,0).
-            Assert.Equal(5, Math.Sqrt(Math.Pow(right[2] - 10, 2) + Math.Pow(right[3], 2)), 6);
-            Assert.Equal(3, Math.Sqrt(Math.Pow(left[2] - 10, 2) + Math.Pow(left[3], 2)), 6);
-            Assert.Equal(8, Math.Sqrt(Math.Pow(right[2] - left[2], 2) + Math.Pow(right[3] - left[3], 2)), 6);
+            TerrainLib.MathFunctions.GetRoadPoints(new List<double> { 10, 10, 20, 10, 30, 10 }, 3, out left, 5, out right);
+            for (int i = 0; i < 6; i += 2)
+            {
+                Assert.Equal(10 + 5 * i, right[i], 6);
+                Assert.Equal(10 + 5 * i, left[i], 6);
+                Assert.Equal(5, Math.Abs(right[i + 1] - 10), 6);
+                Assert.Equal(3, Math.Abs(left[i + 1] - 10), 6);
+                Assert.Equal(8, Math.Abs(right[i + 1] - left[i + 1]), 6);
+            }
         }
 
         // The ground model of the level pad tests: the plane z = 10 + 0.1x on a 60 x 60 grid of 5, and a
